@@ -1,0 +1,22 @@
+using ET200SPModules.ViewCreators.Creators;
+using ET200SPModules.ViewModelCreators.Creators;
+using ModulesInterop;
+using ModulesInterop.ViewCreators.Creators;
+using ModulesInterop.ViewCreators.Domain;
+using ET200SPModules.ViewCreators.Factories;
+
+namespace ET200SPModules.ViewCreators.Factories
+{
+    public class ControllerModuleCreatorsFactory
+    {
+        private const string DeviceName = "ET200SP CPU";
+
+        public IModuleViewCreator Create()
+        {
+            // The CPU head view is tried first, and the module chain follows for every other slot.
+            IModuleViewCreator firstCreator = new StandardModuleViewCreator<ControllerModuleView>(DeviceName, IoCheckerModuleCategory.Controller);
+            firstCreator.RegisterNextCreator(new ModuleCreatorsFactory().Create());
+            return firstCreator;
+        }
+    }
+}

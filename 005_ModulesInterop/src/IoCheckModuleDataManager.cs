@@ -1,0 +1,9 @@
+namespace ModulesInterop
+{
+    /// <summary>
+    /// Holds no state or members.
+    /// </summary>
+    public class IoCheckModuleDataManager
+    {
+    }
+}

@@ -1,0 +1,1242 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+   internal static unsafe long oms_set_oms_error(OMS.error_t error, int fileid, OMS.generic_error_t ge, int line, sbyte* __unnamed004)
+   {
+      // Packs an error code into 64 bits: bit 63 is the sign copied from error, bits 48-61 hold
+      // fileid, bits 40-46 hold ge, bits 16-31 hold line and bits 0-15 the low 16 bits of error.
+      // Each field is masked, so oversized inputs are truncated rather than spilling into
+      // neighbours. Example: error -84 with fileid 785, ge 1, line 1089 gives sign 1, file 0x311,
+      // generic 1, line 0x441, code 0xFFAC.
+      return (long)(((ulong)error & 0x8000000000000000) | ((ulong)fileid << 48 & 0x3fff000000000000) | ((ulong)ge << 40 & 0x7f0000000000) | ((uint)line << 16 & 0xffff0000) | ((uint)error & 0xffff));
+   }
+
+
+   /// <summary>
+   /// Same packing as the generic_error_t overload, for the internal generic error class. Keep both
+   /// bodies identical or decoding will disagree by caller.
+   /// </summary>
+   internal static unsafe long oms_set_oms_error(OMS.error_t error, int fileid, OMS.oms_internal_generic_error_t ge, int line, sbyte* __unnamed004)
+   {
+      return (long)(((ulong)error & 0x8000000000000000) | ((ulong)fileid << 48 & 0x3fff000000000000) | ((ulong)ge << 40 & 0x7f0000000000) | ((uint)line << 16 & 0xffff0000) | ((uint)error & 0xffff));
+   }
+
+
+   /// <summary>
+   /// A zero result counts as success, since oms_error_succeeded accepts any value above -1.
+   /// </summary>
+   internal static long oms_set_oms_error()
+   {
+      return 0;
+   }
+
+
+   internal static int oms_get_error(long err)
+   {
+      // Bits 32-39 (the source byte) select the layout. When they are zero the low 16 bits are a
+      // sign-extended code, so 0xFFAC yields -84. Otherwise the whole low 32 bits are returned
+      // unchanged.
+      var return_value = (int)((err & 0xff00000000) == 0
+                          ? (short)(err & 0xffff)
+                          : err & 0xffffffff);
+
+      return return_value;
+   }
+
+
+   internal static OMS.error_t oms_get_oms_error(long err)
+   {
+      var return_value = (err & 0xff00000000) == 0
+                             ? (OMS.error_t)(short)(err & 0xffff)
+                             : (OMS.error_t)(-270);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static bool oms_error_succeeded(long err)
+   {
+      // Success and failure rest only on the sign bit set by the packers. Zero and all positive
+      // values succeed; this must stay the exact complement of oms_error_failed.
+      var return_value = err > -1;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static bool oms_error_failed(long err)
+   {
+      var return_value = err < 0;
+
+      return return_value;
+   }
+
+
+   internal static byte oms_get_error_src(long err)
+   {
+      // Bits 32-39 are never written by oms_set_oms_error, so packed codes built here always
+      // report source 0.
+      return (byte)((uint)((err & 0xff00000000) >> 32));
+   }
+
+
+   internal static OMS.generic_error_t oms_get_error_generic(long err)
+   {
+      // Only 7 bits (40-46) are kept, matching the mask used when packing, so generic values of
+      // 128 and above do not round-trip.
+      return (OMS.generic_error_t)((uint)((err & 0x7f0000000000) >> 40));
+   }
+
+
+   internal static ushort oms_get_debug_info(long err)
+   {
+      // Reads the same 14-bit field as oms_get_oms_file; the file id doubles as the debug info.
+      return (ushort)((uint)((err & 0x3fff000000000000) >> 48));
+   }
+
+
+   internal static ushort oms_get_oms_file(long err)
+   {
+      return (ushort)((uint)((err & 0x3fff000000000000) >> 48));
+   }
+
+
+   internal static ushort oms_get_oms_line(long err)
+   {
+      // Line numbers keep only 16 bits; a line above 65535 wraps on packing.
+      return (ushort)((uint)((err & 0xffff0000) >> 16));
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static bool oms_is_error_extension(long err)
+   {
+      // Bit 62 lies outside the 14-bit file field, so the packers here never set it.
+      var return_value = (err & 0x4000000000000000) != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static bool oms_is_error_from_server(long err)
+   {
+      // Bit 47 sits just above the generic field and is never set by the packers.
+      var return_value = (err & 0x800000000000) != 0;
+
+      return return_value;
+   }
+
+
+   /// <summary>
+   /// Placement new: returns the given storage unchanged and allocates nothing; _Size is ignored.
+   /// </summary>
+   internal static unsafe void* @new(uint _Size, void* _Where) => _Where;
+
+
+   internal static unsafe OMS_Event* cha(OMS_Event* self, int manual_reset, int initial_state, int type, char* name, void* arg)
+   {
+      crk((bd*)self, manual_reset, initial_state, type, name, arg, 0);
+
+      return self;
+   }
+
+
+   internal static unsafe int chb(OMS_Event* self)
+   {
+      var return_value = dxh((ACE_Event_Base*)self);
+
+      return return_value;
+   }
+
+
+   /// <summary>
+   /// An Rid is stored as one 32-bit value at offset 0. Aid uses the same layout.
+   /// </summary>
+   internal static unsafe OMS.Rid* chc(OMS.Rid* self, uint rid)
+   {
+      *(int*)self = (int)rid;
+
+      return self;
+   }
+
+
+   internal static unsafe uint chd(OMS.Rid* self)
+   {
+      return (uint)(*(int*)self);
+   }
+
+
+   internal static unsafe OMS.Aid* che(OMS.Aid* self, uint rid)
+   {
+      *(int*)self = (int)rid;
+
+      return self;
+   }
+
+
+   internal static unsafe uint chf(OMS.Aid* self)
+   {
+      return (uint)(*(int*)self);
+   }
+
+
+   internal static unsafe OMS.Timestamp* chg(OMS.Timestamp* self, long time64)
+   {
+      *(long*)self = time64;
+
+      return self;
+   }
+
+
+   internal static unsafe long chh(OMS.Timestamp* self)
+   {
+      return *(long*)self;
+   }
+
+
+   internal static unsafe OMS.Timespan* chi(OMS.Timespan* self, long time64)
+   {
+      *(long*)self = time64;
+
+      return self;
+   }
+
+
+   internal static unsafe long chj(OMS.Timespan* self)
+   {
+      return *(long*)self;
+   }
+
+
+   /// <summary>
+   /// The Bitset constructors delegate to the shared helpers and return self so that calls can be
+   /// chained.
+   /// </summary>
+   internal static unsafe OMS.Bitset8* chk(OMS.Bitset8* self, byte initial_value)
+   {
+      cqx((OMS.av*)self, initial_value);
+
+      return self;
+   }
+
+
+   internal static unsafe OMS.Bitset16* chl(OMS.Bitset16* self, ushort initial_value)
+   {
+      cqv((OMS.au*)self, initial_value);
+
+      return self;
+   }
+
+
+   internal static unsafe OMS.Bitset32* chm(OMS.Bitset32* self, uint initial_value)
+   {
+      cqt((OMS.at*)self, initial_value);
+
+      return self;
+   }
+
+
+   internal static unsafe OMS.Bitset64* chn(OMS.Bitset64* self, ulong initial_value)
+   {
+      cqo((OMS.ar*)self, initial_value);
+
+      return self;
+   }
+
+
+   internal static unsafe void cho(OMS.Blob_internal* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable)
+   {
+      chp(self, is_moveable);
+   }
+
+
+   internal static unsafe void chp(OMS.Blob_internal* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable_p)
+   {
+      // Bit 31 of the int at offset 8 is the moveable flag, and the lower 31 bits are kept in both
+      // branches. Clearing the flag is unconditional.
+      switch (is_moveable_p) {
+         case false :
+            *(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & 0x7fffffff;
+
+            break;
+         default :
+            // The flag is set except when the low 31 bits are zero, the int at offset 4 is nonzero
+            // and chu is false. In that state the request is silently ignored.
+            switch ((*(int*)((byte*)self + 8) & 0x7fffffff) == 0 && *(int*)((byte*)self + 4) != 0 && !chu(self)) {
+               case false :
+                  *(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) | unchecked((int)0x80000000);
+
+                  break;
+            }
+
+            break;
+      }
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool chq(OMS.Blob_internal* self)
+   {
+      // Reads offsets 8 and 0 rather than 8 and 4 as in chp, so the two checks do not test the
+      // same fields.
+      var temp_1 =
+         (*(int*)((byte*)self + 8) == 0 && *(int*)self != 0 && !chu(self)
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool chr(OMS.Blob_internal* self)
+   {
+      var return_value = cqq((OMS.at*)((byte*)self + 16), 1);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool chs(OMS.Blob_internal* self, uint flag_mask)
+   {
+      var return_value = cqq((OMS.at*)((byte*)self + 16), flag_mask);
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Bitset32* cht(OMS.Blob_internal* self, OMS.Bitset32* result)
+   {
+      // Copies the flag word at offset 16 into the caller-supplied result, which is also returned.
+      // No bitset is allocated.
+      chm(result, cqs((OMS.at*)((byte*)self + 16)));
+
+      var return_value = result;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool chu(OMS.Blob_internal* self)
+   {
+      // Flag 256 counts only when the int at offset 4 is also nonzero.
+      var temp_1 =
+         (cqq((OMS.at*)((byte*)self + 16), 256) && *(int*)((byte*)self + 4) != 0
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool chv(OMS.ValueType* self)
+   {
+      // Bit 26 set means the test returns false; chw sets that same bit.
+      var temp_1 =
+         ((*(int*)self & 0x4000000) == 0
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   internal static unsafe void chw(OMS.ValueType* self)
+   {
+      *(int*)self = *(int*)self | 0x4000000;
+   }
+
+
+   internal static unsafe OMS.complete_value_type_t chx(OMS.ValueType* self)
+   {
+      // Keeps the low byte (scalar type) plus bits 27-30 (array kind), and drops flag bit 26 and
+      // the other bits.
+      var return_value = (OMS.complete_value_type_t)(*(int*)self & 0x780000ff);
+
+      return return_value;
+   }
+
+
+   /// <summary>
+   /// Overwrites the whole word, so any flag set by chw is cleared. is_variant is not stored.
+   /// </summary>
+   internal static unsafe OMS.ValueType* chy(OMS.ValueType* self, OMS.scalar_value_type_t scalar_value_type, OMS.array_value_type_t array_value_type, [MarshalAs(UnmanagedType.U1)] bool is_variant)
+   {
+      *(int*)self = (int)scalar_value_type;
+      switch ((int)array_value_type) {
+         case 0 :
+
+            break;
+         default :
+            *(int*)self = *(int*)self | unchecked((int)(0x8000000 << ((int)array_value_type & 3)));
+
+            break;
+      }
+
+      return self;
+   }
+
+
+   internal static unsafe OMS.scalar_value_type_t chz(OMS.ValueType* self)
+   {
+      // Reads only the low byte, so scalar types must fit in 8 bits.
+      var return_value = (OMS.scalar_value_type_t)(*(byte*)self);
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.ValueType* chy(OMS.ValueType* self, uint vt)
+   {
+      *(int*)self = (int)vt;
+
+      return self;
+   }
+
+
+   /// <summary>
+   /// StructValue layout: modification time at offset 0, blob state at offset 8 and struct pointer
+   /// at offset 28.
+   /// </summary>
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cic(OMS.StructValue* self)
+   {
+      var return_value = chr((OMS.Blob_internal*)((byte*)self + 8));
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cid(OMS.StructValue* self, uint flag_mask)
+   {
+      var return_value = chs((OMS.Blob_internal*)((byte*)self + 8), flag_mask);
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Bitset32* cie(OMS.StructValue* self, OMS.Bitset32* result)
+   {
+      cht((OMS.Blob_internal*)((byte*)self + 8), result);
+
+      var return_value = result;
+
+      return return_value;
+   }
+
+
+   internal static unsafe ulong cif(OMS.StructValue* self)
+   {
+      return *(ulong*)self;
+   }
+
+
+   internal static unsafe long cig(OMS.StructValue* self, ulong struct_modification_time)
+   {
+      *(long*)self = (long)struct_modification_time;
+
+      var return_value = 0l;
+
+      return return_value;
+   }
+
+
+   internal static unsafe long cih(OMS.StructValue* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable)
+   {
+      long return_value;
+
+      // When chq holds, clearing the flag succeeds as a no-op, but a request to make the value
+      // moveable fails with code -84.
+      switch (chq((OMS.Blob_internal*)((byte*)self + 8))) {
+         case false :
+            cho((OMS.Blob_internal*)((byte*)self + 8), is_moveable);
+
+            return_value = 0;
+
+            break;
+         default :
+            return_value =
+               is_moveable
+                   ? oms_set_oms_error((OMS.error_t)(-84), 785, (OMS.oms_internal_generic_error_t)1, 1089, (sbyte*)IntPtr.Zero)
+                   : 0;
+
+            break;
+      }
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Struct* cii(OMS.StructValue* self)
+   {
+      // Returns null when flag 128 is set, instead of the stored pointer.
+      var return_value =
+         chs((OMS.Blob_internal*)((byte*)self + 8), 128)
+            ? (OMS.Struct*)IntPtr.Zero
+            : *(OMS.Struct**)((byte*)self + 28);
+
+      return return_value;
+   }
+
+
+   internal static unsafe void cin(OMS.Guarded_obj_ptr* self)
+   {
+      crm((OMS.ao*)self);
+   }
+
+
+   internal static unsafe OMS.OffsetInfo_StructMember_s* cio(OMS.OffsetInfo_StructMember_s* self, uint offset_classic_p, uint offset_nena_p, OMS.Accessability_t accessibility_p)
+   {
+      *(int*)self = (int)offset_classic_p;
+      *(int*)((byte*)self + 4) = (int)offset_nena_p;
+      *(int*)((byte*)self + 8) = (int)accessibility_p;
+
+      return self;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cip(OMS.Value* self)
+   {
+      var return_value = chv((OMS.ValueType*)((byte*)self + 8));
+
+      return return_value;
+   }
+
+
+   internal static unsafe void ciq(OMS.Value* self)
+   {
+      chw((OMS.ValueType*)((byte*)self + 8));
+   }
+
+
+   internal static unsafe uint cir(OMS.Value* self)
+   {
+      var return_value = (uint)chx((OMS.ValueType*)((byte*)self + 8));
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.ValueType* cis(OMS.Value* self)
+   {
+      var return_value = (OMS.ValueType*)((byte*)self + 8);
+
+      return return_value;
+   }
+
+
+   internal static unsafe long ciu(sbyte* input, uint input_length, byte* hash)
+   {
+      // Casts the signed input to bytes and forwards it; the overload taking byte* must exist or
+      // this recurses forever.
+      var return_value = ciu((byte*)input, input_length, hash);
+
+      return return_value;
+   }
+
+
+   internal static unsafe uint cjb(OMS.Locking_strategy* self)
+   {
+      var return_value = (uint)(*(int*)((byte*)self + 20));
+
+      return return_value;
+   }
+
+
+   internal static unsafe long cjc(OMS.Locking_strategy* self, uint lock_reason)
+   {
+      long return_value;
+
+      // Bit 1 of the flag word at offset 16 blocks changes. While it is set the lock reason is
+      // left untouched and -156 is returned.
+      switch ((*(int*)((byte*)self + 16) >> 1 & 1) == 0) {
+         case true :
+            *(int*)((byte*)self + 20) = (int)lock_reason;
+
+            return_value = 0;
+
+            break;
+         default :
+            return_value = oms_set_oms_error((OMS.error_t)(-156), 292, (OMS.oms_internal_generic_error_t)34, 241, (sbyte*)IntPtr.Zero);
+
+            break;
+      }
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjd(OMS.Locking_strategy* self)
+   {
+      var return_value = (*(int*)((byte*)self + 16) & 1) != 0;
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Object* cjg(OMS.Object* self)
+   {
+      // Returns null when the count at offset 52 is zero; cjh reads the same link without this
+      // check.
+      var return_value =
+         *(int*)((byte*)self + 52) == 0
+            ? (OMS.Object*)IntPtr.Zero
+            : cqj((OMS.am*)((byte*)self + 24));
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Object* cjh(OMS.Object* self)
+   {
+      var return_value = cqj((OMS.am*)((byte*)self + 24));
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Class* cji(OMS.Object* self)
+   {
+      var return_value = *(OMS.Class**)((byte*)self + 44);
+
+      return return_value;
+   }
+
+
+   internal static unsafe uint cjj(OMS.Object* self)
+   {
+      var return_value = cqm((aq*)self);
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Bitset32* cjk(OMS.Object* self, OMS.Bitset32* result)
+   {
+      chm(result, cqi((OMS.al*)((byte*)self + 64)));
+
+      var return_value = result;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjl(OMS.Object* self)
+   {
+      var temp_1 =
+         (cqh((OMS.al*)((byte*)self + 64), 32)
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjm(OMS.Object* self)
+   {
+      var temp_1 =
+         (cqh((OMS.al*)((byte*)self + 64), 16)
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjn(OMS.Object* self)
+   {
+      var temp_1 =
+         (cqh((OMS.al*)((byte*)self + 64), 8192)
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjo(OMS.Object* self)
+   {
+      var temp_1 =
+         (cqh((OMS.al*)((byte*)self + 64), 65536)
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjp(OMS.Object* self)
+   {
+      var temp_1 =
+         (cqh((OMS.al*)((byte*)self + 64), 0x1000000)
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjq(OMS.Object* self)
+   {
+      var temp_1 =
+         (cqh((OMS.al*)((byte*)self + 64), 0x2000000)
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjr(OMS.Object* self, byte category)
+   {
+      bool return_value;
+
+      // Bit 22 marks an override for nonzero categories: it inverts bit 21 for them. Category 0,
+      // or no override, reads bit 21 directly.
+      switch (category > 0 && cqh((OMS.al*)((byte*)self + 64), 4194304)) {
+         case true :
+            var temp_1 =
+               (!cqh((OMS.al*)((byte*)self + 64), 2097152)
+                   ? 1
+                   : 0);
+
+            return_value = temp_1 != 0;
+
+            break;
+         default :
+            return_value = cqh((OMS.al*)((byte*)self + 64), 2097152);
+
+            break;
+      }
+
+      return return_value;
+   }
+
+
+   internal static unsafe long cjs(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   {
+      var return_value = dxv(self, OMS.obj_flags_t.obj_needs_type_update_flag, value);
+
+      return return_value;
+   }
+
+
+   internal static unsafe long cjt(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   {
+      var return_value = dxv(self, OMS.obj_flags_t.obj_is_change_mechanism_flag, value);
+
+      return return_value;
+   }
+
+
+   internal static unsafe long cju(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   {
+      var return_value = dxv(self, OMS.obj_flags_t.obj_need_not_be_final_flag, value);
+
+      return return_value;
+   }
+
+
+   internal static unsafe long cjv(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   {
+      var return_value = dxv(self, OMS.obj_flags_t.obj_is_clorder_relevant_flag, value);
+
+      return return_value;
+   }
+
+
+   internal static unsafe long cjx(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool cat0Data, [MarshalAs(UnmanagedType.U1)] bool cat1Data)
+   {
+      // Writes bit 21 from cat0Data, then the override bit when the two categories differ. The
+      // second write is skipped if the first fails, which can leave the first change applied.
+      var return_value = dxv(self, OMS.obj_flags_t.obj_Category_flag, cat0Data);
+      if (oms_error_succeeded(return_value)) {
+         return_value = dxv(self, OMS.obj_flags_t.obj_CategoryOverride_flag, cat0Data != cat1Data);
+      }
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjy(OMS.Object* self) => false;
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cjz(OMS.Object* self)
+   {
+      var temp_1 =
+         (cqg((OMS.ak*)((byte*)self + 68), 256)
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   internal static unsafe void cka(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   {
+      eas((OMS.ak*)((byte*)self + 68), OMS.obj_states_t.obj_local_only_state, value);
+   }
+
+
+   internal static unsafe ushort ckb(OMS.Object* self)
+   {
+      // The ushorts at offset 80 are indexed 0 to 4. ckd returns the high byte of index 4.
+      return *(ushort*)((byte*)self + 80 + sizeof(ushort) * 0);
+   }
+
+
+   internal static unsafe ushort ckc(OMS.Object* self)
+   {
+      return *(ushort*)((byte*)self + 82);
+   }
+
+
+   internal static unsafe byte ckd(OMS.Object* self)
+   {
+      return (byte)(*(ushort*)((byte*)self + 80 + sizeof(ushort) * 4) >> 8);
+   }
+
+
+   internal static unsafe ushort cke(OMS.Object* self)
+   {
+      return *(ushort*)((byte*)self + 80 + sizeof(ushort) * 3);
+   }
+
+
+   internal static unsafe ushort ckf(OMS.Object* self)
+   {
+      return *(ushort*)((byte*)self + 80 + sizeof(ushort) * 2);
+   }
+
+
+   internal static unsafe void ckh(OMS_Event* self)
+   {
+      crl((bd*)self);
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool ckj(OMS.Redirection_state* self)
+   {
+      // Counts greater than 1 mean redirection; 0 and 1 do not.
+      var temp_1 =
+         (*(int*)((byte*)self + 4) > 1
+             ? 1
+             : 0);
+
+      var return_value = temp_1 != 0;
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Callback_interface* ckk(OMS.OCB* self)
+   {
+      var return_value = *(OMS.Callback_interface**)((byte*)self + 32);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool ckl(OMS.OCB* self)
+   {
+      // Redirection, or a nonzero byte at offset 805, blocks writes to the byte at offset 804 in
+      // cko.
+      var return_value =
+         ckj((OMS.Redirection_state*)((byte*)self + 796))
+            ? true
+            : *(byte*)((byte*)self + 805) != 0;
+
+      return return_value;
+   }
+
+
+   internal static unsafe void ckm(OMS.OCB* self, OMS.Object** object_ptr_ptr)
+   {
+      *(OMS.Object***)((byte*)self + 36) = object_ptr_ptr;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool ckn(OMS.OCB* self)
+   {
+      var return_value = *(byte*)((byte*)self + 804) != 0;
+
+      return return_value;
+   }
+
+
+   internal static unsafe long cko(OMS.OCB* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   {
+      long return_value;
+
+      switch (ckl(self)) {
+         case true :
+            return_value = oms_set_oms_error((OMS.error_t)(-82), 302, (OMS.oms_internal_generic_error_t)1, 791, (sbyte*)IntPtr.Zero);
+
+            break;
+         default :
+            *(bool*)((byte*)self + 804) = value;
+
+            return_value = 0;
+
+            break;
+      }
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool ckp(OMS.Type* self, uint flag_mask)
+   {
+      var return_value = cqq((OMS.at*)((byte*)self + 108), flag_mask);
+
+      return return_value;
+   }
+
+
+   internal static unsafe long ckq(OMS.Type* self, uint flag_mask, [MarshalAs(UnmanagedType.U1)] bool value)
+   {
+      long return_value;
+
+      // A type for which cjf holds rejects flag changes with -92 before touching the bitset at
+      // offset 108.
+      switch (cjf((OMS.Object*)self)) {
+         case true :
+            return_value = oms_set_oms_error((OMS.error_t)(-92), 323, (OMS.oms_internal_generic_error_t)1, 293, (sbyte*)IntPtr.Zero);
+
+            break;
+         default :
+            return_value = cqp((OMS.at*)((byte*)self + 108), flag_mask, value);
+
+            break;
+      }
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS.Store_explicit_interface* cks() => cgl;
+
+
+   internal static unsafe OMS_Recursive_Thread_Mutex* ckt(OMS.Root* self)
+   {
+      var return_value = (OMS_Recursive_Thread_Mutex*)((byte*)self + 360);
+
+      return return_value;
+   }
+
+
+   /// <summary>
+   /// Stores the raw session pointer at offset 220; ownership is not transferred or checked.
+   /// </summary>
+   internal static unsafe void ckw(OMS.ProxyRoot* self, OMS.ClientSession* session_ptr)
+   {
+      *(OMS.ClientSession**)((byte*)self + 220) = session_ptr;
+   }
+
+
+   internal static unsafe OMS.ClientSession* ckx(OMS.ProxyRoot* self)
+   {
+      var return_value = *(OMS.ClientSession**)((byte*)self + 220);
+
+      return return_value;
+   }
+
+
+   internal static unsafe uint cky(OMS.AttributeType* self)
+   {
+      var return_value = (uint)(*(int*)((byte*)self + 116));
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool ckz(OMS.AttributeType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 8192);
+
+      return return_value;
+   }
+
+
+   internal static unsafe int cla(OMS.AttributeType* self) => -2;
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clb(OMS.AttributeType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 16384);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clc(OMS.AttributeType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 32768);
+
+      return return_value;
+   }
+
+
+   internal static unsafe OMS._LIDAddress* clg(OMS.AddressResolveList* self)
+   {
+      var return_value = *(OMS._LIDAddress**)((byte*)self + 8);
+
+      return return_value;
+   }
+
+
+   /// <summary>
+   /// Both overloads use one byte at offset 36; any nonzero value reads back as true.
+   /// </summary>
+   internal static unsafe void cli(OMS.LoginData* self, [MarshalAs(UnmanagedType.U1)] bool ota)
+   {
+      *(bool*)((byte*)self + 36) = ota;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cli(OMS.LoginData* self)
+   {
+      var return_value = (*(byte*)((byte*)self + 36) != 0);
+
+      return return_value;
+   }
+
+
+   /// <summary>
+   /// Ignores soft_datatype and always reports success.
+   /// </summary>
+   internal static unsafe long clj(OMS.VariableType* self, int soft_datatype)
+   {
+      var return_value = 0l;
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clk(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 16);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cll(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 32);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clm(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 64);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cln(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 512);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clo(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 256);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clp(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 1);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clq(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 2);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clr(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 1024);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clt(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 2048);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clu(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 262144);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clv(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 131072);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clw(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 65536);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clx(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 0x4000000);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cly(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 0x8000000);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool clz(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 0x20000000);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cma(OMS.VariableType* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 524288);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cmb(OMS.AssociationEnd* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 1);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cmc(OMS.AssociationEnd* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 2);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cme(OMS.AssociationEnd* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 32);
+
+      return return_value;
+   }
+
+
+   [return: MarshalAs(UnmanagedType.U1)]
+   internal static unsafe bool cmf(OMS.AssociationEnd* self)
+   {
+      var return_value = ckp((OMS.Type*)self, 64);
+
+      return return_value;
+   }
+}
