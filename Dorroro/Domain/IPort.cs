@@ -1,0 +1,9 @@
+namespace Dorroro.Domain
+{
+    /// <summary>
+    /// A port of a device interface.
+    /// </summary>
+    public interface IPort
+    {
+    }
+}
