@@ -1,0 +1,9 @@
+namespace Sinetplan.Domain.Scripts
+{
+    /// <summary>
+    /// The scripts of a project.
+    /// </summary>
+    public class AnpScripts
+    {
+    }
+}
