@@ -1,9 +1,7 @@
-// Stand-in for the maker's shared library Sisl: the localization types that the parts use.
+// Stand-in for Sisl.Services.Localization.TranslationData of the maker's shared library Sisl: a
+// text to translate, as its resource key and the arguments to format into it.
 namespace Sisl.Services.Localization
 {
-    /// <summary>
-    /// A text to translate: the resource key and the arguments to format into the translation.
-    /// </summary>
     public class TranslationData
     {
         public TranslationData(string key, params object[] arguments)
