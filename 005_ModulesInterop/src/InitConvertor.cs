@@ -21,7 +21,7 @@ namespace ModulesInterop
         /// <param name="isLengthInBytes">if set to <c>true</c> [is length in bytes].</param>
         /// <returns></returns>
         /// <exception cref="System.ArgumentException">Unknown data type (" + dataType + ")</exception>
-        public static int GetDataTypeLength(ModuleParameterDataType dataType, int len, bool isLengthInBytes)
+        public static int GetDataTypeLength(ModuleParameterDataType dataType, int len, bool isLengthInBytes = false)
         {
             // Result is in bits unless isLengthInBytes is set.
             var length = 0;
@@ -56,6 +56,41 @@ namespace ModulesInterop
                     // Only fixed-length items take their size from len. Every other listed type
                     // ignores it.
                     length = len;
+                    break;
+                // The I/O data of the device description carries these names; its strings give
+                // their length in bytes.
+                case ModuleParameterDataType.Integer8:
+                case ModuleParameterDataType.Unsigned8:
+                case ModuleParameterDataType.UNSIGNED8:
+                    length = 8;
+                    break;
+                case ModuleParameterDataType.Integer16:
+                case ModuleParameterDataType.INTEGER16:
+                case ModuleParameterDataType.Unsigned16:
+                case ModuleParameterDataType.UNSIGNED16:
+                    length = 16;
+                    break;
+                case ModuleParameterDataType.Integer32:
+                case ModuleParameterDataType.INTEGER32:
+                case ModuleParameterDataType.Unsigned32:
+                case ModuleParameterDataType.UNSIGNED32:
+                case ModuleParameterDataType.Float32:
+                case ModuleParameterDataType.FMessageTrailer4byte:
+                    length = 32;
+                    break;
+                case ModuleParameterDataType.UNSIGNED40:
+                    length = 40;
+                    break;
+                case ModuleParameterDataType.Integer64:
+                case ModuleParameterDataType.INTEGER64:
+                case ModuleParameterDataType.Unsigned64:
+                case ModuleParameterDataType.UNSIGNED64:
+                case ModuleParameterDataType.Float64:
+                    length = 64;
+                    break;
+                case ModuleParameterDataType.OctetString:
+                case ModuleParameterDataType.VisibleString:
+                    length = len * ByteConverter.BitsInByte;
                     break;
                 default:
                     // Any type not listed throws, so a new data type must be added here before

@@ -19,10 +19,10 @@ namespace ModulesInterop.DataItemProcessing.Processors
         internal override void HandleSetDataItemUnits(DataItemUnitsData data)
         {
             // Three zero bytes are put before the units to pad the five bytes to the eight of a
-            // 64-bit value.
+            // 64-bit value, most significant byte first.
             var dataArray = new List<byte>() { 0x00, 0x00, 0x00 };
             dataArray.AddRange((byte[])data.Units);
-            var value = Convert.ToUInt64(dataArray);
+            var value = BitConverter.ToUInt64(dataArray.AsEnumerable().Reverse().ToArray(), 0);
             data.DataItem.Value = value;
         }
 

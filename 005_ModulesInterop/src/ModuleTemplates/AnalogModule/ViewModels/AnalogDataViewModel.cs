@@ -351,6 +351,20 @@ namespace ModulesInterop.ModuleTemplates.AnalogModule.ViewModels
             }
         }
 
+        public bool IsActive
+        {
+            get
+            {
+                return this.isActive;
+            }
+
+            set
+            {
+                this.isActive = value;
+                OnPropertyChanged("IsActive");
+            }
+        }
+
         private bool isHorizontal;
 
         public bool IsHorizontal

@@ -269,37 +269,46 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
             switch (DataItem.DataType)
             {
                 case ModuleParameterDataType.ssU8:
+                case ModuleParameterDataType.Unsigned8:
+                case ModuleParameterDataType.Integer8:
                 case ModuleParameterDataType.ssBool:
                     dataByte = Convert.ToByte(DataItem.Value);
                     DataValue = GetBitData(dataByte, tmpBitOffset);
                     break;
                 case ModuleParameterDataType.ssU16:
+                case ModuleParameterDataType.Unsigned16:
                     // Byte index must fit the value's width (0..1 here, 0..3 for 32-bit, 0..7 for
                     // 64-bit), otherwise indexing the array throws.
                     var datavalU16 = BitConverter.GetBytes(Convert.ToUInt16(DataItem.Value));
                     DataValue = GetBitData(datavalU16[tmpByteDataOffset], tmpBitOffset);
                     break;
                 case ModuleParameterDataType.ssS16:
+                case ModuleParameterDataType.Integer16:
                     var datavalS16 = BitConverter.GetBytes(Convert.ToInt16(DataItem.Value));
                     DataValue = GetBitData(datavalS16[tmpByteDataOffset], tmpBitOffset);
                     break;
                 case ModuleParameterDataType.ssU32:
+                case ModuleParameterDataType.Unsigned32:
                     var datavalU32 = BitConverter.GetBytes(Convert.ToUInt32(DataItem.Value));
                     DataValue = GetBitData(datavalU32[tmpByteDataOffset], tmpBitOffset);
                     break;
                 case ModuleParameterDataType.ssS32:
+                case ModuleParameterDataType.Integer32:
                     var datavalS32 = BitConverter.GetBytes(Convert.ToInt32(DataItem.Value));
                     DataValue = GetBitData(datavalS32[tmpByteDataOffset], tmpBitOffset);
                     break;
                 case ModuleParameterDataType.ssU64:
+                case ModuleParameterDataType.Unsigned64:
                     var datavalU64 = BitConverter.GetBytes(Convert.ToUInt64(DataItem.Value));
                     DataValue = GetBitData(datavalU64[tmpByteDataOffset], tmpBitOffset);
                     break;
                 case ModuleParameterDataType.ssS64:
+                case ModuleParameterDataType.Integer64:
                     var datavalS64 = BitConverter.GetBytes(Convert.ToInt64(DataItem.Value));
                     DataValue = GetBitData(datavalS64[tmpByteDataOffset], tmpBitOffset);
                     break;
                 case ModuleParameterDataType.ssByteArray:
+                case ModuleParameterDataType.OctetString:
                     var datavalBA = DataItem.Value as byte[];
                     // A null Value is read as an all-zero array of DataItem.Length, so the bit
                     // reads false.
@@ -406,6 +415,8 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
             switch (DataItem.DataType)
             {
                 case ModuleParameterDataType.ssU8:
+                case ModuleParameterDataType.Unsigned8:
+                case ModuleParameterDataType.Integer8:
                 case ModuleParameterDataType.ssBool:
                     // For 8-bit and bool types the byte offset is ignored; only bits 0..7 are
                     // meaningful.
@@ -414,42 +425,49 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
                     DataItem.Value = data;
                     break;
                 case ModuleParameterDataType.ssU16:
+                case ModuleParameterDataType.Unsigned16:
                     tmpData = BitConverter.GetBytes(Convert.ToUInt16(DataItem.Value));
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     ushort resultU16 = BitConverter.ToUInt16(tmpData, 0);
                     DataItem.Value = resultU16;
                     break;
                 case ModuleParameterDataType.ssS16:
+                case ModuleParameterDataType.Integer16:
                     tmpData = BitConverter.GetBytes(Convert.ToInt16(DataItem.Value));
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     short resultS16 = BitConverter.ToInt16(tmpData, 0);
                     DataItem.Value = resultS16;
                     break;
                 case ModuleParameterDataType.ssU32:
+                case ModuleParameterDataType.Unsigned32:
                     tmpData = BitConverter.GetBytes(Convert.ToUInt32(DataItem.Value));
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     uint resultU32 = BitConverter.ToUInt32(tmpData, 0);
                     DataItem.Value = resultU32;
                     break;
                 case ModuleParameterDataType.ssS32:
+                case ModuleParameterDataType.Integer32:
                     tmpData = BitConverter.GetBytes(Convert.ToInt32(DataItem.Value));
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     int resultS32 = BitConverter.ToInt32(tmpData, 0);
                     DataItem.Value = resultS32;
                     break;
                 case ModuleParameterDataType.ssU64:
+                case ModuleParameterDataType.Unsigned64:
                     tmpData = BitConverter.GetBytes(Convert.ToUInt64(DataItem.Value));
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     ulong resultU64 = BitConverter.ToUInt64(tmpData, 0);
                     DataItem.Value = resultU64;
                     break;
                 case ModuleParameterDataType.ssS64:
+                case ModuleParameterDataType.Integer64:
                     tmpData = BitConverter.GetBytes(Convert.ToInt64(DataItem.Value));
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     long resultS64 = BitConverter.ToInt64(tmpData, 0);
                     DataItem.Value = resultS64;
                     break;
                 case ModuleParameterDataType.ssByteArray:
+                case ModuleParameterDataType.OctetString:
                     // The existing array is changed in place and reassigned; a null Value becomes
                     // a fresh zero array of DataItem.Length before the bit is set.
                     tmpData = DataItem.Value as byte[];

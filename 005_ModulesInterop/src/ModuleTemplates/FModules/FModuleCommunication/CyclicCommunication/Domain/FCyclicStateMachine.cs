@@ -77,7 +77,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
             var data = GetNextState().GetTrailerData(Channel);
             // Assumes an output trailer exists; a change on the input trailer with no output
             // trailer would throw here.
-            if (Channel.OutputTrailer.DataItem.DataType == ModuleParameterDataType.UInteger)
+            if (Channel.OutputTrailer.DataItem.DataType == ModuleParameterDataType.Unsigned32)
             {
                 // The state bytes arrive most significant first; reversing gives the little-endian
                 // order BitConverter reads. Exactly four bytes are expected here, e.g. 12 34 56 78
