@@ -6,7 +6,7 @@ using ModulesInterop.CategoryViewModels.ViewModels.DataExchange;
 using ModulesInterop.ModuleParameterAssignment.Domain;
 using ModulesInterop.ModuleParameterAssignment.ViewModels;
 using ModulesInterop.Properties;
-using Microsoft.Practices.Unity;
+using Unity;
 using Prism.Events;
 using Dorroro.Domain;
 using Dorroro.Domain.TopologyUtils;

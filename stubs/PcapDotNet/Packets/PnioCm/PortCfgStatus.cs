@@ -1,0 +1,11 @@
+// Stand-in for PcapDotNet.Packets.PnioCm.PortCfgStatus of the packet library PcapDotNet (not
+// served): the configuration status of an IO-Link master port (bits 0-1 of its status byte).
+namespace PcapDotNet.Packets.PnioCm
+{
+    public enum PortCfgStatus
+    {
+        NotConfigured = 0,
+        Valid = 1,
+        Invalid = 2
+    }
+}
