@@ -1,5 +1,7 @@
 using ET200MPModules.ViewCreators.Factories;
+using ET200MPModules.ViewModelCreators.Factories;
 using ModulesInterop;
+using ModulesInterop.ModuleDataViewModelCreation.Domain;
 using ModulesInterop.ModuleTemplates;
 using ModulesInterop.ViewCreators.Domain;
 using Prism.Modularity;
@@ -12,6 +14,16 @@ namespace ET200MPModules
     [Module(ModuleName = "ET200MPModules")]
     public class ET200MPModules : ModuleBase
     {
+        /// <summary>
+        /// Device ID of the ET200MP I/O device; the code names none, so the station file uses this one.
+        /// </summary>
+        public const int Et200MpDeviceId = 1001;
+
+        /// <summary>
+        /// Device ID of the ET200MP controller station.
+        /// </summary>
+        public const int Et200MpCpuDeviceId = 1002;
+
         private IModuleViewCreator deviceViewCreator;
         private IModuleViewCreator controllerViewCreator;
 
@@ -21,6 +33,32 @@ namespace ET200MPModules
             // once when the plug-in is constructed.
             deviceViewCreator = new DeviceModuleCreatorsFactory().Create();
             controllerViewCreator = new ControllerModuleCreatorsFactory().Create();
+        }
+
+        /// <summary>
+        /// Registers the views of both device IDs and the I/O-data creators of both.
+        /// </summary>
+        public override void Initialize()
+        {
+            InitializeModule(Et200MpDeviceId, GetView);
+            InitializeModule(Et200MpCpuDeviceId, GetView);
+
+            IIoDataViewModelCreator ioDataCreator = new Et200MpDataViewModelCreatorFactory().Create(Et200MpDeviceId);
+            ioDataCreator.RegisterNextCreator(new Et200MpCpuDataViewModelCreatorFactory().Create(Et200MpCpuDeviceId));
+            IoTestModuleSettings.RegisterIoDataViewModelsCreation(ioDataCreator);
+        }
+
+        /// <summary>
+        /// A module of the controller station gets the controller chain, any other the device chain.
+        /// </summary>
+        public override IModuleView GetView(IoCheckerModule module)
+        {
+            if (module.Device.DeviceID == Et200MpCpuDeviceId)
+            {
+                return controllerViewCreator.GetView(module);
+            }
+
+            return deviceViewCreator.GetView(module);
         }
     }
 }

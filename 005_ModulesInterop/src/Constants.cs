@@ -97,6 +97,12 @@ namespace ModulesInterop
         MsoLocal,
         PsModule,
 
+        /// <summary>
+        /// Categories that the plug-ins name; no classifier of this part assigns them.
+        /// </summary>
+        Technology,
+        IoLink,
+
         #endregion Non-GSD categories
     };
 

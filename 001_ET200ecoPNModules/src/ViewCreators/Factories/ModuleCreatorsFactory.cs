@@ -21,28 +21,28 @@ namespace ET200ecoPNModules.ViewCreators.Factories
             // the final creator covers suppressed modules.
             var module = new StandardModuleViewCreator<DigitalModuleView>(
                DeviceName,
-                IoCheckerModuleCategory.DigitalModule);
+                IoCheckerModuleCategory.Digital);
 
             module.RegisterNextCreator(
                     new StandardModuleViewCreator<AnalogModuleView>(
                         DeviceName,
-                        IoCheckerModuleCategory.AnalogModule))
+                        IoCheckerModuleCategory.Analog))
                 .RegisterNextCreator(
                     new StandardModuleViewCreator<FDigitalModuleView>(
                         DeviceName,
-                        IoCheckerModuleCategory.FailSafeDigitalModule))
+                        IoCheckerModuleCategory.FDigital))
                 .RegisterNextCreator(
                     new StandardModuleViewCreator<AnalogModuleView>(
                         DeviceName,
-                        IoCheckerModuleCategory.TechnologyModule))
+                        IoCheckerModuleCategory.Technology))
                 .RegisterNextCreator(
                     new StandardModuleViewCreator<IoLinkMasterModuleView>(
                         DeviceName,
-                        IoCheckerModuleCategory.IoLinkMasterModule))
+                        IoCheckerModuleCategory.IOLinkMaster))
                 .RegisterNextCreator(
                     new UnknownModuleViewCreator<UnknownModuleView>(
                         DeviceName,
-                        IoCheckerModuleCategory.SuppressedModule));
+                        IoCheckerModuleCategory.Unknown));
 
             return module;
         }

@@ -4,7 +4,7 @@ using ModulesInterop.ModuleDataViewModelCreation.Assigner;
 using ModulesInterop.ModuleDataViewModelCreation.Domain;
 
 
-namespace ET200ecoPnModules.ViewModelCreators.Assigners
+namespace ET200ecoPNModules.ViewModelCreators.Assigners
 {
     /// <summary>
     /// Builds bit views for IO-Link variants, choosing which input, output and status bits to show

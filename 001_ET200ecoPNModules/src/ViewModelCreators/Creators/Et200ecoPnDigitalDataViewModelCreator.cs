@@ -64,7 +64,7 @@ namespace ET200ecoPNModules.ViewModelCreators.Creators
             // Every digital module is accepted here. Earlier creators in the chain must claim the
             // more specific modules first, such as DIO and wide 8-bit modules, or this one would
             // take them.
-            return data.Module.Category == IoCheckerModuleCategory.DigitalModule;
+            return data.Module.Category == IoCheckerModuleCategory.Digital;
         }
 
         #endregion
@@ -101,7 +101,7 @@ namespace ET200ecoPNModules.ViewModelCreators.Creators
 
         private void CreateViewModels(IIoDataViewModelCommonData commonData, Submodule submodule)
         {
-            var inputItems = this.BitCreator.CreateAllBitDataItems(commonData.Module, submodule.IoDataInfo.Input);
+            var inputItems = this.BitCreator.CreateAllBitDataItems(commonData.Module, submodule.IoDataInfo.Input, false);
             // Inputs and outputs are interleaved separately, so all input bits come before the
             // output bits of the same submodule.
             this.AddItems(commonData, inputItems);

@@ -80,7 +80,7 @@ namespace ET200ecoPNModules.ViewModelCreators.Creators
             // TextId contains the DIO parameter identifier, and some submodule has both input and
             // output data. A plain input-only or output-only digital module is therefore left to
             // other creators.
-            return data.Module.Category == IoCheckerModuleCategory.DigitalModule &&
+            return data.Module.Category == IoCheckerModuleCategory.Digital &&
                    data.Module.Module.ConfigurationRecords.Records.Any(p =>
                        p.Parameters.Any(s => !string.IsNullOrEmpty(s.TextId) && s.TextId.Contains(this.dioParameter)))
                    && data.Module.Module.Submodules.Any(p => p.IoDataInfo.Input.Any() && p.IoDataInfo.Output.Any());

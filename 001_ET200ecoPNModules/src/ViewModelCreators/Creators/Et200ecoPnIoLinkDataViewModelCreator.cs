@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using ModulesInterop;
 using ModulesInterop.ModuleDataViewModelCreation.Domain;
 using ModulesInterop.ModuleTemplates.DigitalModule.ViewModels;
-using ET200ecoPnModules.ViewModelCreators.Assigners;
+using ET200ecoPNModules.ViewModelCreators.Assigners;
 
 namespace ET200ecoPNModules.ViewModelCreators.Creators
 {
@@ -64,7 +64,7 @@ namespace ET200ecoPNModules.ViewModelCreators.Creators
         public override bool IsValid(IIoDataViewModelCommonData data)
         {
             // Every module categorised as an IO-Link master is handled here.
-            return data.Module.Category == IoCheckerModuleCategory.IoLinkMasterModule;
+            return data.Module.Category == IoCheckerModuleCategory.IOLinkMaster;
         }
 
         #endregion

@@ -74,7 +74,7 @@ namespace ET200ecoPNModules.ViewModelCreators.Creators
          {
             // The check applies only to digital modules that are not in the narrow-module list and
             // whose total data length of all submodules is at most 8.
-            return data.Module.Category == IoCheckerModuleCategory.DigitalModule && this.IsWideModuleWith8Io(data);
+            return data.Module.Category == IoCheckerModuleCategory.Digital && this.IsWideModuleWith8Io(data);
         }
 
         #endregion
@@ -85,7 +85,7 @@ namespace ET200ecoPNModules.ViewModelCreators.Creators
         {
             // The bits are added in creation order, without the pairing used by the general
             // digital creator.
-            var inputItems = this.BitCreator.CreateAllBitDataItems(commonData.Module, submodule.IoDataInfo.Input);
+            var inputItems = this.BitCreator.CreateAllBitDataItems(commonData.Module, submodule.IoDataInfo.Input, false);
             commonData.Data.AddRange(inputItems);
 
             var outputItems = this.BitCreator.CreateAllBitDataItems(commonData.Module, submodule.IoDataInfo.Output, true);

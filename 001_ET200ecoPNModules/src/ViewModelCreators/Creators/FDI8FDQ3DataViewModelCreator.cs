@@ -68,7 +68,7 @@ namespace ET200ecoPNModules.ViewModelCreators.Creators
 
             // Only the first input item and the first output item are used. The view shows 8 input
             // bits from bit 0 and 3 output bits from bit 0.
-            var inputItems = this.BitCreator.CreateLimitedBitDataItems(commonData.Module, inputDataItem, 0, 8);
+            var inputItems = this.BitCreator.CreateLimitedBitDataItems(commonData.Module, inputDataItem, 0, 8, false);
             commonData.Data.AddRange(inputItems);
             // This starts a fresh octet after the inputs, so the outputs do not share an octet
             // with them.

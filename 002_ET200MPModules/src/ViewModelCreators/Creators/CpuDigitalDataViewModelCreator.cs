@@ -37,7 +37,7 @@ namespace ET200MPModules.ViewModelCreators.Creators
 
         public override bool IsValid(IIoDataViewModelCommonData data)
         {
-            if (data.Module.Category == IoCheckerModuleCategory.CPU)
+            if (data.Module.Category == IoCheckerModuleCategory.Head)
             {
                 // A controller module whose submodules carry no input or output data gets no rows.
                 return data.Module.Module.Submodules.Any(p => p.IoDataInfo.Input.Count > 0 || p.IoDataInfo.Output.Count > 0);

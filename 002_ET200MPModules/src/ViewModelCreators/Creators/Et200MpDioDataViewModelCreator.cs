@@ -59,7 +59,7 @@ namespace ET200MPModules.ViewModelCreators.Creators
         {
             // Matches parameters whose text id contains the configured name as a substring;
             // parameters with null or empty ids are skipped.
-            bool hasCoupleIOSubmodule = data.Module.Category == IoCheckerModuleCategory.CPU && data.Module.Module.ConfigurationRecords.Records.Any(p => p.Parameters.Any(s => !string.IsNullOrEmpty(s.TextId) && s.TextId.Contains(dioParameter)));
+            bool hasCoupleIOSubmodule = data.Module.Category == IoCheckerModuleCategory.Head && data.Module.Module.ConfigurationRecords.Records.Any(p => p.Parameters.Any(s => !string.IsNullOrEmpty(s.TextId) && s.TextId.Contains(dioParameter)));
 
             if (hasCoupleIOSubmodule)
             {

@@ -14,8 +14,11 @@ namespace ET200SPModules.ViewCreators.Factories
         public IModuleViewCreator Create()
         {
             // The CPU head view is tried first, and the module chain follows for every other slot.
-            IModuleViewCreator firstCreator = new StandardModuleViewCreator<ControllerModuleView>(DeviceName, IoCheckerModuleCategory.Controller);
-            firstCreator.RegisterNextCreator(new ModuleCreatorsFactory().Create());
+            IModuleViewCreator firstCreator = new StandardModuleViewCreator<ControllerModuleView>(DeviceName, IoCheckerModuleCategory.Head);
+            // Modules named "Ex-" pass through their own module chain before the shared one.
+            firstCreator
+                .RegisterNextCreator(new ExModulesCreator())
+                .RegisterNextCreator(new ModuleCreatorsFactory().Create());
             return firstCreator;
         }
     }

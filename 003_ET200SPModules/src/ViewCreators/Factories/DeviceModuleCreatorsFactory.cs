@@ -1,3 +1,4 @@
+using ET200SPModules.ViewCreators.Creators;
 using ModulesInterop;
 using ModulesInterop.ViewCreators.Creators;
 using ModulesInterop.ViewCreators.Domain;
@@ -13,8 +14,11 @@ namespace ET200SPModules.ViewCreators.Factories
         {
             // The head module view is tried first, and the module chain follows for every other
             // slot.
-            IModuleViewCreator firstCreator = new StandardModuleViewCreator<HeadModuleView>(DeviceName, IoCheckerModuleCategory.Controller);
-            firstCreator.RegisterNextCreator(new ModuleCreatorsFactory().Create());
+            IModuleViewCreator firstCreator = new StandardModuleViewCreator<HeadModuleView>(DeviceName, IoCheckerModuleCategory.Head);
+            // Modules named "Ex-" pass through their own module chain before the shared one.
+            firstCreator
+                .RegisterNextCreator(new ExModulesCreator())
+                .RegisterNextCreator(new ModuleCreatorsFactory().Create());
             return firstCreator;
         }
     }

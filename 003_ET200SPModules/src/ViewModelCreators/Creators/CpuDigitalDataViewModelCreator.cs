@@ -50,7 +50,7 @@ namespace ET200SPModules.ViewModelCreators.Creators
             if (submodule.IoDataInfo.Input.Count >= 1)
             {
                 List<DataItem> inputs = submodule.GetDigitalInputsWithoutQI();
-                List<DigitalDataViewModel> bits = this.BitCreator.CreateAllBitDataItems(commonData.Module, inputs);
+                List<DigitalDataViewModel> bits = this.BitCreator.CreateAllBitDataItems(commonData.Module, inputs, false);
                 foreach (DigitalDataViewModel bit in bits)
                 {
                     // DataIndex is the bit's position within its byte: bit 10 in the list gets

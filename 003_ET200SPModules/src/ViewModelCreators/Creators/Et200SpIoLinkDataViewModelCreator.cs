@@ -49,7 +49,7 @@ namespace ET200SPModules.ViewModelCreators.Creators
 
         public override bool IsValid(IIoDataViewModelCommonData data)
         {
-            return data.Module.Category == IoCheckerModuleCategory.IoLinkMaster;
+            return data.Module.Category == IoCheckerModuleCategory.IOLinkMaster;
         }
 
     }

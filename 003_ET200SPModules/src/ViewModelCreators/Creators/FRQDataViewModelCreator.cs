@@ -29,7 +29,7 @@ namespace ET200SPModules.ViewModelCreators.Creators
                 this.CreateViewModels(data, submodule);
             }
 
-            data.Data.ModuleInOut = IoTestModuleInOut.ModuleIn;
+            data.Data.ModuleInOut = IoTestModuleInOut.In;
         }
 
         public override bool IsValid(IIoDataViewModelCommonData data)
@@ -44,7 +44,7 @@ namespace ET200SPModules.ViewModelCreators.Creators
                 foreach (var input in submodule.GetDigitalInputsWithoutQI())
                 {
                     // The arguments 1 and 2 limit which bits of each input are displayed.
-                    commonData.Data.AddRange(this.BitCreator.CreateLimitedBitDataItems(commonData.Module, input, 1, 2));
+                    commonData.Data.AddRange(this.BitCreator.CreateLimitedBitDataItems(commonData.Module, input, 1, 2, false));
                 }
             }
         }

@@ -32,7 +32,7 @@ namespace ET200SPModules.ViewModelCreators.Creators
             }
 
             // Set after all submodules are added, so it applies to the whole module.
-            data.Data.ModuleInOut = IoTestModuleInOut.ModuleIn;
+            data.Data.ModuleInOut = IoTestModuleInOut.In;
         }
 
         public override bool IsValid(IIoDataViewModelCommonData data)
@@ -54,7 +54,7 @@ namespace ET200SPModules.ViewModelCreators.Creators
                         bit.ShortDescription = "MA";
                     }
                 }
-                var bits = this.BitCreator.CreateAllBitDataItems(commonData.Module, inputs);
+                var bits = this.BitCreator.CreateAllBitDataItems(commonData.Module, inputs, false);
                 foreach (var bit in bits)
                 {
                     bit.ShowShortDescription = true;

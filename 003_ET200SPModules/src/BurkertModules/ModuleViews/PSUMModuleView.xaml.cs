@@ -1,0 +1,20 @@
+using ModulesInterop;
+using System.Windows.Controls;
+
+namespace ET200SPModules.BurkertModules.ModuleViews
+{
+    /// <summary>
+    /// Class representing a view of a pneumatic middle supply module.
+    /// </summary>
+    public partial class PSUMModuleView : UserControl, IModuleView
+    {
+        /// <summary>
+        /// Default constructor.
+        /// </summary>
+        public PSUMModuleView()
+        {
+            // Loads the XAML markup, which must come before any named element is used.
+            this.InitializeComponent();
+        }
+    }
+}
