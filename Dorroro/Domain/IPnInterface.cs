@@ -5,5 +5,9 @@ namespace Dorroro.Domain
     /// </summary>
     public interface IPnInterface
     {
+        /// <summary>
+        /// True when the I/O check reaches the device through this interface.
+        /// </summary>
+        bool IsConnected { get; }
     }
 }

@@ -1,0 +1,72 @@
+namespace Dorroro.Gsdml
+{
+    /// <summary>
+    /// Data types of module parameters and I/O data items. The names come from several sources and
+    /// each stands for itself: the GSDML data types (Unsigned8, Integer16, OctetString, ...), their
+    /// upper-case spellings (UNSIGNED8, INTEGER16, ...), the data types of I/O data descriptions
+    /// (DT*), the safety types (FBOOL*, FMessageTrailer*) and the station-file types (ss*).
+    /// </summary>
+    public enum ModuleParameterDataType
+    {
+        Unknown = 0,
+        Boolean,
+        Integer8,
+        Integer16,
+        Integer32,
+        Integer64,
+        Unsigned8,
+        Unsigned16,
+        Unsigned32,
+        Unsigned64,
+        Float32,
+        Float64,
+        OctetString,
+        Octetstring,
+        VisibleString,
+        Visiblestring,
+        TimeOfDay48Bit,
+        Struct,
+        Integer16Signed,
+        Integer32Signed,
+        IntegerType,
+        UInteger,
+        INTEGER16,
+        INTEGER32,
+        INTEGER64,
+        UNSIGNED8,
+        UNSIGNED16,
+        UNSIGNED32,
+        UNSIGNED40,
+        UNSIGNED64,
+        OCTETSTRING10,
+        FBOOL1,
+        FBOOL2,
+        FMessageTrailer4byte,
+        DTBits4,
+        DTBits5,
+        DTBit10,
+        DTBits20,
+        DTBits24,
+        DTBits40,
+        DTUint4,
+        DTUint10,
+        DTUint20,
+        DTUint40,
+        DTOctetString,
+        DTOctetString5,
+        DTFixedLength,
+        ssBool,
+        ssU8,
+        ssU16,
+        ssU32,
+        ssU64,
+        ssS16,
+        ssS32,
+        ssS64,
+        ssByteArray,
+        ssRecord,
+        ssBit_Area,
+        ssTime_Difference,
+        ssTime_Of_Day
+    }
+}
