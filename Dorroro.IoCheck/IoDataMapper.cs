@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dorroro.Domain;
+using Dorroro.Gsdml;
+using Dorroro.IoCheckerWrapper.Shared;
+using ModulesInterop;
+using ModulesInterop.DataItemProcessing.Domain;
+using ModulesInterop.DataItemProcessing.Factories;
+
+namespace Dorroro.IoCheck
+{
+    /// <summary>
+    /// Maps a submodule's I/O bytes, in wire order (most significant byte first), to its data items
+    /// and back, bit by bit through 005's data item processors.
+    /// </summary>
+    public static class IoDataMapper
+    {
+        private const int BitsInByte = 8;
+
+        /// <summary>
+        /// Spreads the bytes over the items in their order, each item taking its own length; an
+        /// item whose bytes are missing keeps its value.
+        /// </summary>
+        public static void SetInputs(IEnumerable<DataItem> items, byte[] data)
+        {
+            var processor = new DataItemProcessorFactory().Create();
+            var offset = 0;
+            foreach (var item in items)
+            {
+                var length = GetLength(item);
+                if (offset + length > data.Length)
+                    break;
+
+                // The new value is built on a copy, so the item changes once and only when it differs.
+                var copy = new DataItem { DataType = item.DataType, Length = item.Length };
+                for (var i = 0; i < length; i++)
+                {
+                    for (var bit = 0; bit < BitsInByte; bit++)
+                    {
+                        var value = (data[offset + i] & (1 << bit)) != 0;
+                        processor.SetBitValue(new DataItemBitValueData(copy, GetByteOffset(item, i, length), bit, value));
+                    }
+                }
+
+                if (!SameValue(item.Value, copy.Value))
+                    processor.SetDataItemUnits(new DataItemUnitsData(item, copy.Value));
+                offset += length;
+            }
+        }
+
+        /// <summary>
+        /// The items' values as bytes in wire order.
+        /// </summary>
+        public static byte[] GetOutputs(IEnumerable<DataItem> items)
+        {
+            var processor = new DataItemProcessorFactory().Create();
+            var data = new List<byte>();
+            foreach (var item in items)
+            {
+                var length = GetLength(item);
+                for (var i = 0; i < length; i++)
+                {
+                    byte value = 0;
+                    for (var bit = 0; bit < BitsInByte; bit++)
+                    {
+                        if (processor.GetBitValue(new DataItemBitValueData(item, GetByteOffset(item, i, length), bit)))
+                            value |= (byte)(1 << bit);
+                    }
+
+                    data.Add(value);
+                }
+            }
+
+            return data.ToArray();
+        }
+
+        /// <summary>
+        /// The outputs of each submodule that differ from what was last sent; sent is updated.
+        /// </summary>
+        public static List<WriteIoInfo> GetChangedOutputs(IEnumerable<IModule> modules, Dictionary<Tuple<int, int>, byte[]> sent)
+        {
+            var changed = new List<WriteIoInfo>();
+            foreach (var module in modules)
+            {
+                foreach (var submodule in module.Submodules.Where(p => p.IoDataInfo.Output.Any()))
+                {
+                    var key = Tuple.Create(module.ModuleIndex, submodule.SubslotNumber);
+                    var data = GetOutputs(submodule.IoDataInfo.Output);
+                    if (sent.TryGetValue(key, out var last) && last.SequenceEqual(data))
+                        continue;
+
+                    sent[key] = data;
+                    changed.Add(new WriteIoInfo { ApiNr = (int)module.Api, ModuleNr = module.ModuleIndex, SubslotNr = submodule.SubslotNumber, Data = data });
+                }
+            }
+
+            return changed;
+        }
+
+        private static int GetLength(DataItem item)
+        {
+            return InitConvertor.GetDataTypeLength(item.DataType, item.Length, true);
+        }
+
+        /// <summary>
+        /// The processors keep an octet string as bytes in wire order and a number in the machine's
+        /// byte order.
+        /// </summary>
+        private static int GetByteOffset(DataItem item, int wireIndex, int length)
+        {
+            return item.DataType == ModuleParameterDataType.OctetString || !BitConverter.IsLittleEndian ? wireIndex : length - 1 - wireIndex;
+        }
+
+        private static bool SameValue(object a, object b)
+        {
+            return a is byte[] x && b is byte[] y ? x.SequenceEqual(y) : Equals(a, b);
+        }
+    }
+}
