@@ -17,6 +17,12 @@ namespace Dorroro.Domain
 
         public int SubslotNumber { get; set; }
 
+        /// <summary>
+        /// The submodule plugged into this subslot, of those the GSDML file allows there; null
+        /// while the subslot is empty.
+        /// </summary>
+        public VirtualSubmoduleItems SelectedUseableSubmodule { get; set; }
+
         public ModuleIOData IoDataInfo { get; set; } = new ModuleIOData();
 
         public ModuleConfigurationRecords ConfigurationRecords { get; set; } = new ModuleConfigurationRecords();
