@@ -5,8 +5,6 @@ namespace Dorroro.Domain
     /// </summary>
     public class DiagnosticEntry
     {
-        public int ChannelNumber { get; set; }
-
         /// <summary>
         /// Channel error type of the diagnosis.
         /// </summary>

@@ -42,11 +42,6 @@ namespace Dorroro.IoModuleRanges
         }
 
         /// <summary>
-        /// Smallest change of the value (in its unit) that is logged; 0 logs every change.
-        /// </summary>
-        public double LogThreshold { get; set; }
-
-        /// <summary>
         /// The value last logged.
         /// </summary>
         public double OldLogValue { get; set; }
@@ -57,8 +52,8 @@ namespace Dorroro.IoModuleRanges
         public bool IsOutOfRange { get; private set; }
 
         /// <summary>
-        /// True when the value last converted by GetValue differs from OldLogValue by at least
-        /// LogThreshold.
+        /// True when the value last converted by GetValue differs from OldLogValue by at least the
+        /// LogThreshold of the unit in use.
         /// </summary>
         public bool IsLogNeeded { get; private set; }
 
@@ -126,7 +121,7 @@ namespace Dorroro.IoModuleRanges
 
             this.IsOutOfRange = raw < current.LowRaw || raw > current.HighRaw;
             double value = Interpolate(GetPoints(current), raw, p => p.Item1, p => p.Item2);
-            this.IsLogNeeded = value != this.OldLogValue && Math.Abs(value - this.OldLogValue) >= this.LogThreshold;
+            this.IsLogNeeded = value != this.OldLogValue && Math.Abs(value - this.OldLogValue) >= current.LogThreshold;
             return value;
         }
 

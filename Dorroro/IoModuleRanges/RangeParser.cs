@@ -64,10 +64,7 @@ namespace Dorroro.IoModuleRanges
             var ranges = new Dictionary<string, Range>();
             foreach (XElement element in document.Root.Elements("Range"))
             {
-                var range = new Range((string)element.Attribute("Id"))
-                {
-                    LogThreshold = ReadDouble(element, "LogThreshold")
-                };
+                var range = new Range((string)element.Attribute("Id"));
                 foreach (XElement value in element.Elements("Value"))
                 {
                     range.AddRange(
@@ -80,6 +77,7 @@ namespace Dorroro.IoModuleRanges
                         ReadLong(value, "HighRaw"),
                         ReadLong(value, "MinRaw"),
                         ReadLong(value, "MaxRaw"));
+                    range.RangeValues[(int)value.Attribute("Key")].LogThreshold = ReadDouble(element, "LogThreshold");
                 }
                 ranges[range.RangeID] = range;
             }

@@ -3,7 +3,8 @@ namespace Dorroro.IoModuleRanges
     /// <summary>
     /// One unit of a measuring range: the raw values of the range's nominal low and high ends and
     /// the values in the unit they stand for, the value at raw 0, and the raw limits the device
-    /// can send (overflow and underflow included).
+    /// can send (overflow and underflow included), and the smallest change of the value that is
+    /// logged (0 logs every change).
     /// </summary>
     public class RangeValue
     {
@@ -22,5 +23,7 @@ namespace Dorroro.IoModuleRanges
         public long MinRaw { get; set; }
 
         public long MaxRaw { get; set; }
+
+        public double LogThreshold { get; set; }
     }
 }

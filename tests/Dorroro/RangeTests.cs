@@ -64,7 +64,7 @@ namespace Dorroro.Tests
         public void LogIsNeededOnlyForChangesOfAtLeastTheThreshold()
         {
             var range = Bipolar10V();
-            range.LogThreshold = 0.5;
+            range.RangeValues[0].LogThreshold = 0.5;
             range.OldLogValue = 5.0;
 
             range.GetValue(13824 + 100);
