@@ -1,5 +1,5 @@
 // Stand-in for Sisl.UI.Common.Commands.RelayCommand of the maker's shared library Sisl: a command
-// that runs the action it was given with the command parameter.
+// that runs the action it was given with the command parameter; it can always run.
 using System;
 using System.Windows.Input;
 
@@ -8,19 +8,21 @@ namespace Sisl.UI.Common.Commands
     public class RelayCommand : ICommand
     {
         private readonly Action<object> execute;
-        private readonly Predicate<object> canExecute;
 
-        public RelayCommand(Action<object> execute, Predicate<object> canExecute = null)
+        public RelayCommand(Action<object> execute)
         {
             this.execute = execute ?? throw new ArgumentNullException(nameof(execute));
-            this.canExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        public event EventHandler CanExecuteChanged
+        {
+            add { }
+            remove { }
+        }
 
         public bool CanExecute(object parameter)
         {
-            return this.canExecute == null || this.canExecute(parameter);
+            return true;
         }
 
         public void Execute(object parameter)
