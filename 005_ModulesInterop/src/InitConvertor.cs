@@ -66,12 +66,14 @@ namespace ModulesInterop
                     break;
                 case ModuleParameterDataType.Integer16:
                 case ModuleParameterDataType.INTEGER16:
+                case ModuleParameterDataType.Integer16Signed:
                 case ModuleParameterDataType.Unsigned16:
                 case ModuleParameterDataType.UNSIGNED16:
                     length = 16;
                     break;
                 case ModuleParameterDataType.Integer32:
                 case ModuleParameterDataType.INTEGER32:
+                case ModuleParameterDataType.Integer32Signed:
                 case ModuleParameterDataType.Unsigned32:
                 case ModuleParameterDataType.UNSIGNED32:
                 case ModuleParameterDataType.Float32:

@@ -7,7 +7,6 @@ using ModulesInterop.Properties;
 using Unity;
 using Prism.Events;
 using Dorroro.Domain;
-using Dorroro.Domain.TopologyUtils;
 using Dorroro.EventLogging;
 using Dorroro.Gsdml;
 using Dorroro.Gsdml.Extensions;

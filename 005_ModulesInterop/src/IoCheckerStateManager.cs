@@ -2,7 +2,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Threading;
 using Dorroro.Gui.Common.Services;
-using Dorroro.Gui.Common.Services.Events;
 using Sisl.UI.Common.ViewModels;
 
 namespace ModulesInterop

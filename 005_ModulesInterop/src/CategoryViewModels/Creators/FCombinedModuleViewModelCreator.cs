@@ -2,7 +2,6 @@ using ModulesInterop.CategoryViewModels.Domain;
 using ModulesInterop.ModuleTemplates.CombinedModule.ViewModels;
 using ModulesInterop.ModuleTemplates.FModules.FDigitalModule;
 using ModulesInterop.ModuleTemplates.HeadModule.ViewModels;
-using Dorroro.Common.Services;
 using System;
 
 namespace ModulesInterop.CategoryViewModels.Creators

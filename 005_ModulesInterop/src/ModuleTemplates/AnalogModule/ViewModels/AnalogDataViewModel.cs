@@ -2,8 +2,6 @@ using Dorroro.Domain;
 using Dorroro.EventLogging.Events;
 using Dorroro.Gsdml;
 using Dorroro.Gui.Common;
-using Dorroro.Gui.Common.Enums;
-using Dorroro.Gui.Common.ViewModels;
 using Dorroro.IoModuleRanges;
 using Sisl.UI.Common.Commands;
 using System;

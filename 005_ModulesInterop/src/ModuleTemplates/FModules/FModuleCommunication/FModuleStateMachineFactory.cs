@@ -1,5 +1,4 @@
 using Dorroro.Gsdml;
-using Dorroro.Utilities.Common;
 
 namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication
 {

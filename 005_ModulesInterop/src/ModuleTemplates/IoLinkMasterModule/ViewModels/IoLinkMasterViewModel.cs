@@ -6,7 +6,6 @@ using System.Windows.Threading;
 using ModulesInterop.ModuleDataViewModelCreation.Domain;
 using ModulesInterop.ModuleTemplates.DigitalModule.ViewModels;
 using PcapDotNet.Packets;
-using PcapDotNet.Packets.Ethernet;
 using PcapDotNet.Packets.PnioCm;
 using Dorroro.Gsdml;
 using Sisl.Common;

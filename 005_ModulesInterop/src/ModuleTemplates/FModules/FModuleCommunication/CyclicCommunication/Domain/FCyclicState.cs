@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCommunication.States.Base;
 
 namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCommunication.Domain
 {
