@@ -142,7 +142,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		/// </summary>
 		public unsafe Error(ErrorCode code)
 		{
-			mBackingfieldError = Module1.oms_set_oms_error((OMS.error_t)code, 6164, OMS.generic_error_t.generic_error_general, 1860, 0);
+			mBackingfieldError = Module1.oms_set_oms_error((OMS.error_t)code, 6164, OMS.generic_error_t.generic_error_general, 1860, null);
 		}
 
 		/// <summary>

@@ -52,7 +52,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		/// Keys are ordered component by component, like a lexicographic sort. Only the shared
 		/// prefix is compared, so a key that is a prefix of another compares as equal (0).
 		/// </summary>
-		public virtual unsafe int CompareTo (Object obj)
+		public virtual unsafe int CompareTo (object obj)
 		{
 			if (obj == null) 
 			{ 
