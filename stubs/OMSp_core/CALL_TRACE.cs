@@ -12,7 +12,7 @@ namespace Siemens.Automation.OMSPlus.Native
     /// <summary>Heap the core allocates from.</summary>
     public struct HeapAllocator { public int id; }
 
-    public unsafe class CALL_TRACE
+    public unsafe partial class CALL_TRACE
     {
         protected CALL_TRACE()
         {

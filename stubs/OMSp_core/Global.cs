@@ -18,3 +18,20 @@ public struct OMS_Event { public int manual_reset; public int signaled; }
 /// <summary>Recursive mutex inside the root object.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 public struct OMS_Recursive_Thread_Mutex { }
+
+/// <summary>A network address; the stand-in keeps host name and port.</summary>
+public unsafe struct ACE_Addr { public sbyte* host; public ushort port; public int family; }
+
+/// <summary>An internet address; same memory as ACE_Addr.</summary>
+public unsafe struct ACE_INET_Addr { public sbyte* host; public ushort port; public int family; }
+
+public static class IP_Info
+{
+    /// <summary>Address families a host name may resolve to.</summary>
+    public enum AddressFamilyValues : int
+    {
+        AF_UNSPEC = 0,
+        AF_INET = 2,
+        AF_INET6 = 23,
+    }
+}

@@ -1,5 +1,6 @@
-// Stand-in for the enums of the managed wrapper (namespace Siemens.Automation.OMSPlus.Managed)
-// that no file of 007 holds. The values are the stand-in's own and match its OMS enums.
+// Stand-in for the enums, interfaces and small types of the managed wrapper (namespace
+// Siemens.Automation.OMSPlus.Managed) that no file of 007 holds. The values are the stand-in's own;
+// the error numbers match its OMS enums.
 
 namespace Siemens.Automation.OMSPlus.Managed
 {
@@ -24,5 +25,157 @@ namespace Siemens.Automation.OMSPlus.Managed
         GenericErrorNone = 0,
         GenericErrorGeneral = 1,
         GenericErrorServer = 2,
+    }
+
+    /// <summary>Where a new object goes among its siblings.</summary>
+    public enum PlacementHint : int
+    {
+        PlacementAddDontCare = 0,
+        PlacementAddFirst = 1,
+        PlacementAddLast = 2,
+        PlacementAddBefore = 3,
+        PlacementAddAfter = 4,
+    }
+
+    /// <summary>Which library of the text container an entry belongs to.</summary>
+    public enum TextLibraryType : byte
+    {
+        AlarmTextLib = 0,
+        TextListLib = 1,
+    }
+
+    /// <summary>Data type of a struct member as the engineering side sees it.</summary>
+    public enum SoftDataType : int
+    {
+        sdt_NotChosen = 0,
+        sdt_Bool = 1,
+        sdt_Byte = 2,
+        sdt_Word = 3,
+        sdt_DWord = 4,
+        sdt_Int = 5,
+        sdt_DInt = 6,
+        sdt_Real = 7,
+        sdt_String = 8,
+        sdt_Struct = 9,
+    }
+
+    /// <summary>Accessibility of a member.</summary>
+    public enum PLMAccessability : int
+    {
+        PLMAccessabilityPublic = 0,
+        PLMAccessabilityReadOnly = 1,
+        PLMAccessabilityInternal = 2,
+    }
+
+    /// <summary>Memory section a member of a block lies in.</summary>
+    public enum PLMSection : int
+    {
+        PLMSectionClassic = 0,
+        PLMSectionRetain = 1,
+        PLMSectionVolatile = 2,
+    }
+
+    /// <summary>Flag bits of a member's instance flags.</summary>
+    public static class VariableTypeFlags
+    {
+        public const uint VTFE_Classic = 0x00010000;
+        public const uint VTFE_Retain = 0x00020000;
+        public const uint VTFE_HmiAccessible = 0x00100000;
+        public const uint VTFE_HmiCached = 0x00200000;
+        public const uint VTFE_HmiReadOnly = 0x00400000;
+        public const uint VTFE_HmiVisible = 0x00800000;
+    }
+
+    /// <summary>Kind of a member's entry in the small variable type.</summary>
+    public enum VariableTypeSmallType : int
+    {
+        VarTypeSmallTypeStructMember = 0,
+        VarTypeSmallTypePlainMember = 1,
+        VarTypeSmallTypeMultiInstanceMember = 2,
+    }
+
+    /// <summary>Format of saved object data.</summary>
+    public enum StorageFormat : int
+    {
+        StorageFormatDefault = 0,
+        StorageFormatBinary = 1,
+    }
+
+    /// <summary>Options when saving.</summary>
+    [System.Flags]
+    public enum StorageWriteFlags : uint
+    {
+        StorageWriteDefault = 0,
+        StorageWriteDeep = 1,
+    }
+
+    /// <summary>Options when loading.</summary>
+    [System.Flags]
+    public enum StorageReadFlags : uint
+    {
+        StorageReadDefault = 0,
+        StorageReadKeepRids = 1,
+    }
+
+    /// <summary>Kind of a service sequence.</summary>
+    public enum ServiceTransactionType : int
+    {
+        ServiceTransactionNone = 0,
+        ServiceTransactionTransaction = 1,
+    }
+
+    /// <summary>How a subscription's notices are routed.</summary>
+    public enum SubscriptionRouteMode : int
+    {
+        SubscriptionRouteModeNone = 0,
+        SubscriptionRouteModeSession = 1,
+    }
+
+    /// <summary>What a session does with its proxy tree.</summary>
+    public enum ProxyUpdatePolicyOptions : int
+    {
+        NoProxyUpdate = 0,
+        UpdateProxy = 1,
+    }
+
+    /// <summary>Comparison of an explore filter.</summary>
+    public enum FilterOperation : int
+    {
+        FilterEqual = 0,
+        FilterNotEqual = 1,
+        FilterLess = 2,
+        FilterGreater = 3,
+    }
+
+    /// <summary>Padding sizes of a member.</summary>
+    public interface IPadding
+    {
+        uint SizeClassic { get; }
+    }
+
+    /// <summary>Padding sizes of an array in both layouts.</summary>
+    public interface ISimplePadding : IPadding
+    {
+        uint SizeNena { get; }
+    }
+
+    /// <summary>Padding sizes of a function block's areas.</summary>
+    public interface IFunctionBlockPadding : IPadding
+    {
+        uint SizeRetain { get; }
+        uint SizeVolatile { get; }
+    }
+
+    /// <summary>A member that TypeInfo.GetMembers can list.</summary>
+    public interface IMemberBase : System.IDisposable
+    {
+    }
+
+    /// <summary>One certificate of a TLS chain that a session checks.</summary>
+    public class TLSCertificateInfo
+    {
+        public string Subject;
+        public string Issuer;
+        public byte[] RawData;
     }
 }

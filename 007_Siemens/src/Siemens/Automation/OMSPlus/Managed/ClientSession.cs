@@ -53,11 +53,11 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 		}
 	}
 	
-	public static unsafe OMS.Error InstantiateObject(OMS.Object * object_ptr, ref Siemens.Automation.OMSPlus.Managed.ClientSession  managed_object )
+	public static unsafe Error InstantiateObject(OMS.Object * object_ptr, ref Siemens.Automation.OMSPlus.Managed.ClientSession  managed_object )
 	{
 		// The managed wrapper is created and returned through the ref even when SetObject fails.
 		// Callers must check the returned error before using it.
-		OMS.Error result = OMS.Error.OMS_E_FAILED;
+		Error result = new Error(ErrorCode.OMS_E_FAILED);
 		
 		managed_object = new Siemens.Automation.OMSPlus.Managed.ClientSession();
 		result = managed_object.SetObject(object_ptr);
@@ -74,17 +74,17 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 		}
 	}
 
-	public delegate void LoginCBHandler(OMS.ServiceCBData callbackData);
+	public delegate void LoginCBHandler(ServiceCBData callbackData);
 
-	public delegate void LogoutCBHandler(OMS.ServiceCBData callbackData);
+	public delegate void LogoutCBHandler(ServiceCBData callbackData);
 
-	public delegate void ExploreCBHandler(OMS.ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.ObjectList @object);
+	public delegate void ExploreCBHandler(ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.ObjectList @object);
 
 	/// <summary>
 	/// Each flag adds one bit to the ExploreOptions mask. For example, deep plus withParent gives
 	/// Deep | WithParent, and all flags false gives NoOptions.
 	/// </summary>
-	public virtual OMS.Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension, [MarshalAs(UnmanagedType.U1)] bool exclTrimmers)
+	public virtual Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension, [MarshalAs(UnmanagedType.U1)] bool exclTrimmers)
 	{
 		OMS.ExploreOptions opts = OMS.ExploreOptions.NoOptions;
 		
@@ -118,21 +118,21 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 			opts = opts | OMS.ExploreOptions.ExclusiveTrimmers;
 		}			
 
-		OMS.Error result = ExploreCB(rid.RID, exploreDelegate, opts, aidLink.AID, filterList, trimmerList);
+		Error result = ExploreCB(rid.RID, exploreDelegate, opts, aidLink.AID, filterList, trimmerList);
 		return result;
 		
 	}
 
-	public virtual OMS.Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
+	public virtual Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		OMS.Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, recursiveFilter, withParent, withLockAgainstDeletion, hasResponseExtension, /*exclTrimmers=*/false);
+		Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, recursiveFilter, withParent, withLockAgainstDeletion, hasResponseExtension, /*exclTrimmers=*/false);
 		return result;
 	}
 
 
-	public virtual OMS.Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
+	public virtual Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		OMS.Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, recursiveFilter, /*withParent=*/false, /*withLockAgainstDeletion=*/false, hasResponseExtension, /*exclTrimmers=*/false);
+		Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, recursiveFilter, /*withParent=*/false, /*withLockAgainstDeletion=*/false, hasResponseExtension, /*exclTrimmers=*/false);
 		return result;
 	}
 
@@ -141,20 +141,20 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	/// The shortest overload applies filters recursively by default. The longer overloads take
 	/// recursiveFilter explicitly and default withParent, lock and extension to false.
 	/// </summary>
-	public virtual OMS.Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate)
+	public virtual Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate)
 	{
-		OMS.Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, /*recursiveFilter=*/true, /*withParent=*/false, /*withLockAgainstDeletion=*/false, /*hasResponseExtension=*/false);
+		Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, /*recursiveFilter=*/true, /*withParent=*/false, /*withLockAgainstDeletion=*/false, /*hasResponseExtension=*/false);
 		return result;
 	}
 
-	public virtual OMS.Error Explore(Rid rid, [MarshalAs(UnmanagedType.U1)] bool deep, [MarshalAs(UnmanagedType.U1)] bool withParent, ref Siemens.Automation.OMSPlus.Managed.Object @object, ref int requestID)
+	public virtual Error Explore(Rid rid, [MarshalAs(UnmanagedType.U1)] bool deep, [MarshalAs(UnmanagedType.U1)] bool withParent, ref Siemens.Automation.OMSPlus.Managed.Object @object, ref int requestID)
 	{
-		OMS.Error result = Explore(rid, deep, withParent, /*withLockAgainstDeletion=*/false, ref @object, ref requestID);
+		Error result = Explore(rid, deep, withParent, /*withLockAgainstDeletion=*/false, ref @object, ref requestID);
 		return result;
 	}
 
 
-	public virtual OMS.Error Explore(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ref Siemens.Automation.OMSPlus.Managed.Object[] objects, ref int requestID, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension, [MarshalAs(UnmanagedType.U1)] bool exclTrimmers)
+	public virtual Error Explore(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ref Siemens.Automation.OMSPlus.Managed.Object[] objects, ref int requestID, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension, [MarshalAs(UnmanagedType.U1)] bool exclTrimmers)
 	{
 		OMS.ExploreOptions opts = OMS.ExploreOptions.NoOptions;
 		
@@ -190,13 +190,13 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 			opts = opts | OMS.ExploreOptions.ExclusiveTrimmers;
 		}			
 
-		OMS.Error result = Explore(rid.RID, out objects, out responseExtension, ref requestID, opts, aidLink.AID, filterList, trimmerList);
+		Error result = Explore(rid.RID, out objects, out responseExtension, ref requestID, opts, aidLink.AID, filterList, trimmerList);
 		return result;
 	}
 
-	public virtual OMS.Error Explore(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ref Siemens.Automation.OMSPlus.Managed.Object[] objects, ref int requestID, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error Explore(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ref Siemens.Automation.OMSPlus.Managed.Object[] objects, ref int requestID, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		OMS.Error result = Explore(rid, aidLink, deep, filterList, trimmerList, ref objects, ref requestID, recursiveFilter, withParent, withLockAgainstDeletion, ref responseExtension, /*exclTrimmers=*/false);
+		Error result = Explore(rid, aidLink, deep, filterList, trimmerList, ref objects, ref requestID, recursiveFilter, withParent, withLockAgainstDeletion, ref responseExtension, /*exclTrimmers=*/false);
 		return result;
 	}
 
@@ -205,152 +205,152 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	/// Like the short ExploreCB, this overload defaults recursiveFilter to true and every other
 	/// option to false.
 	/// </summary>
-	public virtual OMS.Error Explore(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ref Siemens.Automation.OMSPlus.Managed.Object[] objects, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error Explore(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ref Siemens.Automation.OMSPlus.Managed.Object[] objects, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		OMS.Error result = Explore(rid, aidLink, deep, filterList, trimmerList, ref objects, ref requestID, /*recursiveFilter=*/true, /*withParent=*/false, /*withLockAgainstDeletion=*/false, ref responseExtension, /*exclTrimmers=*/false);
+		Error result = Explore(rid, aidLink, deep, filterList, trimmerList, ref objects, ref requestID, /*recursiveFilter=*/true, /*withParent=*/false, /*withLockAgainstDeletion=*/false, ref responseExtension, /*exclTrimmers=*/false);
 		
 		return result;
 	}
 
 
 
-	public virtual OMS.Error DownloadObject(Siemens.Automation.OMSPlus.Managed.Object objectPtr, [MarshalAs(UnmanagedType.U1)] bool deep, byte sequence, [MarshalAs(UnmanagedType.U1)] bool updateOnly, Rid ridParent, PlacementHint placementHint, Rid relativeRID, Siemens.Automation.OMSPlus.Managed.ActivateResponse[] responseList, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error DownloadObject(Siemens.Automation.OMSPlus.Managed.Object objectPtr, [MarshalAs(UnmanagedType.U1)] bool deep, byte sequence, [MarshalAs(UnmanagedType.U1)] bool updateOnly, Rid ridParent, PlacementHint placementHint, Rid relativeRID, Siemens.Automation.OMSPlus.Managed.ActivateResponse[] responseList, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
 		// An Aid of 0 is passed as the link when the caller gives none.
 		Aid aidLink = new Aid(0);
 		
-		OMS.Error result = DownloadObject(objectPtr, deep, sequence, updateOnly, ridParent, aidLink, placementHint, relativeRID, responseList, ref requestID, ref responseExtension);
+		Error result = DownloadObject(objectPtr, deep, sequence, updateOnly, ridParent, aidLink, placementHint, relativeRID, responseList, ref requestID, ref responseExtension);
 		return result;
 	}
 
-	public delegate void GetVariableRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid, Aid aid, Siemens.Automation.OMSPlus.Managed.Value value);
+	public delegate void GetVariableRemoteCBHandler(ServiceCBData callbackData, Rid rid, Aid aid, Siemens.Automation.OMSPlus.Managed.Value value);
 
-	public delegate void SetVariableRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid, Aid aid);
+	public delegate void SetVariableRemoteCBHandler(ServiceCBData callbackData, Rid rid, Aid aid);
 
 	public delegate void DownloadProgressCBHandler(Siemens.Automation.OMSPlus.Managed.ClientSession sessionPtr, uint percentOMSprogress, uint BLprogress);
 
-	public delegate void BeginSequenceCBHandler(OMS.ServiceCBData callbackData, uint sequence);
+	public delegate void BeginSequenceCBHandler(ServiceCBData callbackData, uint sequence);
 
-	public delegate void EndTransactionCBHandler(OMS.ServiceCBData callbackData, [MarshalAs(UnmanagedType.U1)] bool isCommit);
+	public delegate void EndTransactionCBHandler(ServiceCBData callbackData, [MarshalAs(UnmanagedType.U1)] bool isCommit);
 
-	public delegate void StartTransactionCBHandler(OMS.ServiceCBData callbackData);
+	public delegate void StartTransactionCBHandler(ServiceCBData callbackData);
 
-	public delegate void EndSequenceCBHandler(OMS.ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.ActivateResponse[] responseList);
+	public delegate void EndSequenceCBHandler(ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.ActivateResponse[] responseList);
 
 	
 
-	public delegate void DownloadObjectCBHandler(OMS.ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.Object objectPtr, Siemens.Automation.OMSPlus.Managed.ActivateResponse[] responseList);
+	public delegate void DownloadObjectCBHandler(ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.Object objectPtr, Siemens.Automation.OMSPlus.Managed.ActivateResponse[] responseList);
 
-	public delegate void DeleteObjectRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid);
+	public delegate void DeleteObjectRemoteCBHandler(ServiceCBData callbackData, Rid rid);
 
-	public delegate void DeleteObjectsRemoteCBHandler(OMS.ServiceCBData callbackData, uint[] ridArray, OMS.Error[] errorArray);
+	public delegate void DeleteObjectsRemoteCBHandler(ServiceCBData callbackData, uint[] ridArray, Error[] errorArray);
 
-	public virtual OMS.Error DeleteObjectRemoteCB(Rid rid, byte sequence, DeleteObjectRemoteCBHandler deleteObjectDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
+	public virtual Error DeleteObjectRemoteCB(Rid rid, byte sequence, DeleteObjectRemoteCBHandler deleteObjectDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
 		// The trailing 0 is passed for the extra argument of the full overload.
-		OMS.Error result = DeleteObjectRemoteCB(rid, sequence, deleteObjectDelegate, hasResponseExtension, 0);
+		Error result = DeleteObjectRemoteCB(rid, sequence, deleteObjectDelegate, hasResponseExtension, 0);
 		
 		return result;
 	}
 
-	public virtual OMS.Error DeleteObjectRemoteCB(Rid rid, byte sequence, DeleteObjectRemoteCBHandler deleteObjectDelegate)
+	public virtual Error DeleteObjectRemoteCB(Rid rid, byte sequence, DeleteObjectRemoteCBHandler deleteObjectDelegate)
 	{
-		OMS.Error result = DeleteObjectRemoteCB(rid, sequence, deleteObjectDelegate, false, 0);
+		Error result = DeleteObjectRemoteCB(rid, sequence, deleteObjectDelegate, false, 0);
 		
 		return result;
 	}
 	
 	
-	public virtual OMS.Error DeleteObjectRemote(Rid rid, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error DeleteObjectRemote(Rid rid, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		OMS.Error result = DeleteObjectRemote(rid, sequence, ref requestID, ref responseExtension, 0);
+		Error result = DeleteObjectRemote(rid, sequence, ref requestID, ref responseExtension, 0);
 		
 		return result;
 	}
 
 
-	public virtual OMS.Error GetVariableRemoteCB(Rid rid, Aid aid, GetVariableRemoteCBHandler getVariableRemoteDelegate)
+	public virtual Error GetVariableRemoteCB(Rid rid, Aid aid, GetVariableRemoteCBHandler getVariableRemoteDelegate)
 	{
-		OMS.Error result = GetVariableRemoteCB(rid, aid, getVariableRemoteDelegate, false);
+		Error result = GetVariableRemoteCB(rid, aid, getVariableRemoteDelegate, false);
 		
 		return result;
 	}
 
 
-	public virtual OMS.Error SetVariableRemoteCB(Rid rid, Aid aid, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableRemoteCBHandler setVariableRemoteDelegate)
+	public virtual Error SetVariableRemoteCB(Rid rid, Aid aid, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableRemoteCBHandler setVariableRemoteDelegate)
 	{
 		
-		OMS.Error result = SetVariableRemoteCB(rid, aid, value, sequence, setVariableRemoteDelegate, false);
+		Error result = SetVariableRemoteCB(rid, aid, value, sequence, setVariableRemoteDelegate, false);
 		
 		return result;
 	}
 
 
-	public delegate void GetVariableSubrangeRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.SubrangeAddressList addressList, Siemens.Automation.OMSPlus.Managed.Value value);
+	public delegate void GetVariableSubrangeRemoteCBHandler(ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.SubrangeAddressList addressList, Siemens.Automation.OMSPlus.Managed.Value value);
 
-	public virtual OMS.Error GetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, GetVariableSubrangeRemoteCBHandler getVariableSubrangeRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension, uint crc)
+	public virtual Error GetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, GetVariableSubrangeRemoteCBHandler getVariableSubrangeRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension, uint crc)
 	{
 		// The trailing true is forwarded to the full overload. The crc is passed through
 		// unchanged.
-		OMS.Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, hasResponseExtension, crc, true);
+		Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, hasResponseExtension, crc, true);
 		
 		return result;
 	}
 
-	public virtual OMS.Error GetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, GetVariableSubrangeRemoteCBHandler getVariableSubrangeRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
+	public virtual Error GetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, GetVariableSubrangeRemoteCBHandler getVariableSubrangeRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
 		// With no crc given, 0 is sent.
-		OMS.Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, hasResponseExtension, crc: 0);
+		Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, hasResponseExtension, crc: 0);
 		
 		return result;
 	}
 	
 
-	public virtual OMS.Error GetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, GetVariableSubrangeRemoteCBHandler getVariableSubrangeRemoteDelegate)
+	public virtual Error GetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, GetVariableSubrangeRemoteCBHandler getVariableSubrangeRemoteDelegate)
 	{
-		OMS.Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, false, 0);
+		Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, false, 0);
 		
 		return result;
 	}
 
 	
 	
-	public virtual OMS.Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension, uint crc)
+	public virtual Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension, uint crc)
 	{
 		// Same forwarding as the callback variant: crc is passed through and true is appended.
-		OMS.Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, ref responseExtension, crc, true);
+		Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, ref responseExtension, crc, true);
 		
 		return result;
 	}
 
-	public virtual OMS.Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		OMS.Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, ref responseExtension, crc: 0);
+		Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, ref responseExtension, crc: 0);
 		
 		return result;
 	}
 	
-	public virtual OMS.Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID)
+	public virtual Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID)
 	{
-		OMS.Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, crc: 0);
+		Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, crc: 0);
 		
 		return result;
 	}
 
-	public delegate void SetVariableSubrangeRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.SubrangeAddressList addressList);
+	public delegate void SetVariableSubrangeRemoteCBHandler(ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.SubrangeAddressList addressList);
 
-	public virtual OMS.Error SetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableSubrangeRemoteCBHandler setVariableSubrangeRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
+	public virtual Error SetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableSubrangeRemoteCBHandler setVariableSubrangeRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		OMS.Error result = SetVariableSubrangeRemoteCB(rid, addressList, value, sequence, setVariableSubrangeRemoteDelegate, hasResponseExtension, 0);
+		Error result = SetVariableSubrangeRemoteCB(rid, addressList, value, sequence, setVariableSubrangeRemoteDelegate, hasResponseExtension, 0);
 		
 		
 		return result;
 	}
 
 
-	public virtual OMS.Error SetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableSubrangeRemoteCBHandler setVariableSubrangeRemoteDelegate)
+	public virtual Error SetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableSubrangeRemoteCBHandler setVariableSubrangeRemoteDelegate)
 	{
-		OMS.Error result = SetVariableSubrangeRemoteCB(rid, addressList, value, sequence, setVariableSubrangeRemoteDelegate, false, 0);
+		Error result = SetVariableSubrangeRemoteCB(rid, addressList, value, sequence, setVariableSubrangeRemoteDelegate, false, 0);
 		
 		return result;
 	}
@@ -359,83 +359,83 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 
 
 	
-	public virtual OMS.Error SetVariableSubrangeRemote(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error SetVariableSubrangeRemote(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		OMS.Error result = SetVariableSubrangeRemote(rid, addressList, value, sequence, ref requestID, ref responseExtension, 0);
+		Error result = SetVariableSubrangeRemote(rid, addressList, value, sequence, ref requestID, ref responseExtension, 0);
 		return result;
 	}
 
 	
-	public virtual OMS.Error SetVariableSubrangeRemote(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, ref int requestID)
+	public virtual Error SetVariableSubrangeRemote(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, ref int requestID)
 	{
-		OMS.Error result = SetVariableSubrangeRemote(rid, addressList, value, sequence, ref requestID, 0);
+		Error result = SetVariableSubrangeRemote(rid, addressList, value, sequence, ref requestID, 0);
 		return result;
 	}
 
 
 	
-	public delegate void GetLinkRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid, Aid aidLink, Siemens.Automation.OMSPlus.Managed.Value links);
+	public delegate void GetLinkRemoteCBHandler(ServiceCBData callbackData, Rid rid, Aid aidLink, Siemens.Automation.OMSPlus.Managed.Value links);
 	
-	public virtual OMS.Error GetLinkRemoteCB(Rid rid, Aid aid, GetLinkRemoteCBHandler getLinkRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
+	public virtual Error GetLinkRemoteCB(Rid rid, Aid aid, GetLinkRemoteCBHandler getLinkRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
 		// Callers of this overload get 0 and false for the two trailing arguments.
-		OMS.Error result = GetLinkRemoteCB(rid, aid, getLinkRemoteDelegate, hasResponseExtension, 0, false);
+		Error result = GetLinkRemoteCB(rid, aid, getLinkRemoteDelegate, hasResponseExtension, 0, false);
 		
 		return result;
 	}
 
-	public virtual OMS.Error GetLinkRemoteCB(Rid rid, Aid aid, GetLinkRemoteCBHandler getLinkRemoteDelegate)
+	public virtual Error GetLinkRemoteCB(Rid rid, Aid aid, GetLinkRemoteCBHandler getLinkRemoteDelegate)
 	{
-		OMS.Error result = GetLinkRemoteCB(rid, aid, getLinkRemoteDelegate, false, 0, false);
+		Error result = GetLinkRemoteCB(rid, aid, getLinkRemoteDelegate, false, 0, false);
 		
 		return result;
 	}
 	
 	
-	public virtual OMS.Error GetLinkRemote(Rid rid, Aid aid, ref Siemens.Automation.OMSPlus.Managed.Value links, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error GetLinkRemote(Rid rid, Aid aid, ref Siemens.Automation.OMSPlus.Managed.Value links, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		OMS.Error result = GetLinkRemote(rid, aid, ref links, ref requestID, ref responseExtension, 0, false);
+		Error result = GetLinkRemote(rid, aid, ref links, ref requestID, ref responseExtension, 0, false);
 		
 		return result;
 	}
 
 	
-	public delegate void AddLinkRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid1, Aid aidLink, Rid rid2);
+	public delegate void AddLinkRemoteCBHandler(ServiceCBData callbackData, Rid rid1, Aid aidLink, Rid rid2);
 	
-	public virtual OMS.Error AddLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint1, Rid relativeRID1, PlacementHint placementHint2, Rid relativeRID2, AddLinkRemoteCBHandler addLinkRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
+	public virtual Error AddLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint1, Rid relativeRID1, PlacementHint placementHint2, Rid relativeRID2, AddLinkRemoteCBHandler addLinkRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		OMS.Error result = AddLinkRemoteCB(rid1, aidLink, rid2, sequence, placementHint1, relativeRID1, placementHint2, relativeRID2, addLinkRemoteDelegate, hasResponseExtension,
+		Error result = AddLinkRemoteCB(rid1, aidLink, rid2, sequence, placementHint1, relativeRID1, placementHint2, relativeRID2, addLinkRemoteDelegate, hasResponseExtension,
 			0, 0);
 		
 		return result;
 	}
 
-	public virtual OMS.Error AddLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint, Rid relativeRID, AddLinkRemoteCBHandler addLinkRemoteDelegate)
+	public virtual Error AddLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint, Rid relativeRID, AddLinkRemoteCBHandler addLinkRemoteDelegate)
 	{
 		// With only one placement given, the second end of the link takes PlacementAddDontCare
 		// with a relative RID of 0.
 		PlacementHint placementHint2 = PlacementHint.PlacementAddDontCare;
 		Rid relativeRID2 = new Rid(0);
-		OMS.Error result = AddLinkRemoteCB(rid1, aidLink, rid2, sequence, placementHint, relativeRID, placementHint2, relativeRID2, addLinkRemoteDelegate, false, 0, 0);
+		Error result = AddLinkRemoteCB(rid1, aidLink, rid2, sequence, placementHint, relativeRID, placementHint2, relativeRID2, addLinkRemoteDelegate, false, 0, 0);
 
 		
 		return result;
 	}
 	
-	public virtual OMS.Error AddLinkRemote(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint1, Rid relativeRID1, PlacementHint placementHint2, Rid relativeRID2, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error AddLinkRemote(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint1, Rid relativeRID1, PlacementHint placementHint2, Rid relativeRID2, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		OMS.Error result = AddLinkRemote(rid1, aidLink, rid2, sequence, placementHint1, relativeRID1, placementHint2, relativeRID2, ref requestID, ref responseExtension, 0, 0);
+		Error result = AddLinkRemote(rid1, aidLink, rid2, sequence, placementHint1, relativeRID1, placementHint2, relativeRID2, ref requestID, ref responseExtension, 0, 0);
 		
 		return result;
 	}
 
 
-	public virtual OMS.Error AddLinkRemote(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint, Rid relativeRID, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error AddLinkRemote(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint, Rid relativeRID, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
 		// Same defaults for the second placement as in the callback variant.
 		PlacementHint placementHint2 = PlacementHint.PlacementAddDontCare;
 		Rid relativeRID2 = new Rid(0);
-		OMS.Error result = AddLinkRemote(rid1, aidLink, rid2, sequence, placementHint, relativeRID, placementHint2, relativeRID2, ref requestID, ref responseExtension, 0, 0);
+		Error result = AddLinkRemote(rid1, aidLink, rid2, sequence, placementHint, relativeRID, placementHint2, relativeRID2, ref requestID, ref responseExtension, 0, 0);
 
 		
 		return result;
@@ -444,26 +444,26 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 
 
 	
-	public delegate void RemoveLinkRemoteCBHandler(OMS.ServiceCBData callbackbData, Rid rid1, Aid aid, Rid rid2);
+	public delegate void RemoveLinkRemoteCBHandler(ServiceCBData callbackbData, Rid rid1, Aid aid, Rid rid2);
 	
-	public virtual OMS.Error RemoveLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, RemoveLinkRemoteCBHandler removeLinkDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
+	public virtual Error RemoveLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, RemoveLinkRemoteCBHandler removeLinkDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		OMS.Error result = RemoveLinkRemoteCB(rid1, aidLink, rid2, sequence, removeLinkDelegate, hasResponseExtension, 0, 0);
+		Error result = RemoveLinkRemoteCB(rid1, aidLink, rid2, sequence, removeLinkDelegate, hasResponseExtension, 0, 0);
 		
 		return result;
 	}
 
-	public virtual OMS.Error RemoveLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, RemoveLinkRemoteCBHandler removeLinkDelegate)
+	public virtual Error RemoveLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, RemoveLinkRemoteCBHandler removeLinkDelegate)
 	{
-		OMS.Error result = RemoveLinkRemoteCB(rid1, aidLink, rid2, sequence, removeLinkDelegate, false, 0, 0);
+		Error result = RemoveLinkRemoteCB(rid1, aidLink, rid2, sequence, removeLinkDelegate, false, 0, 0);
 		
 		return result;
 	}
 	
 
-	public virtual OMS.Error RemoveLinkRemote(Rid rid1, Aid aidLink, Rid rid2, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
+	public virtual Error RemoveLinkRemote(Rid rid1, Aid aidLink, Rid rid2, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		OMS.Error result = RemoveLinkRemote(rid1, aidLink, rid2, sequence, ref requestID, ref responseExtension, 0, 0);
+		Error result = RemoveLinkRemote(rid1, aidLink, rid2, sequence, ref requestID, ref responseExtension, 0, 0);
 		
 		return result;
 	}
@@ -471,15 +471,15 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 
 
 
-	public delegate void ResolveAddressRemoteCBHandler(OMS.ServiceCBData callbackData, string strPath, Siemens.Automation.OMSPlus.Managed.AddressPathList addressPath);
+	public delegate void ResolveAddressRemoteCBHandler(ServiceCBData callbackData, string strPath, Siemens.Automation.OMSPlus.Managed.AddressPathList addressPath);
 
 
-	public delegate void NoticeCBHandler(OMS.ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.Object subscriptionObject, int changedElements);
+	public delegate void NoticeCBHandler(ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.Object subscriptionObject, int changedElements);
 	
-	public virtual OMS.Error DeleteSubscriptionCB(Rid subscriptionRID, DeleteObjectRemoteCBHandler deleteObjectDelegate)
+	public virtual Error DeleteSubscriptionCB(Rid subscriptionRID, DeleteObjectRemoteCBHandler deleteObjectDelegate)
 	{
 		// The delete request does not wait for the subscription to stop running.
-		OMS.Error result = DeleteSubscriptionCB(subscriptionRID, deleteObjectDelegate, /*waitUntilSubscriptionStopped=*/false);
+		Error result = DeleteSubscriptionCB(subscriptionRID, deleteObjectDelegate, /*waitUntilSubscriptionStopped=*/false);
 		
 		return result;
 	}
@@ -488,49 +488,49 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	
 
 	
-	public virtual OMS.Error CreateSubscription(ref Siemens.Automation.OMSPlus.Managed.Subscription subscription, SubscriptionRouteMode routeMode, uint FunctionClassId, NoticeCBHandler noticeDelegate)
+	public virtual Error CreateSubscription(ref Siemens.Automation.OMSPlus.Managed.Subscription subscription, SubscriptionRouteMode routeMode, uint FunctionClassId, NoticeCBHandler noticeDelegate)
 	{
 		// A parent RID of 0 is passed when no parent is given.
 		Rid ridParent = new Rid(0);
-		OMS.Error result = CreateSubscription(ref subscription, routeMode, FunctionClassId, noticeDelegate, ridParent);
+		Error result = CreateSubscription(ref subscription, routeMode, FunctionClassId, noticeDelegate, ridParent);
 		return result;
 
 	}
 	
 
 
-	public virtual OMS.Error ModifySubscription(Rid ridSubscription, ref Siemens.Automation.OMSPlus.Managed.Subscription subscription, [MarshalAs(UnmanagedType.U1)] bool stopRunningSubscription)
+	public virtual Error ModifySubscription(Rid ridSubscription, ref Siemens.Automation.OMSPlus.Managed.Subscription subscription, [MarshalAs(UnmanagedType.U1)] bool stopRunningSubscription)
 	{
 		// No new notice handler is set. The null is cast so the call resolves to the delegate
 		// overload.
-		OMS.Error result = ModifySubscription(ridSubscription, ref subscription, stopRunningSubscription, /*noticeDelegate=*/(NoticeCBHandler)null);
+		Error result = ModifySubscription(ridSubscription, ref subscription, stopRunningSubscription, /*noticeDelegate=*/(NoticeCBHandler)null);
 		
 		return result;
 	}
 	
 	
 
-	public virtual OMS.Error DownloadSubscriptionCB(Subscription subscription, byte sequence, DownloadObjectCBHandler downloadObjectDelegate)
+	public virtual Error DownloadSubscriptionCB(Subscription subscription, byte sequence, DownloadObjectCBHandler downloadObjectDelegate)
 	{
 		return DownloadSubscriptionCB(subscription, sequence, downloadObjectDelegate, /*hasResponseExtensions=*/false);
 	}
 	
-	public delegate void SetMultiVariablesRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.AIDList aidList, Siemens.Automation.OMSPlus.Managed.ActivateResponse[] responseList);
+	public delegate void SetMultiVariablesRemoteCBHandler(ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.AIDList aidList, Siemens.Automation.OMSPlus.Managed.ActivateResponse[] responseList);
 
 
-	public virtual OMS.Error SetMultiVariablesRemoteCB(Rid rid, Aid[] aidList, Siemens.Automation.OMSPlus.Managed.Value[] valueList, byte sequence, SetMultiVariablesRemoteCBHandler setMultiVariablesRemoteDelegate)
+	public virtual Error SetMultiVariablesRemoteCB(Rid rid, Aid[] aidList, Siemens.Automation.OMSPlus.Managed.Value[] valueList, byte sequence, SetMultiVariablesRemoteCBHandler setMultiVariablesRemoteDelegate)
 	{
-		OMS.Error result = SetMultiVariablesRemoteCB(rid, aidList, valueList, sequence, setMultiVariablesRemoteDelegate, false);
+		Error result = SetMultiVariablesRemoteCB(rid, aidList, valueList, sequence, setMultiVariablesRemoteDelegate, false);
 		
 		return result;	
 	}
 
-	public delegate void GetMultiVariablesRemoteCBHandler(OMS.ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.AIDList aidList, Siemens.Automation.OMSPlus.Managed.ValueList valueList);
+	public delegate void GetMultiVariablesRemoteCBHandler(ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.AIDList aidList, Siemens.Automation.OMSPlus.Managed.ValueList valueList);
 
 
-	public virtual OMS.Error GetMultiVariablesRemoteCB(Rid rid, Aid[] aidList, GetMultiVariablesRemoteCBHandler getMultiVariablesRemoteDelegate)
+	public virtual Error GetMultiVariablesRemoteCB(Rid rid, Aid[] aidList, GetMultiVariablesRemoteCBHandler getMultiVariablesRemoteDelegate)
 	{
-		OMS.Error result = GetMultiVariablesRemoteCB(rid, aidList, getMultiVariablesRemoteDelegate, false);
+		Error result = GetMultiVariablesRemoteCB(rid, aidList, getMultiVariablesRemoteDelegate, false);
 		
 		return result;	
 	}
@@ -548,52 +548,52 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	[return: MarshalAs(UnmanagedType.U1)]
 	public delegate bool IsSecurityWithoutTLSAllowedCBHandler(Siemens.Automation.OMSPlus.Managed.ClientSession session_ptr);
 
-	public delegate void SetVariablesRemoteCBHandler(OMS.ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.AnyVariableList anyVariableList);
+	public delegate void SetVariablesRemoteCBHandler(ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.AnyVariableList anyVariableList);
 	
-	public virtual OMS.Error SetVariablesRemoteCB(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, byte sequence, SetVariablesRemoteCBHandler setVariablesRemoteDelegate)
+	public virtual Error SetVariablesRemoteCB(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, byte sequence, SetVariablesRemoteCBHandler setVariablesRemoteDelegate)
 	{
 		// The true is forwarded to the full overload, placed before the delegate.
-		OMS.Error result = SetVariablesRemoteCB(anyValueList, sequence, true, setVariablesRemoteDelegate);
+		Error result = SetVariablesRemoteCB(anyValueList, sequence, true, setVariablesRemoteDelegate);
 		return result;
 	}
 	
-	public virtual OMS.Error SetVariablesRemote(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, byte sequence, ref int requestID)
+	public virtual Error SetVariablesRemote(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, byte sequence, ref int requestID)
 	{
-		OMS.Error result = SetVariablesRemote(anyValueList, sequence, true, ref requestID);
+		Error result = SetVariablesRemote(anyValueList, sequence, true, ref requestID);
 		return result;
 	}
 	
 
-	public delegate void GetVariablesRemoteCBHandler(OMS.ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.AnyVariableList anyVariableList);
+	public delegate void GetVariablesRemoteCBHandler(ServiceCBData callbackData, Siemens.Automation.OMSPlus.Managed.AnyVariableList anyVariableList);
 
-	public virtual OMS.Error GetVariablesRemoteCB(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, GetVariablesRemoteCBHandler getVariablesRemoteDelegate)
+	public virtual Error GetVariablesRemoteCB(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, GetVariablesRemoteCBHandler getVariablesRemoteDelegate)
 	{
-		OMS.Error result = GetVariablesRemoteCB(anyValueList, true, getVariablesRemoteDelegate);
+		Error result = GetVariablesRemoteCB(anyValueList, true, getVariablesRemoteDelegate);
 		return result;
 	}
 	
-	public virtual OMS.Error GetVariablesRemote(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, ref int requestID)
+	public virtual Error GetVariablesRemote(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, ref int requestID)
 	{
-		OMS.Error result = GetVariablesRemote(anyValueList, true, ref requestID);
+		Error result = GetVariablesRemote(anyValueList, true, ref requestID);
 		return result;
 	}
 
 
 
-	public delegate void InvokeRemoteMethodCBHandler(OMS.ServiceCBData callbackData, Rid object_id, Rid method_id, ref Siemens.Automation.OMSPlus.Managed.Variant ret_val_, ref Siemens.Automation.OMSPlus.Managed.Variant_sp out_, ref Siemens.Automation.OMSPlus.Managed.Variant_sp inout_);
+	public delegate void InvokeRemoteMethodCBHandler(ServiceCBData callbackData, Rid object_id, Rid method_id, ref Siemens.Automation.OMSPlus.Managed.Variant ret_val_, ref Siemens.Automation.OMSPlus.Managed.Variant_sp out_, ref Siemens.Automation.OMSPlus.Managed.Variant_sp inout_);
 	
-	public virtual OMS.Error BeginSequence(ServiceTransactionType type, ref byte sequence, ref int requestID)
+	public virtual Error BeginSequence(ServiceTransactionType type, ref byte sequence, ref int requestID)
 	{
 		// No value accompanies the sequence. The null is cast to Value so the call picks the right
 		// overload.
-		OMS.Error result = BeginSequence(type, (Siemens.Automation.OMSPlus.Managed.Value)null, ref sequence, ref requestID);
+		Error result = BeginSequence(type, (Siemens.Automation.OMSPlus.Managed.Value)null, ref sequence, ref requestID);
 		return result;
 	}
 
 
-	public virtual OMS.Error BeginSequenceCB(ServiceTransactionType type, BeginSequenceCBHandler beginSequenceDelegate)
+	public virtual Error BeginSequenceCB(ServiceTransactionType type, BeginSequenceCBHandler beginSequenceDelegate)
 	{
-		OMS.Error result = BeginSequenceCB(type, (Siemens.Automation.OMSPlus.Managed.Value)null, beginSequenceDelegate);
+		Error result = BeginSequenceCB(type, (Siemens.Automation.OMSPlus.Managed.Value)null, beginSequenceDelegate);
 		return result;
 	}
 

@@ -9,9 +9,9 @@ public partial class ClientSessions: Siemens.Automation.OMSPlus.Managed.Object
 	{
 	}
 	
-	public static unsafe OMS.Error InstantiateObject(OMS.Object * object_ptr, ref Siemens.Automation.OMSPlus.Managed.ClientSessions  managed_object )
+	public static unsafe Error InstantiateObject(OMS.Object * object_ptr, ref Siemens.Automation.OMSPlus.Managed.ClientSessions  managed_object )
 	{
-		OMS.Error result = OMS.Error.OMS_E_FAILED;
+		Error result = new Error(ErrorCode.OMS_E_FAILED);
 		
 		managed_object = new Siemens.Automation.OMSPlus.Managed.ClientSessions();
 		result = managed_object.SetObject(object_ptr);
@@ -28,19 +28,19 @@ public partial class ClientSessions: Siemens.Automation.OMSPlus.Managed.Object
 		}
 	}
 	
-	public OMS.Error CreateSession(OMS_ACE_Addr remote, ref Siemens.Automation.OMSPlus.Managed.ClientSession session)
+	public Error CreateSession(OMS_ACE_Addr remote, ref Siemens.Automation.OMSPlus.Managed.ClientSession session)
 	{
 		// Sessions created without an explicit policy use UpdateProxy.
-		OMS.Error result = CreateSession(remote, ProxyUpdatePolicyOptions.UpdateProxy, ref session);
+		Error result = CreateSession(remote, ProxyUpdatePolicyOptions.UpdateProxy, ref session);
 	
 		return result;
 	}
 
 	
-	public OMS.Error CreateSession(OMS_ACE_Addr remote, OMS_ACE_Addr local, ref Siemens.Automation.OMSPlus.Managed.ClientSession session)
+	public Error CreateSession(OMS_ACE_Addr remote, OMS_ACE_Addr local, ref Siemens.Automation.OMSPlus.Managed.ClientSession session)
 	{
 		// The same default policy applies when a local address is given.
-		OMS.Error result = CreateSession(remote, local, ProxyUpdatePolicyOptions.UpdateProxy, ref session);
+		Error result = CreateSession(remote, local, ProxyUpdatePolicyOptions.UpdateProxy, ref session);
 	
 		return result;
 	}	

@@ -26,18 +26,18 @@ namespace Siemens.Automation.OMSPlus.Managed
         /// <summary>
         /// The ValueType fields box padding records and stay null until one is assigned.
         /// </summary>
-        public ValueType spPtr;
-        public ValueType fbpPtr;
+        public System.ValueType spPtr;
+        public System.ValueType fbpPtr;
         public bool isAtMember;
         public bool isUsedByAtMember;
         public bool isLittleEndian;
         public Boolean isConfigured;
         public VariableTypeSmallType vtSmallType;
-        public ValueType smPtr;
-        public ValueType smbPtr;
-        public ValueType pmPtr;
-        public ValueType pmbPtr;
-        public ValueType mmPtr;
+        public System.ValueType smPtr;
+        public System.ValueType smbPtr;
+        public System.ValueType pmPtr;
+        public System.ValueType pmbPtr;
+        public System.ValueType mmPtr;
  
 
         //Constructor

@@ -5,8 +5,9 @@ using System.Runtime.InteropServices;
 namespace Siemens.Automation.OMSPlus.Managed {
 public class OMS_ACE_INET_Addr: Siemens.Automation.OMSPlus.Managed.OMS_ACE_Addr
 {
-	public OMS_ACE_INET_Addr()
+	public unsafe OMS_ACE_INET_Addr()
 	{
+		m_addr_ptr = (ACE_Addr *) Module1.ACE_INET_Addr_new();
 	}
 	
 	public unsafe string HostName
@@ -23,7 +24,7 @@ public class OMS_ACE_INET_Addr: Siemens.Automation.OMSPlus.Managed.OMS_ACE_Addr
 			}
 			else
 			{
-				result = new string(OMS.ACE_INET_Addr_get_host_name((ACE_INET_Addr *) m_addr_ptr));
+				result = new string(Module1.ACE_INET_Addr_get_host_name((ACE_INET_Addr *) m_addr_ptr));
 			}
 		
 			return result;
@@ -55,7 +56,7 @@ public class OMS_ACE_INET_Addr: Siemens.Automation.OMSPlus.Managed.OMS_ACE_Addr
 			
 			// AF_UNSPEC leaves the address family open, so the name may resolve to either IPv4 or
 			// IPv6.
-			err = OMS.ACE_INET_Addr_set((ACE_INET_Addr *) m_addr_ptr, (sbyte *) str_ptr.ToPointer(), str_len, true, (IP_Info.AddressFamilyValues) IP_Info.AddressFamilyValues.AF_UNSPEC);
+			err = Module1.ACE_INET_Addr_set((ACE_INET_Addr *) m_addr_ptr, (sbyte *) str_ptr.ToPointer(), str_len, true, (IP_Info.AddressFamilyValues) IP_Info.AddressFamilyValues.AF_UNSPEC);
 
 
 			// Freed only after the native call, because the call reads straight from this buffer.
@@ -76,7 +77,7 @@ public class OMS_ACE_INET_Addr: Siemens.Automation.OMSPlus.Managed.OMS_ACE_Addr
 			}
 			else
 			{
-				result = OMS.ACE_INET_Addr_get_port_number((ACE_INET_Addr *) m_addr_ptr);
+				result = Module1.ACE_INET_Addr_get_port_number((ACE_INET_Addr *) m_addr_ptr);
 			}
 		
 			return result;
@@ -89,7 +90,7 @@ public class OMS_ACE_INET_Addr: Siemens.Automation.OMSPlus.Managed.OMS_ACE_Addr
 				return;
 			}
 			
-			OMS.ACE_INET_Addr_set_port_number((ACE_INET_Addr *) m_addr_ptr, value, true);
+			Module1.ACE_INET_Addr_set_port_number((ACE_INET_Addr *) m_addr_ptr, value, true);
 		}
 	}
 

@@ -5,6 +5,7 @@ namespace Siemens.Automation.OMSPlus.Managed {
     using System.Runtime.InteropServices;
 
     using msclr;
+    using Siemens.Automation.OMSPlus.Native;
 
 
     #endregion;

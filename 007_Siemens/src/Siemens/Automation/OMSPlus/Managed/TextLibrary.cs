@@ -117,7 +117,7 @@ namespace Siemens.Automation.OMSPlus.Managed
                 *type = (rid & 2318860288U) == 2318860288U ? TextLibraryType.TextListLib : TextLibraryType.AlarmTextLib;
             }
             else
-                num = Module1.oms_set_oms_error(error_t.S7_OMS_ERR, 6212, oms_internal_generic_error_t.WRONG_VALUE, 74U,0);
+                num = Module1.oms_set_oms_error(error_t.S7_OMS_ERR, 6212, oms_internal_generic_error_t.WRONG_VALUE, 74, null);
             return num;
         }
 		//--------------------------------------------------------------

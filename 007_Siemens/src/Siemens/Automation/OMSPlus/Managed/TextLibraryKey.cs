@@ -19,6 +19,14 @@ namespace Siemens.Automation.OMSPlus.Managed
 		protected uint  		mRangeSize;
 		protected ushort		mKeyLength;
 
+		/// <summary>
+		/// An empty key with the default range 1, for derived classes that set the key later.
+		/// </summary>
+		public TextLibraryKey ()
+		{
+			mRangeSize = 1;
+		}
+
 		public unsafe TextLibraryKey (uint* key, ushort keyLen, uint range)
 		{
 			mRangeSize = range;

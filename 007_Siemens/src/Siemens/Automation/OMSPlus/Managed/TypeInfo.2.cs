@@ -139,7 +139,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 		}
 
-		protected Member(String name, UInt32 lid, SoftDataType sdt, [MarshalAs(UnmanagedType.U1)] bool hmiAccessible, [MarshalAs(UnmanagedType.U1)] bool hmiVisible, [MarshalAs(UnmanagedType.U1)] bool hmiReadOnly, [MarshalAs(UnmanagedType.U1)] bool hmiCached)
+		protected Member(string name, UInt32 lid, SoftDataType sdt, [MarshalAs(UnmanagedType.U1)] bool hmiAccessible, [MarshalAs(UnmanagedType.U1)] bool hmiVisible, [MarshalAs(UnmanagedType.U1)] bool hmiReadOnly, [MarshalAs(UnmanagedType.U1)] bool hmiCached)
 		{
 			Name            = name;
 			Lid             = lid;

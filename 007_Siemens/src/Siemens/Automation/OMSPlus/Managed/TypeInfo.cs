@@ -37,5 +37,14 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             return new IMemberEnumerable<T>(this);
         }
+
+        /// <summary>
+        /// A cursor on the first member description of this type, null when it has none.
+        /// </summary>
+        internal unsafe InternalVariableTypeSmall GetFirst()
+        {
+            OMS.VT_micro_description_iteration* first = Module1.TypeInfo_get_first(m_obj_ptr);
+            return first == null ? null : new InternalVariableTypeSmall(first);
+        }
     }
 }

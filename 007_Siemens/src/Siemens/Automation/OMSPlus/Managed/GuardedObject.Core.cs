@@ -1,0 +1,20 @@
+namespace Siemens.Automation.OMSPlus.Managed
+{
+    /// <summary>
+    /// GuardedObject's release of its guarded pointer.
+    /// </summary>
+    public partial class GuardedObject
+    {
+        /// <summary>
+        /// Releases the guard on the object, then drops the pointer.
+        /// </summary>
+        private unsafe void DisposeWithException()
+        {
+            if (m_guardedObj != null)
+            {
+                Module1.cin(m_guardedObj);
+            }
+            m_guardedObj = null;
+        }
+    }
+}

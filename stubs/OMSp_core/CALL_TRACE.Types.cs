@@ -1,0 +1,96 @@
+// Stand-in for the type member descriptions of the native object-model core: a type object keeps
+// its member descriptions (OMS.VT_micro_description) in a list that an iteration walks.
+
+using OMS;
+
+namespace Siemens.Automation.OMSPlus.Native
+{
+    public unsafe partial class CALL_TRACE
+    {
+        // Fields of a member description.
+        public static int ehb(VT_micro_description* d) { return (int)d->accessibility; }
+        public static int ehc(VT_micro_description* d) { return (int)d->section; }
+        public static uint ehd(VT_micro_description* d) { return d->tcom_offset; }
+        public static byte ehf(VT_micro_description* d) { return d->tcom_bit_offset; }
+        public static uint ehe(VT_micro_description* d) { return d->offset; }
+        public static byte ehg(VT_micro_description* d) { return d->bit_offset; }
+        public static uint ehh(VT_micro_description* d) { return d->offset_retain; }
+        public static uint ehi(VT_micro_description* d) { return d->offset_volatile; }
+        public static uint ehj(VT_micro_description* d) { return d->offset_classic; }
+        public static uint ehk(VT_micro_description* d) { return d->offset_nena; }
+        public static byte ehl(VT_micro_description* d) { return d->bit_offset_classic; }
+        public static byte ehm(VT_micro_description* d) { return d->bit_offset_nena; }
+        public static uint egx(VT_micro_description* d) { return d->padding_classic; }
+        public static uint egy(VT_micro_description* d) { return d->padding_nena; }
+
+        /// <summary>
+        /// Gives the type object the member descriptions (copied); they stay with the object.
+        /// </summary>
+        public static void TypeInfo_set_members(OMS.Object* type, VT_micro_description* members, uint count)
+        {
+            var list = (VT_micro_description*)allocate(count * (long)sizeof(VT_micro_description), sHeapAllocator, 0);
+            for (uint i = 0; i < count; i++)
+            {
+                list[i] = members[i];
+            }
+            free(type->aux_ptr);
+            type->aux_ptr = list;
+            type->aux = (int)count;
+        }
+
+        /// <summary>
+        /// An iteration over the type's member descriptions, positioned on the first; null when
+        /// the type has none.
+        /// </summary>
+        public static VT_micro_description_iteration* TypeInfo_get_first(OMS.Object* type)
+        {
+            if (type == null || type->aux == 0)
+            {
+                return null;
+            }
+            var iteration = (VT_micro_description_iteration*)allocate(sizeof(VT_micro_description_iteration), sHeapAllocator, 0);
+            iteration->members = (VT_micro_description*)type->aux_ptr;
+            iteration->count = (uint)type->aux;
+            iteration->current = iteration->members[0];
+            iteration->position = 0;
+            return iteration;
+        }
+
+        /// <summary>
+        /// Moves to the next description; false past the last.
+        /// </summary>
+        public static bool VtReadIteration(VT_micro_description_iteration* iteration)
+        {
+            if (iteration->members == null || iteration->position + 1 >= iteration->count)
+            {
+                iteration->position = iteration->count;
+                return false;
+            }
+            iteration->position++;
+            iteration->current = iteration->members[iteration->position];
+            return true;
+        }
+
+        /// <summary>
+        /// Whether the iteration stands on a description.
+        /// </summary>
+        public static bool VtReadIteration_is_defined(VT_micro_description* current)
+        {
+            var iteration = (VT_micro_description_iteration*)current;
+            return iteration->position < iteration->count;
+        }
+
+        /// <summary>
+        /// A single-entry iteration holding a copy of the current description.
+        /// </summary>
+        public static VT_micro_description_iteration* VtCopyCurrent(VT_micro_description_iteration* iteration)
+        {
+            var copy = (VT_micro_description_iteration*)allocate(sizeof(VT_micro_description_iteration), sHeapAllocator, 0);
+            copy->current = iteration->current;
+            copy->members = null;
+            copy->count = 1;
+            copy->position = 0;
+            return copy;
+        }
+    }
+}
