@@ -80,12 +80,6 @@ namespace Siemens.Automation.OMSPlus.Native
             return 0;
         }
 
-        /// <summary>The remote address of a session.</summary>
-        public static ACE_Addr* ClientSession_get_remote_address(OMS.ClientSession* session)
-        {
-            return (ACE_Addr*)((OMS.Object*)session)->aux_ptr;
-        }
-
         /// <summary>Sends a service request of the session: no server is reachable from the stand-in.</summary>
         public static long ClientSession_remote_service(OMS.ClientSession* session)
         {

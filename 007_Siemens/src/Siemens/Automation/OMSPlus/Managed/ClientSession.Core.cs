@@ -18,18 +18,6 @@ namespace Siemens.Automation.OMSPlus.Managed
             return new Error(&error);
         }
 
-        /// <summary>
-        /// The remote address the session was created for.
-        /// </summary>
-        public unsafe string RemoteHostName
-        {
-            get
-            {
-                ACE_Addr* address = Module1.ClientSession_get_remote_address(m_session_ptr);
-                return address == null || address->host == null ? null : new string(address->host);
-            }
-        }
-
         private static unsafe sbyte* GetThreadName(uint thread_id)
         {
             return Module1.GetThreadName(thread_id);
