@@ -1,5 +1,6 @@
 // Stand-in for the type member descriptions of the native object-model core: a type object keeps
-// its member descriptions (OMS.VT_micro_description) in a list that an iteration walks.
+// its member descriptions (OMS.VT_micro_description) as a list (its pointer at offset 104, their
+// count at 100) that an iteration walks.
 
 using OMS;
 
@@ -22,21 +23,6 @@ namespace Siemens.Automation.OMSPlus.Native
         public static byte ehm(VT_micro_description* d) { return d->bit_offset_nena; }
         public static uint egx(VT_micro_description* d) { return d->padding_classic; }
         public static uint egy(VT_micro_description* d) { return d->padding_nena; }
-
-        /// <summary>
-        /// Gives the type object the member descriptions (copied); they stay with the object.
-        /// </summary>
-        public static void TypeInfo_set_members(OMS.Object* type, VT_micro_description* members, uint count)
-        {
-            var list = (VT_micro_description*)allocate(count * (long)sizeof(VT_micro_description), sHeapAllocator, 0);
-            for (uint i = 0; i < count; i++)
-            {
-                list[i] = members[i];
-            }
-            free(type->aux_ptr);
-            type->aux_ptr = list;
-            type->aux = (int)count;
-        }
 
         /// <summary>
         /// An iteration over the type's member descriptions, positioned on the first; null when

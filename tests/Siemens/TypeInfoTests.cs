@@ -53,7 +53,8 @@ namespace Dorroro.Tests.OmsPlus
             members[1] = new OMS.VT_micro_description { name = (sbyte*)names[1], lid = 2, type_type = 0x08000000 | (uint)OMS.scalar_value_type_t.vt_string, small_type = (uint)VariableTypeSmallType.VarTypeSmallTypePlainMember, max_string_length = 16, dimension_count = 1, counts = counts, lower_bounds = lowerBounds };
             members[2] = new OMS.VT_micro_description { name = (sbyte*)names[2], lid = 3, small_type = (uint)VariableTypeSmallType.VarTypeSmallTypeMultiInstanceMember, offset = 10, offset_retain = 20, offset_volatile = 30 };
             OMS.Object* type = CALL_TRACE.CreateObject(ObjectKind.Plain, 0, null);
-            CALL_TRACE.TypeInfo_set_members(type, members, 3);
+            type->aux_ptr = members;
+            type->aux = 3;
             TypeInfo typeInfo = null;
             Assert.True(TypeInfo.InstantiateObject(type, ref typeInfo).Succeeded);
 

@@ -171,11 +171,8 @@ namespace Siemens.Automation.OMSPlus.Managed
     {
     }
 
-    /// <summary>One certificate of a TLS chain that a session checks.</summary>
+    /// <summary>One certificate of a TLS chain that a session checks; 007 reads none of its data.</summary>
     public class TLSCertificateInfo
     {
-        public string Subject;
-        public string Issuer;
-        public byte[] RawData;
     }
 }
