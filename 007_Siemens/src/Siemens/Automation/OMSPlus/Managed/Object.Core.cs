@@ -164,6 +164,8 @@ namespace Siemens.Automation.OMSPlus.Managed
             }
             fixed (byte* source = record)
             {
+                // A class pointer holds only in the process that saved the record.
+                ((OMS.Object*)source)->class_ptr = null;
                 return InstantiateObject(Copy((OMS.Object*)source, m_obj_ptr), ref @object);
             }
         }
