@@ -27,7 +27,7 @@ namespace Dorroro.Tests.ModulesInterop
         [Fact]
         public void SignedUnitsKeepTheirSignAndAnOverflowThrows()
         {
-            var dataItem = new DataItem { DataType = ModuleParameterDataType.Integer16Signed, Value = (short)0 };
+            var dataItem = new DataItem { DataType = ModuleParameterDataType.Integer16, Value = (short)0 };
 
             processor.SetDataItemUnits(new DataItemUnitsData(dataItem, -2));
 
@@ -59,6 +59,18 @@ namespace Dorroro.Tests.ModulesInterop
 
             Assert.Equal(0xAA000000u, dataItem.Value);
             Assert.Equal(new byte[] { 0, 0, 0, 0xAA }, processor.GetDataItemBytes(new DataItemBytesData(dataItem)));
+        }
+
+        [Fact]
+        public void TheFiveByteTrailerTakesItsUnitsMostSignificantByteFirst()
+        {
+            var dataItem = new DataItem { DataType = ModuleParameterDataType.UNSIGNED40 };
+
+            processor.SetDataItemUnits(new DataItemUnitsData(dataItem, new byte[] { 1, 2, 3, 4, 5 }));
+
+            Assert.Equal(0x0102030405ul, dataItem.Value);
+            Assert.Equal(new byte[] { 5, 4, 3, 2, 1 }, processor.GetDataItemBytes(new DataItemBytesData(dataItem)));
+            Assert.True(processor.GetBitValue(new DataItemBitValueData(dataItem, 4, 0)));
         }
 
         [Fact]

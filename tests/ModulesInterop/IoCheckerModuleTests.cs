@@ -59,21 +59,23 @@ namespace Dorroro.Tests.ModulesInterop
             var submodule = new Submodule();
             var word = new DataItem { DataType = ModuleParameterDataType.Unsigned16 };
             var octets = new DataItem { DataType = ModuleParameterDataType.OctetString, Length = 2 };
-            var signedByte = new DataItem { DataType = ModuleParameterDataType.Integer8 };
+            var signedWord = new DataItem { DataType = ModuleParameterDataType.Integer16 };
+            var trailer = new DataItem { DataType = ModuleParameterDataType.UNSIGNED40 };
             var output = new DataItem { DataType = ModuleParameterDataType.Unsigned8, Value = (byte)0xFF };
-            submodule.IoDataInfo.Input.AddRange(new[] { word, octets, signedByte });
+            submodule.IoDataInfo.Input.AddRange(new[] { word, octets, signedWord, trailer });
             submodule.IoDataInfo.Output.Add(output);
             var module = Module(ModuleCategory.Head, false, submodule);
             module.Category = IoCheckerModuleCategory.Head;
 
             var viewModel = module.ResolveModuleViewModel();
-            viewModel.ProcessIoData(new byte[] { 0x12, 0x34, 0xAB, 0xCD, 0x80, 0x99 });
+            viewModel.ProcessIoData(new byte[] { 0x12, 0x34, 0xAB, 0xCD, 0xFF, 0xFE, 0x80, 1, 2, 3, 4, 0x99 });
             viewModel.SendStopData();
 
             Assert.IsType<HeadModuleViewModel>(viewModel);
             Assert.Equal((ushort)0x1234, word.Value);
             Assert.Equal(new byte[] { 0xAB, 0xCD }, octets.Value);
-            Assert.Equal((byte)0x80, signedByte.Value);
+            Assert.Equal((short)-2, signedWord.Value);
+            Assert.Equal(0x8001020304ul, trailer.Value);
             Assert.Equal((byte)0, output.Value);
         }
     }

@@ -47,7 +47,8 @@ namespace ModulesInterop.DataItemProcessing.Processors
 
         internal override bool IsValid(DataItem dataItem)
         {
-            return dataItem.DataType == ModuleParameterDataType.TimeOfDay48Bit;
+            // The I/O data carries the 5-byte F trailer as UNSIGNED40.
+            return dataItem.DataType == ModuleParameterDataType.TimeOfDay48Bit || dataItem.DataType == ModuleParameterDataType.UNSIGNED40;
         }
     }
 }

@@ -40,6 +40,6 @@ namespace ModulesInterop.DataItemProcessing.Processors
 
         /// <inheritdoc />
         internal override bool IsValid(DataItem dataItem) =>
-            ModuleParameterDataType.Integer16Signed.Equals(dataItem.DataType);
+            ModuleParameterDataType.Integer16.Equals(dataItem.DataType) || ModuleParameterDataType.Integer16Signed.Equals(dataItem.DataType);
     }
 }

@@ -39,6 +39,6 @@ namespace ModulesInterop.DataItemProcessing.Processors
 
         /// <inheritdoc />
         internal override bool IsValid(DataItem dataItem) =>
-            ModuleParameterDataType.Integer32Signed.Equals(dataItem.DataType);
+            ModuleParameterDataType.Integer32.Equals(dataItem.DataType) || ModuleParameterDataType.Integer32Signed.Equals(dataItem.DataType);
     }
 }
