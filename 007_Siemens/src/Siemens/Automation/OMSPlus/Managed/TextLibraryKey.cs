@@ -19,6 +19,14 @@ namespace Siemens.Automation.OMSPlus.Managed
 		protected uint  		mRangeSize;
 		protected ushort		mKeyLength;
 
+		/// <summary>
+		/// An empty key with the default range 1, for derived classes that set the key later.
+		/// </summary>
+		public TextLibraryKey ()
+		{
+			mRangeSize = 1;
+		}
+
 		public unsafe TextLibraryKey (uint* key, ushort keyLen, uint range)
 		{
 			mRangeSize = range;
@@ -52,7 +60,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		/// Keys are ordered component by component, like a lexicographic sort. Only the shared
 		/// prefix is compared, so a key that is a prefix of another compares as equal (0).
 		/// </summary>
-		public virtual unsafe int CompareTo (Object obj)
+		public virtual unsafe int CompareTo (object obj)
 		{
 			if (obj == null) 
 			{ 
