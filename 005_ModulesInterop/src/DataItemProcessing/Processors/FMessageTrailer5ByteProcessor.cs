@@ -19,10 +19,10 @@ namespace ModulesInterop.DataItemProcessing.Processors
         internal override void HandleSetDataItemUnits(DataItemUnitsData data)
         {
             // Three zero bytes are put before the units to pad the five bytes to the eight of a
-            // 64-bit value.
+            // 64-bit value, most significant byte first.
             var dataArray = new List<byte>() { 0x00, 0x00, 0x00 };
             dataArray.AddRange((byte[])data.Units);
-            var value = Convert.ToUInt64(dataArray);
+            var value = BitConverter.ToUInt64(dataArray.AsEnumerable().Reverse().ToArray(), 0);
             data.DataItem.Value = value;
         }
 
@@ -47,7 +47,8 @@ namespace ModulesInterop.DataItemProcessing.Processors
 
         internal override bool IsValid(DataItem dataItem)
         {
-            return dataItem.DataType == ModuleParameterDataType.TimeOfDay48Bit;
+            // The I/O data carries the 5-byte F trailer as UNSIGNED40.
+            return dataItem.DataType == ModuleParameterDataType.TimeOfDay48Bit || dataItem.DataType == ModuleParameterDataType.UNSIGNED40;
         }
     }
 }

@@ -2,8 +2,6 @@ using Dorroro.Domain;
 using Dorroro.EventLogging.Events;
 using Dorroro.Gsdml;
 using Dorroro.Gui.Common;
-using Dorroro.Gui.Common.Enums;
-using Dorroro.Gui.Common.ViewModels;
 using Dorroro.IoModuleRanges;
 using Sisl.UI.Common.Commands;
 using System;
@@ -348,6 +346,20 @@ namespace ModulesInterop.ModuleTemplates.AnalogModule.ViewModels
                     resetCommand = new RelayCommand((p) => { ResetToDefault(); });
                 }
                 return resetCommand;
+            }
+        }
+
+        public bool IsActive
+        {
+            get
+            {
+                return this.isActive;
+            }
+
+            set
+            {
+                this.isActive = value;
+                OnPropertyChanged("IsActive");
             }
         }
 
