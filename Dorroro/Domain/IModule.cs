@@ -26,6 +26,11 @@ namespace Dorroro.Domain
         string ModuleName { get; set; }
 
         /// <summary>
+        /// ID of the module's item in the GSDML file.
+        /// </summary>
+        string ID { get; set; }
+
+        /// <summary>
         /// Module ident number as the GSDML file writes it, e.g. "0x00000123".
         /// </summary>
         string ModuleIdentNumber { get; set; }

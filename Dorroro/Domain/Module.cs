@@ -12,6 +12,7 @@ namespace Dorroro.Domain
         private uint api;
         private int moduleIndex;
         private string moduleName = string.Empty;
+        private string id = string.Empty;
         private string moduleIdentNumber = string.Empty;
         private string orderNumber = string.Empty;
         private string serialNumber = string.Empty;
@@ -56,6 +57,16 @@ namespace Dorroro.Domain
             {
                 this.moduleName = value;
                 this.OnPropertyChanged(nameof(this.ModuleName));
+            }
+        }
+
+        public string ID
+        {
+            get { return this.id; }
+            set
+            {
+                this.id = value;
+                this.OnPropertyChanged(nameof(this.ID));
             }
         }
 

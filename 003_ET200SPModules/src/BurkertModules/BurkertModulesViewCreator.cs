@@ -1,29 +1,19 @@
 using ModulesInterop;
-using ModulesInterop.ViewCreators.Domain;
+using ModulesInterop.ViewCreators.Creators;
 
 namespace ET200SPModules.BurkertModules
 {
     /// <summary>
     /// Creates the view of a pneumatic valve-terminal module for modules of one category; these
-    /// modules belong to no device name of their own.
+    /// modules sit on the station under the name of their own maker.
     /// </summary>
-    public class BurkertModulesViewCreator<TView> : ModuleViewCreator where TView : IModuleView, new()
+    public class BurkertModulesViewCreator<TView> : StandardModuleViewCreator<TView> where TView : IModuleView, new()
     {
-        private IoCheckerModuleCategory category;
+        private const string DeviceName = "Burkert";
 
         public BurkertModulesViewCreator(IoCheckerModuleCategory category)
+            : base(DeviceName, category)
         {
-            this.category = category;
-        }
-
-        public override bool IsValid(IoCheckerModule module)
-        {
-            return category.Equals(module.Category);
-        }
-
-        public override IModuleView CreateView(IoCheckerModule module)
-        {
-            return new TView();
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Dorroro.Gsdml.Extensions
     public static class ModuleExtensions
     {
         /// <summary>
-        /// Sets the module's name, category and safety from the GSDML file of its device and marks
+        /// Sets the module's name, item ID, category and safety from the GSDML file of its device and marks
         /// whether the file has the module; a module the file lacks keeps its name and category.
         /// </summary>
         public static void UpdateBasicModuleInfoFromGsdml(this IModule module, string familyName, string deviceID, IGsdmlManager gsdmlManager, string deviceOrderID)
@@ -25,6 +25,7 @@ namespace Dorroro.Gsdml.Extensions
             {
                 module.ModuleName = info.Name;
             }
+            module.ID = info.ID ?? string.Empty;
             module.Category = info.Category;
             module.IsFailSafe = info.IsFailSafe;
         }

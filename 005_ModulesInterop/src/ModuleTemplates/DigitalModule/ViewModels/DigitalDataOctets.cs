@@ -13,6 +13,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
     {
         private readonly IDataOctetFormatter formatter;
         private DigitalDataOctet currentOctet;
+        private IoTestModuleInOut? moduleInOut;
 
         public DigitalDataOctets(IDataOctetFormatter formatter)
         {
@@ -38,13 +39,18 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
         }
 
         /// <summary>
-        /// Out when every bit is an output, In when every bit is an input, InOut when both occur
-        /// and None without bits.
+        /// The direction a creator set; else Out when every bit is an output, In when every bit is
+        /// an input, InOut when both occur and None without bits.
         /// </summary>
         public IoTestModuleInOut ModuleInOut
         {
             get
             {
+                if (this.moduleInOut.HasValue)
+                {
+                    return this.moduleInOut.Value;
+                }
+
                 if (!this.AllBits.Any())
                 {
                     return IoTestModuleInOut.None;
@@ -56,6 +62,11 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
                 }
 
                 return this.AllBits.All(p => !p.IsOutput) ? IoTestModuleInOut.In : IoTestModuleInOut.InOut;
+            }
+
+            set
+            {
+                this.moduleInOut = value;
             }
         }
 
