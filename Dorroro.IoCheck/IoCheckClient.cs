@@ -19,6 +19,11 @@ namespace Dorroro.IoCheck
         /// </summary>
         private const int MaxRecordLength = 32768;
 
+        /// <summary>
+        /// The IOxS bit of valid data.
+        /// </summary>
+        private const int IoxsGood = 0x80;
+
         private readonly IIoCheckDataManager dataManager;
         private readonly IIoCheckerStateManager stateManager;
         private readonly IoCheckSettings settings;
@@ -26,6 +31,7 @@ namespace Dorroro.IoCheck
         private readonly Action<string> showMessage;
         private readonly Dictionary<int, IModuleViewModel> viewModels = new Dictionary<int, IModuleViewModel>();
         private readonly Dictionary<Tuple<int, int>, byte[]> sentOutputs = new Dictionary<Tuple<int, int>, byte[]>();
+        private readonly Dictionary<Tuple<int, int>, byte[]> receivedInputs = new Dictionary<Tuple<int, int>, byte[]>();
 
         /// <summary>
         /// stationName is the name of the station in the settings' station file.
@@ -62,6 +68,7 @@ namespace Dorroro.IoCheck
 
             this.stateManager.State = IOCheckState.IOChecking;
             this.sentOutputs.Clear();
+            this.receivedInputs.Clear();
             this.Controller.SubscribeToEvents().Wait();
             this.Controller.WrapIOCheckerInit(this.settings.ControllerMac, this.settings.StationFile, this.stationName,
                 this.settings.ControllerIp, this.settings.ControllerMask).Wait();
@@ -160,13 +167,19 @@ namespace Dorroro.IoCheck
         }
 
         /// <summary>
-        /// Puts the bytes into the input data items of the submodule; data with a bad IOxS is dropped.
+        /// The module's view model takes the inputs of all its submodules, the latest of each, into
+        /// its input data items; data with a bad IOxS is dropped.
         /// </summary>
         public void ReadIODataCallback(int moduleNr, int submoduleNr, byte[] receivedData, int ioxs)
         {
-            var submodule = this.FindModule(moduleNr)?.Module.Submodules.FirstOrDefault(p => p.SubslotNumber == submoduleNr);
-            if (submodule != null && (ioxs & 0x80) != 0)
-                IoDataMapper.SetInputs(submodule.IoDataInfo.Input, receivedData);
+            var module = this.FindModule(moduleNr);
+            if (module == null || (ioxs & IoxsGood) == 0 || !this.viewModels.TryGetValue(moduleNr, out var viewModel))
+                return;
+
+            this.receivedInputs[Tuple.Create(moduleNr, submoduleNr)] = receivedData;
+            viewModel.ProcessIoData(module.Module.Submodules
+                .SelectMany(p => this.receivedInputs.TryGetValue(Tuple.Create(moduleNr, p.SubslotNumber), out var data) ? data : new byte[0])
+                .ToArray());
         }
 
         public void DiffBlockCallback(DiffBlockInfo alarmInfo)

@@ -28,16 +28,18 @@ namespace Dorroro.IoCheck
 
             foreach (var module in dataManager.Modules)
             {
+                // A view creator may already have given the view its view model; else it gets one here.
                 var view = moduleVisuals.CreateModuleView(dataManager.Device.DeviceID, module);
+                var viewModel = view?.DataContext as IModuleViewModel ?? module.ResolveModuleViewModel();
+                client.RegisterViewModel(module.Module.ModuleIndex, viewModel);
                 if (view == null)
                 {
+                    // No plug-in serves the device: the module is named, its I/O still runs.
                     this.ModulesPanel.Children.Add(new TextBlock { Text = module.ModuleName, Margin = new Thickness(4) });
                     continue;
                 }
 
-                var viewModel = module.ResolveModuleViewModel();
                 view.DataContext = viewModel;
-                client.RegisterViewModel(module.Module.ModuleIndex, viewModel);
                 this.ModulesPanel.Children.Add((UIElement)view);
             }
 

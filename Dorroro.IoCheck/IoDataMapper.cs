@@ -11,43 +11,12 @@ using ModulesInterop.DataItemProcessing.Factories;
 namespace Dorroro.IoCheck
 {
     /// <summary>
-    /// Maps a submodule's I/O bytes, in wire order (most significant byte first), to its data items
-    /// and back, bit by bit through 005's data item processors.
+    /// Gives the bytes of output data items in wire order (numbers most significant byte first), bit
+    /// by bit through 005's data item processors.
     /// </summary>
     public static class IoDataMapper
     {
         private const int BitsInByte = 8;
-
-        /// <summary>
-        /// Spreads the bytes over the items in their order, each item taking its own length; an
-        /// item whose bytes are missing keeps its value.
-        /// </summary>
-        public static void SetInputs(IEnumerable<DataItem> items, byte[] data)
-        {
-            var processor = new DataItemProcessorFactory().Create();
-            var offset = 0;
-            foreach (var item in items)
-            {
-                var length = GetLength(item);
-                if (offset + length > data.Length)
-                    break;
-
-                // The new value is built on a copy, so the item changes once and only when it differs.
-                var copy = new DataItem { DataType = item.DataType, Length = item.Length };
-                for (var i = 0; i < length; i++)
-                {
-                    for (var bit = 0; bit < BitsInByte; bit++)
-                    {
-                        var value = (data[offset + i] & (1 << bit)) != 0;
-                        processor.SetBitValue(new DataItemBitValueData(copy, GetByteOffset(item, i, length), bit, value));
-                    }
-                }
-
-                if (!SameValue(item.Value, copy.Value))
-                    processor.SetDataItemUnits(new DataItemUnitsData(item, copy.Value));
-                offset += length;
-            }
-        }
 
         /// <summary>
         /// The items' values as bytes in wire order.
@@ -104,17 +73,13 @@ namespace Dorroro.IoCheck
         }
 
         /// <summary>
-        /// The processors keep an octet string as bytes in wire order and a number in the machine's
-        /// byte order.
+        /// The processors keep an octet string in wire order and count a number's bytes from the
+        /// least significant one.
         /// </summary>
         private static int GetByteOffset(DataItem item, int wireIndex, int length)
         {
-            return item.DataType == ModuleParameterDataType.OctetString || !BitConverter.IsLittleEndian ? wireIndex : length - 1 - wireIndex;
+            return item.DataType == ModuleParameterDataType.OctetString ? wireIndex : length - 1 - wireIndex;
         }
 
-        private static bool SameValue(object a, object b)
-        {
-            return a is byte[] x && b is byte[] y ? x.SequenceEqual(y) : Equals(a, b);
-        }
     }
 }

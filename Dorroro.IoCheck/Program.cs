@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using Dorroro.EventLogging;
 using Dorroro.Gsdml;
 using Dorroro.Gsdml.Interfaces;
@@ -53,6 +54,7 @@ namespace Dorroro.IoCheck
                 moduleSettings = new IoTestModuleSettings();
 
             dataManager.Device = device;
+            stateManager.IsFailSafe = device.Modules.Any(p => p.IsFailSafe);
             foreach (var module in device.Modules)
             {
                 moduleSettings.SubmoduleInitializationActions.PerformActions(device, module);

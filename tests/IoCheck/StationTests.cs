@@ -1,0 +1,36 @@
+using System.IO;
+using System.Linq;
+using Dorroro.Gsdml;
+using Dorroro.IoCheck;
+using Pciox;
+using Xunit;
+
+namespace Dorroro.Tests.IoCheck
+{
+    /// <summary>
+    /// The station of stubs/station read and built through the GSDML manager.
+    /// </summary>
+    public class StationTests
+    {
+        public static string StationFilePath => Path.Combine(GsdmlManagerTests.StationFolder, "station.txt");
+
+        [Fact]
+        public void StationFileBuildsTheDeviceWithItsModulesFromTheGsdmlFile()
+        {
+            var device = new StationBuilder(new GsdmlManager(GsdmlManagerTests.StationFolder)).Build(StationFile.Read(StationFilePath));
+
+            Assert.Equal(774, device.DeviceID);
+            Assert.Equal(Enumerable.Range(0, 8), device.Modules.Select(p => p.ModuleIndex));
+            Assert.Equal("S-DRR0000100", device.IMRecord.SerialNumber);
+            var digital = device.Modules[1];
+            Assert.Equal("DI 8x24VDC", digital.ModuleName);
+            Assert.Equal(ModuleCategory.DI, digital.Category);
+            Assert.True(digital.IsGSDMLAvailable);
+            Assert.Equal("DI8_1", Assert.Single(digital.VirtualSubmoduleItems).Id);
+            Assert.Equal(0x11, Assert.Single(digital.Submodules).SubmoduleIdentNumber);
+            Assert.Equal("S-DRR0000101", digital.SerialNumber);
+            Assert.True(device.Modules[5].IsFailSafe);
+            Assert.Equal(ModuleCategory.PEM, device.Modules[7].Category);
+        }
+    }
+}
