@@ -75,8 +75,14 @@ namespace Dorroro.IoCheck
             return true;
         }
 
+        /// <summary>
+        /// The outputs go to zero before the check stops.
+        /// </summary>
         public void Stop()
         {
+            foreach (var viewModel in this.viewModels.Values)
+                viewModel.SendStopData();
+            this.RunCycle();
             this.Controller.WrapIOCheckerStop();
             this.Controller.UnsubscribeToEvents().Wait();
             this.stateManager.IsAREstablished = false;

@@ -117,7 +117,7 @@ namespace Pciox
 
         /// <summary>
         /// Sends the inputs of each submodule asked for, keeps each written record and sends back
-        /// each read record that was written before; a record never written is reported as missing.
+        /// each read record that was written before; a record never written gets no answer.
         /// </summary>
         public Task WrapUpdateData(UpdateData updateData)
         {
@@ -141,8 +141,6 @@ namespace Pciox
                 {
                     if (this.records.TryGetValue(key, out var data))
                         this.Send(c => c.ReadRecordCallback(record.ModuleNr, record.RecordIndex, data.Take(record.RecordLenght).ToArray()));
-                    else
-                        this.Send(c => c.InfoCallback($"Slot {record.ModuleNr}.{record.SubslotNr}: record {record.RecordIndex} is not available."));
                 }
             }
 

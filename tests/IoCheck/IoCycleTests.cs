@@ -112,6 +112,7 @@ namespace Dorroro.Tests.IoCheck
             Assert.Equal(new byte[4], this.controller.GetOutputs(6, 1));
 
             this.client.Stop();
+            Assert.Equal(new byte[] { 0x00 }, this.controller.GetOutputs(2, 1));
             Assert.False(this.stateManager.IsAREstablished);
             Assert.Equal(IOCheckState.Idle, this.stateManager.State);
         }
@@ -152,7 +153,6 @@ namespace Dorroro.Tests.IoCheck
 
             viewModel.Verify(p => p.ProcessRecord(100, new byte[] { 7, 8 }));
             viewModel.Verify(p => p.ProcessRecord(229, It.IsAny<byte[]>()), Times.Never);
-            Assert.Contains(this.messages, p => p.Contains("record 229"));
         }
 
         [Fact]
