@@ -50,6 +50,12 @@ namespace Dorroro.Gsdml
 
         private const int FParameterRecordLength = 14;
 
+        /// <summary>
+        /// F-parameters have no text ID of their own: theirs is their record's type name and their
+        /// element name, e.g. "F_ParameterRecordDataTF_Dest_Add", as the parameter assigners name them.
+        /// </summary>
+        private const string FParameterTextIdPrefix = "F_ParameterRecordDataT";
+
         private readonly string folder;
         private readonly RangeParser rangeParser;
         private List<XDocument> documents;
@@ -124,7 +130,7 @@ namespace Dorroro.Gsdml
                     records.FRecord.Parameters.Add(new ModuleParameter
                     {
                         Id = element.Name.LocalName,
-                        TextId = element.Name.LocalName,
+                        TextId = FParameterTextIdPrefix + element.Name.LocalName,
                         ByteOffset = layout.Item1,
                         BitOffset = layout.Item2,
                         BitLength = layout.Item3,

@@ -75,6 +75,7 @@ namespace Dorroro.Tests.IoCheck
 
             Assert.Equal(1L, fRecord.FSourceAdd.Value);
             Assert.Equal(200L, fRecord.FDestAdd.Value);
+            Assert.Equal("F_ParameterRecordDataTF_Dest_Add", fRecord.FDestAdd.TextId);
             Assert.Equal(new byte[] { 0x08, 0x48, 0x00, 0x01, 0x00, 0xC8, 0x00, 0x96, 0, 0, 0, 0, 0, 0 }, fRecord.Data);
         }
 
