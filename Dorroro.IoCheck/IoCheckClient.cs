@@ -82,7 +82,8 @@ namespace Dorroro.IoCheck
         {
             foreach (var viewModel in this.viewModels.Values)
                 viewModel.SendStopData();
-            this.RunCycle();
+            if (this.stateManager.AreControlsAvailable)
+                this.WriteChangedOutputs();
             this.Controller.WrapIOCheckerStop();
             this.Controller.UnsubscribeToEvents().Wait();
             this.stateManager.IsAREstablished = false;
@@ -99,23 +100,26 @@ namespace Dorroro.IoCheck
             if (!this.stateManager.AreControlsAvailable)
                 return;
 
-            var modules = this.dataManager.Modules.Select(p => p.Module).ToList();
             var updateData = new UpdateData
             {
-                ReadIoInfos = modules.SelectMany(m => m.Submodules
+                ReadIoInfos = this.dataManager.Modules.Select(p => p.Module).SelectMany(m => m.Submodules
                         .Where(s => s.IoDataInfo.Input.Any())
                         .Select(s => new ReadIoInfo { ApiNr = (int)m.Api, ModuleNr = m.ModuleIndex, SubslotNr = s.SubslotNumber }))
                     .ToList(),
-                RecordInfos = this.CollectRecords(modules)
+                RecordInfos = this.CollectRecords()
             };
             this.Controller.WrapUpdateData(updateData).Wait();
+            this.WriteChangedOutputs();
+        }
 
-            var writeIoInfos = IoDataMapper.GetChangedOutputs(modules, this.sentOutputs);
+        private void WriteChangedOutputs()
+        {
+            var writeIoInfos = IoDataMapper.GetChangedOutputs(this.dataManager.Modules.Select(p => p.Module), this.sentOutputs);
             if (writeIoInfos.Any())
                 this.Controller.WrapWriteIOData(writeIoInfos).Wait();
         }
 
-        private List<RecordInfo> CollectRecords(List<IModule> modules)
+        private List<RecordInfo> CollectRecords()
         {
             var records = this.viewModels.Values.SelectMany(p => p.GetRecords() ?? new List<IModuleRecord>())
                 .Select(p => new RecordInfo
