@@ -6,19 +6,12 @@ namespace Siemens.Automation.OMSPlus.Managed
     public partial class StreamTarget
     {
         /// <summary>
-        /// Frees the native interface and its handle to this object, once.
+        /// Frees the native interface, once.
         /// </summary>
         private unsafe void DisposeWithException()
         {
-            if (m_native_intf_ptr != null)
-            {
-                if (m_native_intf_ptr->target != System.IntPtr.Zero)
-                {
-                    System.Runtime.InteropServices.GCHandle.FromIntPtr(m_native_intf_ptr->target).Free();
-                }
-                Module1.free(m_native_intf_ptr);
-                m_native_intf_ptr = null;
-            }
+            Module1.free(m_native_intf_ptr);
+            m_native_intf_ptr = null;
             m_isDisposed = true;
         }
     }
