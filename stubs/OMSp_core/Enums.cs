@@ -11,9 +11,7 @@ namespace OMS
         OMS_E_FAILED = -2,
         OMS_E_INVALID_PARAMETER = -3,
         OMS_WRONG_ARGUMENT = -4,
-        OMS_KERNEL_ERROR_FATAL = -5,
         OMS_KERNEL_ERROR_INVALID_POINTER = -6,
-        OMS_CONTAINMENT_VIOLATION = -7,
         OMS_E_NOT_FOUND = -8,
         OMS_E_NOT_CONNECTED = -9,
     }
@@ -23,18 +21,12 @@ namespace OMS
     {
         generic_error_none = 0,
         generic_error_general = 1,
-        generic_error_server = 2,
     }
 
     /// <summary>Generic error classes that the core's own checks report.</summary>
     public enum oms_internal_generic_error_t : int
     {
         OMS_GENERIC_ERROR_INTERNAL_GENERIC_ERROR_0 = 0,
-        OMS_INTERNAL_ERROR_GENERAL = 1,
-        OMS_GENERIC_ERROR_INTERNAL_INVALID_ADDRESS = 2,
-        OMS_GENERIC_ERROR_INVALID_PARAMETER = 3,
-        OMS_INTERNAL_ERROR_THIS_POINTER_UNEXPECTED_0 = 4,
-        OMS_INTERNAL_ERROR_UNEXPECTED_1 = 5,
         WRONG_VALUE = 6,
     }
 
@@ -61,10 +53,7 @@ namespace OMS
     public enum scalar_value_type_t : int
     {
         vt_none = 0,
-        vt_bool = 1,
         vt_int = 2,
-        vt_uint = 3,
-        vt_real = 4,
         vt_string = 5,
         vt_struct = 6,
     }
@@ -73,9 +62,6 @@ namespace OMS
     public enum array_value_type_t : int
     {
         avt_scalar = 0,
-        avt_array = 1,
-        avt_sparse_array = 2,
-        avt_address_array = 3,
     }
 
     /// <summary>A value type word without its flag bits.</summary>
@@ -88,8 +74,6 @@ namespace OMS
     public enum Accessability_t : int
     {
         Public = 0,
-        ReadOnly = 1,
-        Internal = 2,
     }
 
     /// <summary>Options of an explore request, one bit each.</summary>
@@ -112,8 +96,6 @@ namespace OMS.EnumEP
     public enum error_src_t : byte
     {
         error_src_oms = 0,
-        error_src_os = 1,
-        error_src_network = 2,
     }
 
     /// <summary>Source file numbers that error codes carry in bits 48-61.</summary>

@@ -31,7 +31,5 @@ public static class IP_Info
     public enum AddressFamilyValues : int
     {
         AF_UNSPEC = 0,
-        AF_INET = 2,
-        AF_INET6 = 23,
     }
 }

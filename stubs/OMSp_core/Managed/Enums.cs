@@ -12,9 +12,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         OMS_E_FAILED = -2,
         OMS_E_INVALID_PARAMETER = -3,
         OMS_WRONG_ARGUMENT = -4,
-        OMS_KERNEL_ERROR_FATAL = -5,
         OMS_KERNEL_ERROR_INVALID_POINTER = -6,
-        OMS_CONTAINMENT_VIOLATION = -7,
         OMS_E_NOT_FOUND = -8,
         OMS_E_NOT_CONNECTED = -9,
     }
@@ -24,17 +22,12 @@ namespace Siemens.Automation.OMSPlus.Managed
     {
         GenericErrorNone = 0,
         GenericErrorGeneral = 1,
-        GenericErrorServer = 2,
     }
 
     /// <summary>Where a new object goes among its siblings.</summary>
     public enum PlacementHint : int
     {
         PlacementAddDontCare = 0,
-        PlacementAddFirst = 1,
-        PlacementAddLast = 2,
-        PlacementAddBefore = 3,
-        PlacementAddAfter = 4,
     }
 
     /// <summary>Which library of the text container an entry belongs to.</summary>
@@ -48,31 +41,20 @@ namespace Siemens.Automation.OMSPlus.Managed
     public enum SoftDataType : int
     {
         sdt_NotChosen = 0,
-        sdt_Bool = 1,
-        sdt_Byte = 2,
-        sdt_Word = 3,
-        sdt_DWord = 4,
         sdt_Int = 5,
-        sdt_DInt = 6,
-        sdt_Real = 7,
         sdt_String = 8,
-        sdt_Struct = 9,
     }
 
     /// <summary>Accessibility of a member.</summary>
     public enum PLMAccessability : int
     {
         PLMAccessabilityPublic = 0,
-        PLMAccessabilityReadOnly = 1,
-        PLMAccessabilityInternal = 2,
     }
 
     /// <summary>Memory section a member of a block lies in.</summary>
     public enum PLMSection : int
     {
         PLMSectionClassic = 0,
-        PLMSectionRetain = 1,
-        PLMSectionVolatile = 2,
     }
 
     /// <summary>Flag bits of a member's instance flags.</summary>
@@ -98,7 +80,6 @@ namespace Siemens.Automation.OMSPlus.Managed
     public enum StorageFormat : int
     {
         StorageFormatDefault = 0,
-        StorageFormatBinary = 1,
     }
 
     /// <summary>Options when saving.</summary>
@@ -106,7 +87,6 @@ namespace Siemens.Automation.OMSPlus.Managed
     public enum StorageWriteFlags : uint
     {
         StorageWriteDefault = 0,
-        StorageWriteDeep = 1,
     }
 
     /// <summary>Options when loading.</summary>
@@ -114,21 +94,18 @@ namespace Siemens.Automation.OMSPlus.Managed
     public enum StorageReadFlags : uint
     {
         StorageReadDefault = 0,
-        StorageReadKeepRids = 1,
     }
 
     /// <summary>Kind of a service sequence.</summary>
     public enum ServiceTransactionType : int
     {
         ServiceTransactionNone = 0,
-        ServiceTransactionTransaction = 1,
     }
 
     /// <summary>How a subscription's notices are routed.</summary>
     public enum SubscriptionRouteMode : int
     {
         SubscriptionRouteModeNone = 0,
-        SubscriptionRouteModeSession = 1,
     }
 
     /// <summary>What a session does with its proxy tree.</summary>
@@ -142,9 +119,6 @@ namespace Siemens.Automation.OMSPlus.Managed
     public enum FilterOperation : int
     {
         FilterEqual = 0,
-        FilterNotEqual = 1,
-        FilterLess = 2,
-        FilterGreater = 3,
     }
 
     /// <summary>Padding sizes of a member.</summary>
