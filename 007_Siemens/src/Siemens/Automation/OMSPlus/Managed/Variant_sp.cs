@@ -5,6 +5,5 @@ namespace Siemens.Automation.OMSPlus.Managed
     /// </summary>
     public class Variant_sp
     {
-        public Variant[] Variants;
     }
 }
