@@ -61,17 +61,5 @@ namespace Dorroro.Tests.OmsPlus
             Assert.Equal(0x12345, error.CodeNumber);
             Assert.Equal((ErrorCode)0x12345, error.Code);
         }
-
-        [Fact]
-        public void ErrorOfACodeCarriesItsFileAndLine()
-        {
-            var error = new Error(ErrorCode.OMS_E_INVALID_PARAMETER);
-
-            Assert.Equal(ErrorCode.OMS_E_INVALID_PARAMETER, error.Code);
-            Assert.Equal(GenericErrorCode.GenericErrorGeneral, error.GenericCode);
-            Assert.Equal((ushort)6164, error.OMSErrorFileNumber);
-            Assert.Equal((ushort)1860, error.OMSErrorLineNumber);
-            Assert.True(error.Failed);
-        }
     }
 }

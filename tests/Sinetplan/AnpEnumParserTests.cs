@@ -15,9 +15,9 @@ namespace Dorroro.Tests
         }
 
         [Fact]
-        public void ParseSupportedRatesOfAnEmptyListIsEmpty()
+        public void ParseSupportedRatesOfNoListIsEmpty()
         {
-            Assert.Empty(AnpEnumParser.ParseSupportedRates(""));
+            Assert.Empty(AnpEnumParser.ParseSupportedRates(null));
         }
     }
 }
