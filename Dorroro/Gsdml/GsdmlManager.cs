@@ -81,6 +81,7 @@ namespace Dorroro.Gsdml
             return new ModuleInfo
             {
                 Name = GetText(module, (string)info?.Element(module.Name.Namespace + "Name")?.Attribute("TextId")),
+                ID = (string)module.Attribute("ID"),
                 Category = category,
                 IsFailSafe = Submodules(module).Any(p => (bool?)p.Attribute("PROFIsafeSupported") == true)
             };

@@ -22,12 +22,13 @@ namespace Dorroro.Tests.IoCheck
         private readonly GsdmlManager manager = new GsdmlManager(StationFolder, new RangeParser(RangesFile));
 
         [Fact]
-        public void ModuleInfoGivesNameCategoryAndFailSafe()
+        public void ModuleInfoGivesNameIdCategoryAndFailSafe()
         {
             var digital = this.manager.GetModuleInfo(Vendor, DeviceId, 0x101, null);
             var failSafe = this.manager.GetModuleInfo(Vendor, DeviceId, 0x105, null);
 
             Assert.Equal("DI 8x24VDC", digital.Name);
+            Assert.Equal("DI8", digital.ID);
             Assert.Equal(ModuleCategory.DI, digital.Category);
             Assert.False(digital.IsFailSafe);
             Assert.Equal(ModuleCategory.FDI, failSafe.Category);
