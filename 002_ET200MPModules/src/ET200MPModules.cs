@@ -15,7 +15,8 @@ namespace ET200MPModules
     public class ET200MPModules : ModuleBase
     {
         /// <summary>
-        /// Device ID of the ET200MP I/O device; the code names none, so the station file uses this one.
+        /// Device ID of the ET200MP I/O device; the code names none, so it is one of our own, which a
+        /// station file of this family names.
         /// </summary>
         public const int Et200MpDeviceId = 1001;
 

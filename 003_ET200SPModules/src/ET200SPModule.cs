@@ -16,7 +16,8 @@ namespace ET200SPModules
     public class ET200SPModule : ModuleBase
     {
         /// <summary>
-        /// Device ID of the ET200SP I/O device; the code names none, so the station file uses this one.
+        /// Device ID of the ET200SP I/O device; the code names none, so it is one of our own, which a
+        /// station file of this family names.
         /// </summary>
         public const int Et200SpDeviceId = 1003;
 
