@@ -21,7 +21,7 @@ namespace Dorroro.IoCheck
         /// <summary>
         /// The items' values as bytes in wire order.
         /// </summary>
-        public static byte[] GetOutputs(IEnumerable<DataItem> items)
+        private static byte[] GetOutputs(IEnumerable<DataItem> items)
         {
             var processor = new DataItemProcessorFactory().Create();
             var data = new List<byte>();

@@ -63,7 +63,7 @@ namespace Pciox
         /// <summary>
         /// Reads a decimal number or, with a 0x prefix, a hex number.
         /// </summary>
-        public static int ParseNumber(string text, string path, int lineNumber)
+        private static int ParseNumber(string text, string path, int lineNumber)
         {
             var isHex = text.StartsWith("0x", StringComparison.OrdinalIgnoreCase);
             if (int.TryParse(isHex ? text.Substring(2) : text, isHex ? NumberStyles.HexNumber : NumberStyles.Integer, CultureInfo.InvariantCulture, out var number))
