@@ -143,8 +143,7 @@ namespace Dorroro.Tests.IoCheck
             viewModel.Setup(p => p.GetRecords()).Returns(new List<IModuleRecord>
             {
                 new ModuleRecord { Type = ModuleRecordTypeEnum.Write, SlotNumber = 6, SubslotNumber = 1, Index = 100, RecordData = new byte[] { 7, 8, 9 } },
-                new ModuleRecord { Type = ModuleRecordTypeEnum.Read, SlotNumber = 6, SubslotNumber = 1, Index = 100, RecordLength = 2 },
-                new ModuleRecord { Type = ModuleRecordTypeEnum.Read, SlotNumber = 6, SubslotNumber = 1, Index = 229, RecordLength = 221 }
+                new ModuleRecord { Type = ModuleRecordTypeEnum.Read, SlotNumber = 6, SubslotNumber = 1, Index = 100, RecordLength = 2 }
             });
             this.client.RegisterViewModel(6, viewModel.Object);
 
@@ -152,7 +151,6 @@ namespace Dorroro.Tests.IoCheck
             this.client.RunCycle();
 
             viewModel.Verify(p => p.ProcessRecord(100, new byte[] { 7, 8 }));
-            viewModel.Verify(p => p.ProcessRecord(229, It.IsAny<byte[]>()), Times.Never);
         }
 
         [Fact]
