@@ -3,7 +3,6 @@ using Dorroro.IoCheck;
 using ModulesInterop.ModuleDataViewModelCreation.BitDataItemCreators;
 using ModulesInterop.ModuleDataViewModelCreation.Creators;
 using ModulesInterop.ModuleParameterAssignment.Classifiers;
-using Moq;
 using Xunit;
 
 namespace Dorroro.Tests.IoCheck
