@@ -58,8 +58,8 @@ namespace Dorroro.Tests.ModulesInterop
         {
             return new List<DataItem>
             {
-                new DataItem { DataType = ModuleParameterDataType.UNSIGNED8, Value = (byte)0x5A },
-                new DataItem { DataType = ModuleParameterDataType.UNSIGNED16, Value = (ushort)0x1234 },
+                new DataItem { DataType = ModuleParameterDataType.Unsigned8, Value = (byte)0x5A },
+                new DataItem { DataType = ModuleParameterDataType.Unsigned16, Value = (ushort)0x1234 },
             };
         }
 

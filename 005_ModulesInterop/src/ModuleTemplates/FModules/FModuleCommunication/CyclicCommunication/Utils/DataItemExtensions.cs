@@ -26,10 +26,12 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
                     break;
 
                 case ModuleParameterDataType.UNSIGNED16:
+                case ModuleParameterDataType.Unsigned16:
                     bytes = BitConverter.GetBytes(Convert.ToUInt16(dataItem.Value));
                     break;
 
                 case ModuleParameterDataType.INTEGER16:
+                case ModuleParameterDataType.Integer16:
                     bytes = BitConverter.GetBytes(Convert.ToInt16(dataItem.Value));
                     break;
 
@@ -39,6 +41,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
                     break;
 
                 case ModuleParameterDataType.INTEGER32:
+                case ModuleParameterDataType.Integer32:
                     bytes = BitConverter.GetBytes(Convert.ToInt32(dataItem.Value));
                     break;
 
@@ -50,14 +53,17 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
                     break;
 
                 case ModuleParameterDataType.UNSIGNED64:
+                case ModuleParameterDataType.Unsigned64:
                     bytes = BitConverter.GetBytes(Convert.ToUInt64(dataItem.Value));
                     break;
 
                 case ModuleParameterDataType.INTEGER64:
+                case ModuleParameterDataType.Integer64:
                     bytes = BitConverter.GetBytes(Convert.ToInt64(dataItem.Value));
                     break;
 
                 case ModuleParameterDataType.OCTETSTRING10:
+                case ModuleParameterDataType.OctetString:
                     // Any value that is not a byte array yields a single zero byte.
                     bytes = dataItem.Value is byte[] ?
                         (byte[])dataItem.Value
