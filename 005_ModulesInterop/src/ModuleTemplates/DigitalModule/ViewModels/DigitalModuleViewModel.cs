@@ -951,7 +951,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
                             }
                             else
                             {
-                                second = new DigitalDataViewModel(dataViewModel.IsOutput);
+                                second = new DigitalDataViewModel(dataViewModel.IsOutput) { Module = this.Module };
                             }
                         }
 
