@@ -29,7 +29,6 @@ namespace Dorroro.Gsdml
         Integer16Signed,
         Integer32Signed,
         IntegerType,
-        UInteger,
         INTEGER16,
         INTEGER32,
         INTEGER64,
