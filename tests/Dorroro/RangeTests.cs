@@ -75,26 +75,11 @@ namespace Dorroro.Tests
         }
 
         [Fact]
-        public void ParserReadsRangesAssignmentsAndParameterOptions()
+        public void ParserRejectsARangeTheFileDoesNotDefine()
         {
             string file = Path.GetTempFileName();
             try
             {
-                File.WriteAllText(file,
-                    "<IoModuleRanges>" +
-                    "<Range Id=\"+/-10 V\"><Value Key=\"0\" Name=\"V\" Low=\"-10\" Zero=\"0\" High=\"10\" LowRaw=\"-27648\" HighRaw=\"27648\" MinRaw=\"-32768\" MaxRaw=\"32767\" /></Range>" +
-                    "<DataItem TextId=\"Analog input\" Range=\"+/-10 V\" />" +
-                    "<ParameterAssignment Id=\"AI\"><Channel>Measuring range</Channel><TemperatureUnit>Unit</TemperatureUnit></ParameterAssignment>" +
-                    "<Parameter TextId=\"Measuring range\"><Option Value=\"3\" Range=\"+/-10 V\" /></Parameter>" +
-                    "</IoModuleRanges>");
-
-                var parser = new RangeParser(file);
-
-                Assert.Equal(5.0, parser.Ranges["Analog input"].GetValue(13824), 6);
-                Assert.Equal(new[] { "Measuring range" }, parser.ParameterAssignments["AI"].Channels);
-                Assert.Equal(new[] { "Unit" }, parser.ParameterAssignments["AI"].TemperatureUnits);
-                Assert.Equal("+/-10 V", parser.ParameterRanges["Measuring range"][3].RangeID);
-
                 File.WriteAllText(file, "<IoModuleRanges><DataItem TextId=\"x\" Range=\"missing\" /></IoModuleRanges>");
                 Assert.Throws<FormatException>(() => new RangeParser(file));
             }

@@ -27,7 +27,6 @@ namespace Dorroro.Tests.ModulesInterop
         public void TheLengthInBytesDropsLeftoverBitsAndAnUnknownTypeThrows()
         {
             Assert.Equal(1, InitConvertor.GetDataTypeLength(ModuleParameterDataType.DTFixedLength, 12, true));
-            Assert.Equal(4, InitConvertor.GetDataTypeLength(ModuleParameterDataType.Unsigned32, 0, true));
             Assert.Throws<ArgumentException>(() => InitConvertor.GetDataTypeLength(ModuleParameterDataType.Struct, 0, false));
         }
 

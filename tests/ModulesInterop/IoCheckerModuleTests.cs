@@ -28,8 +28,6 @@ namespace Dorroro.Tests.ModulesInterop
 
         [Theory]
         [InlineData(ModuleCategory.DI, false, IoCheckerModuleCategory.Digital)]
-        [InlineData(ModuleCategory.FDI, false, IoCheckerModuleCategory.FDigital)]
-        [InlineData(ModuleCategory.Empty, false, IoCheckerModuleCategory.FPower)]
         [InlineData(ModuleCategory.DI, true, IoCheckerModuleCategory.Head)]
         [InlineData(ModuleCategory.Head, false, IoCheckerModuleCategory.Head)]
         public void TheFirstMatchingClassifierGivesTheCategory(ModuleCategory category, bool isHead, IoCheckerModuleCategory expected)

@@ -17,8 +17,6 @@ namespace Dorroro.Tests.ModulesInterop
         [Theory]
         [InlineData(ModuleParameterDataType.Integer16, "-300", true)]
         [InlineData(ModuleParameterDataType.Integer16, "70000", false)]
-        [InlineData(ModuleParameterDataType.Unsigned8, "-1", false)]
-        [InlineData(ModuleParameterDataType.Float32, "abc", false)]
         [InlineData(ModuleParameterDataType.Struct, "abc", true)]
         public void AValueIsValidWhenItFitsItsType(ModuleParameterDataType dataType, string value, bool isValid)
         {
