@@ -10,9 +10,6 @@ namespace Dorroro.Domain
     public class AlarmInfo
     {
         [DataMember]
-        public int DeviceNumber { get; set; }
-
-        [DataMember]
         public int SlotNumber { get; set; }
 
         [DataMember]

@@ -8,12 +8,10 @@ namespace ModulesInterop.ViewCreators.Creators
     /// </summary>
     public class StandardModuleViewCreator<TView> : ModuleViewCreator where TView : IModuleView, new()
     {
-        private string deviceName;
         private IoCheckerModuleCategory category;
 
         public StandardModuleViewCreator(string deviceName, IoCheckerModuleCategory category)
         {
-            this.deviceName = deviceName;
             this.category = category;
         }
 
