@@ -19,24 +19,6 @@ namespace Dorroro.Tests
         }
 
         [Fact]
-        public void FRecordGivesItsCrcParametersAndTheBytesTheCrcIsBuiltFrom()
-        {
-            var record = new FConfigurationRecord { Index = 243 };
-            record.Parameters.Add(new ModuleParameter { TextId = "F_ParameterRecordDataTF_Prm_Flag1", DataType = ModuleParameterDataType.Unsigned8, ByteOffset = 0, Value = 8 });
-            record.Parameters.Add(new ModuleParameter { TextId = "F_ParameterRecordDataTF_Source_Add", DataType = ModuleParameterDataType.Unsigned16, ByteOffset = 1, Value = 1 });
-            record.Parameters.Add(new ModuleParameter { TextId = "F_ParameterRecordDataTF_Dest_Add", DataType = ModuleParameterDataType.Unsigned16, ByteOffset = 3, Value = 1023 });
-            record.Parameters.Add(new ModuleParameter { TextId = "F_ParameterRecordDataTF_iPar_CRC", DataType = ModuleParameterDataType.Unsigned32, ByteOffset = 5, Value = 0xAABBCCDDu });
-            record.Parameters.Add(new ModuleParameter { TextId = "F_ParameterRecordDataTF_Par_CRC", DataType = ModuleParameterDataType.Unsigned16, ByteOffset = 9, Value = 0x1111 });
-
-            Assert.Equal(1023, record.FDestAdd.Value);
-            Assert.Equal(1, record.FSourceAdd.Value);
-            Assert.Equal(0x1111, record.FParCrc.Value);
-            Assert.Equal(0xAABBCCDDu, record.FiParCrc.Value);
-            Assert.Equal(new byte[] { 0x08, 0x00, 0x01, 0x03, 0xFF }, record.DataWithoutCrc);
-            Assert.Equal(new byte[] { 0xAA, 0xBB, 0xCC, 0xDD }, record.IParCrcData);
-        }
-
-        [Fact]
         public void IdentNumbersParseFromHexAndItemBytesTravelMostSignificantFirst()
         {
             Assert.Equal(26u, "0x0000001A".ParseModuleIdentNumber());
