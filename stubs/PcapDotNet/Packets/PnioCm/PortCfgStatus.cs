@@ -4,8 +4,9 @@ namespace PcapDotNet.Packets.PnioCm
 {
     public enum PortCfgStatus
     {
-        NotConfigured = 0,
-        Valid = 1,
-        Invalid = 2
+        /// <summary>
+        /// The port's configuration is valid; the other values (0, 2, 3) are not.
+        /// </summary>
+        Valid = 1
     }
 }
