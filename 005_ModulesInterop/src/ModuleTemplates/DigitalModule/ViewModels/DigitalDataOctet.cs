@@ -7,17 +7,11 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
     /// </summary>
     public class DigitalDataOctet
     {
-        public DigitalDataOctet(int index, int size)
+        public DigitalDataOctet(int size)
         {
-            this.Index = index;
             this.Size = size;
             this.AllBits = new ObservableCollection<DigitalDataViewModel>();
         }
-
-        /// <summary>
-        /// Position of the octet, from 0.
-        /// </summary>
-        public int Index { get; private set; }
 
         public int Size { get; private set; }
 

@@ -74,7 +74,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
         {
             if (this.currentOctet == null || this.currentOctet.IsFull)
             {
-                this.currentOctet = new DigitalDataOctet(this.Octets.Count, this.formatter.CurrentOctetSize);
+                this.currentOctet = new DigitalDataOctet(this.formatter.CurrentOctetSize);
                 this.Octets.Add(this.currentOctet);
             }
 
