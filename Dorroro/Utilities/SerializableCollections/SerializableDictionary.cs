@@ -4,7 +4,7 @@ namespace Dorroro.Utilities.SerializableCollections
     using System.Collections.Generic;
 
     /// <summary>
-    /// A dictionary that can be serialised with the object that holds it.
+    /// A dictionary, marked serialisable like SerializableCollection.
     /// </summary>
     [Serializable]
     public class SerializableDictionary<TKey, TValue> : Dictionary<TKey, TValue>
