@@ -279,11 +279,17 @@ namespace Dorroro.Gsdml
         }
 
         /// <summary>
-        /// A GSDML data type name as the enum spells it: "Unsigned8" is Unsigned8,
-        /// "F_MessageTrailer4Byte" is FMessageTrailer4byte; Unknown when it has none.
+        /// A GSDML data type name as the enum spells it: "Unsigned8" is Unsigned8, "Float32" is
+        /// Float32; Unknown when it has none. The F message trailers are the Unsigned32 and
+        /// UNSIGNED40 items that the F communication takes as the trailer.
         /// </summary>
         private static ModuleParameterDataType ParseDataType(string name)
         {
+            if (name == "F_MessageTrailer4Byte")
+                return ModuleParameterDataType.Unsigned32;
+            if (name == "F_MessageTrailer5Byte")
+                return ModuleParameterDataType.UNSIGNED40;
+
             if (name != null && Enum.TryParse(name, false, out ModuleParameterDataType dataType))
                 return dataType;
 

@@ -47,8 +47,8 @@ namespace Dorroro.Tests.IoCheck
             Assert.Equal(ModuleParameterDataType.Unsigned8, inputs.DataType);
             Assert.Equal(Enumerable.Range(0, 8), inputs.BitDataItems.Select(p => p.BitOffset));
             Assert.Equal("DI3", inputs.BitDataItems[3].ShortDescription);
-            Assert.Equal(new[] { ModuleParameterDataType.Unsigned8, ModuleParameterDataType.FMessageTrailer4byte }, failSafe.Input.Select(p => p.DataType).ToArray());
-            Assert.Equal(ModuleParameterDataType.FMessageTrailer4byte, Assert.Single(failSafe.Output).DataType);
+            Assert.Equal(new[] { ModuleParameterDataType.Unsigned8, ModuleParameterDataType.Unsigned32 }, failSafe.Input.Select(p => p.DataType).ToArray());
+            Assert.Equal(ModuleParameterDataType.Unsigned32, Assert.Single(failSafe.Output).DataType);
             Assert.Equal(4, Assert.Single(ioLink.Output).Length);
         }
 
