@@ -4,6 +4,7 @@ using Dorroro.Gsdml;
 using Moq;
 using ModulesInterop;
 using ModulesInterop.CategoryClassification.Factories;
+using ModulesInterop.ModuleDataViewModelCreation.Factory;
 using ModulesInterop.ModuleTemplates.HeadModule.ViewModels;
 using Xunit;
 
@@ -64,6 +65,9 @@ namespace Dorroro.Tests.ModulesInterop
             submodule.IoDataInfo.Output.Add(output);
             var module = Module(ModuleCategory.Head, false, submodule);
             module.Category = IoCheckerModuleCategory.Head;
+            var settings = new Mock<IIoTestModuleSettings>();
+            settings.Setup(p => p.IoDataViewModelsCreator).Returns(new DefaultDigitalDataViewModelCreatorFactory().Create());
+            module.ModuleSettings = settings.Object;
 
             var viewModel = module.ResolveModuleViewModel();
             viewModel.ProcessIoData(new byte[] { 0x12, 0x34, 0xAB, 0xCD, 0xFF, 0xFE, 0x80, 1, 2, 3, 4, 0x99 });
