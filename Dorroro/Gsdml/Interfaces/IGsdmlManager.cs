@@ -2,8 +2,7 @@ namespace Dorroro.Gsdml.Interfaces
 {
     /// <summary>
     /// Reads the GSDML files of the devices: the description of a module, its parameter records and
-    /// its I/O data. A device's file is found by its vendor ID (familyName) and device ID, and among
-    /// several files of one device by the order ID of its head module.
+    /// its I/O data. A device's file is found by its vendor ID (familyName) and device ID.
     /// </summary>
     public interface IGsdmlManager
     {
