@@ -30,7 +30,8 @@ namespace Dorroro.Tests
         {
             var installer = Path.Combine(registry + "-installer.sh");
             File.WriteAllText(installer, "#!/bin/sh\necho \"$1\" > \"$0.out\"\nexit 7\n");
-            Process.Start("chmod", "+x \"" + installer + "\"").WaitForExit();
+            using (var chmod = Process.Start("chmod", "+x \"" + installer + "\""))
+                chmod.WaitForExit();
             return installer;
         }
 
