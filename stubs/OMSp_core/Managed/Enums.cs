@@ -7,21 +7,21 @@ namespace Siemens.Automation.OMSPlus.Managed
     /// <summary>Error codes, the same numbers as OMS.error_t.</summary>
     public enum ErrorCode : int
     {
-        OMS_OK = 0,
-        S7_OMS_ERR = -1,
-        OMS_E_FAILED = -2,
-        OMS_E_INVALID_PARAMETER = -3,
-        OMS_WRONG_ARGUMENT = -4,
-        OMS_KERNEL_ERROR_INVALID_POINTER = -6,
-        OMS_E_NOT_FOUND = -8,
-        OMS_E_NOT_CONNECTED = -9,
+        OMS_OK = (int)OMS.error_t.OMS_OK,
+        S7_OMS_ERR = (int)OMS.error_t.S7_OMS_ERR,
+        OMS_E_FAILED = (int)OMS.error_t.OMS_E_FAILED,
+        OMS_E_INVALID_PARAMETER = (int)OMS.error_t.OMS_E_INVALID_PARAMETER,
+        OMS_WRONG_ARGUMENT = (int)OMS.error_t.OMS_WRONG_ARGUMENT,
+        OMS_KERNEL_ERROR_INVALID_POINTER = (int)OMS.error_t.OMS_KERNEL_ERROR_INVALID_POINTER,
+        OMS_E_NOT_FOUND = (int)OMS.error_t.OMS_E_NOT_FOUND,
+        OMS_E_NOT_CONNECTED = (int)OMS.error_t.OMS_E_NOT_CONNECTED,
     }
 
     /// <summary>Generic error classes, the same numbers as OMS.generic_error_t.</summary>
     public enum GenericErrorCode : int
     {
-        GenericErrorNone = 0,
-        GenericErrorGeneral = 1,
+        GenericErrorNone = (int)OMS.generic_error_t.generic_error_none,
+        GenericErrorGeneral = (int)OMS.generic_error_t.generic_error_general,
     }
 
     /// <summary>Where a new object goes among its siblings.</summary>
