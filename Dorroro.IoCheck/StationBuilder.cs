@@ -6,8 +6,9 @@ using Pciox;
 namespace Dorroro.IoCheck
 {
     /// <summary>
-    /// Builds the device of a station file: one module per slot, with one submodule in subslot 1,
-    /// its variants and its basic information from the device's GSDML file.
+    /// Builds the device of a station file: one module per slot, with one submodule in subslot 1 and
+    /// one in each further subslot that the file plugs (the useable submodule of the device's GSDML
+    /// file with its ident number), its variants and its basic information from that file.
     /// </summary>
     public class StationBuilder
     {
@@ -38,6 +39,16 @@ namespace Dorroro.IoCheck
                     VirtualSubmoduleItems = this.gsdmlManager.GetVirtualSubmoduleItems(station.VendorId, deviceId, moduleIdentNumber)
                 };
                 module.Submodules.Add(new Submodule { SubmoduleIdentNumber = slot.SubmoduleIdentNumber.ParseHexToIntNumber(), SubslotNumber = Subslot });
+                foreach (var subslot in slot.Subslots)
+                {
+                    module.Submodules.Add(new Submodule
+                    {
+                        SubmoduleIdentNumber = subslot.SubmoduleIdentNumber.ParseHexToIntNumber(),
+                        SubslotNumber = subslot.Number,
+                        SelectedUseableSubmodule = this.gsdmlManager.GetUseableSubmodule(station.VendorId, deviceId, moduleIdentNumber, subslot.SubmoduleIdentNumber.ParseModuleIdentNumber())
+                    });
+                }
+
                 module.UpdateBasicModuleInfoFromGsdml(station.VendorId, deviceId, this.gsdmlManager, device.ImData.OrderID);
                 device.Modules.Add(module);
             }

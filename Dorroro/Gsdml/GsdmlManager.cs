@@ -227,7 +227,23 @@ namespace Dorroro.Gsdml
         }
 
         /// <summary>
-        /// The submodule of the variant when it has an ID, else the one with the ident number.
+        /// The submodule that the module allows in its further subslots (its useable submodules)
+        /// with the ident number; null when it allows none such.
+        /// </summary>
+        public VirtualSubmoduleItems GetUseableSubmodule(string familyName, string deviceID, uint moduleIdentNumber, uint submoduleIdentNumber)
+        {
+            var module = this.FindModule(familyName, deviceID, moduleIdentNumber);
+            var submodule = module == null ? null : UseableSubmodules(module).FirstOrDefault(p => HasIdentNumber(p, submoduleIdentNumber));
+            return submodule == null ? null : new VirtualSubmoduleItems
+            {
+                Id = (string)submodule.Attribute("ID"),
+                SubmoduleIdentNumber = (string)submodule.Attribute("SubmoduleIdentNumber")
+            };
+        }
+
+        /// <summary>
+        /// The submodule of the variant when it has an ID, else the one with the ident number, of the
+        /// module's own and its useable submodules.
         /// </summary>
         private XElement FindSubmodule(string familyName, string deviceID, uint moduleIdentNumber, uint submoduleIdentNumber, VirtualSubmoduleItems virtualSubmoduleItem)
         {
@@ -235,10 +251,11 @@ namespace Dorroro.Gsdml
             if (module == null)
                 return null;
 
+            var submodules = Submodules(module).Concat(UseableSubmodules(module));
             if (!string.IsNullOrEmpty(virtualSubmoduleItem?.Id))
-                return Submodules(module).FirstOrDefault(p => (string)p.Attribute("ID") == virtualSubmoduleItem.Id);
+                return submodules.FirstOrDefault(p => (string)p.Attribute("ID") == virtualSubmoduleItem.Id);
 
-            return Submodules(module).FirstOrDefault(p => ((string)p.Attribute("SubmoduleIdentNumber")).ParseModuleIdentNumber() == submoduleIdentNumber);
+            return submodules.FirstOrDefault(p => HasIdentNumber(p, submoduleIdentNumber));
         }
 
         /// <summary>
@@ -266,6 +283,20 @@ namespace Dorroro.Gsdml
         private static IEnumerable<XElement> Submodules(XElement module)
         {
             return module.Descendants(module.Name.Namespace + "VirtualSubmoduleItem");
+        }
+
+        /// <summary>
+        /// The submodules of the file's submodule list that the module's UseableSubmodules name.
+        /// </summary>
+        private static IEnumerable<XElement> UseableSubmodules(XElement module)
+        {
+            var targets = module.Descendants(module.Name.Namespace + "SubmoduleItemRef").Select(p => (string)p.Attribute("SubmoduleItemTarget")).ToList();
+            return module.Document.Descendants(module.Name.Namespace + "SubmoduleItem").Where(p => targets.Contains((string)p.Attribute("ID")));
+        }
+
+        private static bool HasIdentNumber(XElement submodule, uint submoduleIdentNumber)
+        {
+            return ((string)submodule.Attribute("SubmoduleIdentNumber")).ParseModuleIdentNumber() == submoduleIdentNumber;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 // Plain stand-in of the I/O controller helper process, which commands the field devices and is not
 // rebuilt: it implements 008's contract, plays the one station of a station file, keeps each
-// submodule's I/O bytes and each record written to it, and answers through the callback contract.
+// submodule's I/O bytes and the records its modules hold or that are written to it, and answers
+// through the callback contract.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -69,7 +70,14 @@ namespace Pciox
                 this.outputs.Clear();
                 this.records.Clear();
                 foreach (var slot in stationFile.Slots)
+                {
                     this.inputs[Tuple.Create(slot.Number, Subslot)] = slot.Inputs;
+                    foreach (var subslot in slot.Subslots)
+                        this.inputs[Tuple.Create(slot.Number, subslot.Number)] = subslot.Inputs;
+                }
+
+                foreach (var record in stationFile.Records)
+                    this.records[record.Key] = record.Value;
             }
             catch (Exception e)
             {
@@ -116,8 +124,9 @@ namespace Pciox
         }
 
         /// <summary>
-        /// Sends the inputs of each submodule asked for, keeps each written record and sends back
-        /// each read record that was written before; a record never written gets no answer.
+        /// Sends the inputs of each submodule asked for, keeps each written record in place of the
+        /// one held and sends back each read record that the station holds or that was written
+        /// before; any other read gets no answer.
         /// </summary>
         public Task WrapUpdateData(UpdateData updateData)
         {

@@ -1,7 +1,9 @@
 // Part of the stand-in of the I/O controller helper process: reads the station file of
-// stubs/station, a plain format of our own. Lines: "device <vendor ID> <device ID> <name>" and
-// "slot <number> <module ident> <submodule ident> <serial number> [<input bytes, hex>]"; '#' starts
-// a comment.
+// stubs/station, a plain format of our own. Lines: "device <vendor ID> <device ID> <name>",
+// "slot <number> <module ident> <submodule ident> <serial number> [<input bytes, hex>]" (subslot 1),
+// "subslot <slot> <subslot> <submodule ident> [<input bytes, hex>]" (a submodule plugged into a
+// further subslot of a slot above) and "record <slot> <subslot> <index> <bytes, hex>" (a record the
+// module holds); '#' starts a comment.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,6 +21,11 @@ namespace Pciox
         public string Name { get; private set; }
 
         public List<StationSlot> Slots { get; } = new List<StationSlot>();
+
+        /// <summary>
+        /// The records the modules hold, by slot, subslot and index.
+        /// </summary>
+        public Dictionary<Tuple<int, int, int>, byte[]> Records { get; } = new Dictionary<Tuple<int, int, int>, byte[]>();
 
         public static StationFile Read(string path)
         {
@@ -48,9 +55,26 @@ namespace Pciox
                         Inputs = fields.Length == 6 ? ParseHex(fields[5], path, lineNumber) : new byte[0]
                     });
                 }
+                else if (fields[0] == "subslot" && (fields.Length == 4 || fields.Length == 5))
+                {
+                    var slotNumber = ParseNumber(fields[1], path, lineNumber);
+                    var slot = station.Slots.FirstOrDefault(p => p.Number == slotNumber)
+                        ?? throw new FormatException($"{path}:{lineNumber}: no slot {slotNumber} above.");
+                    slot.Subslots.Add(new StationSubslot
+                    {
+                        Number = ParseNumber(fields[2], path, lineNumber),
+                        SubmoduleIdentNumber = fields[3],
+                        Inputs = fields.Length == 5 ? ParseHex(fields[4], path, lineNumber) : new byte[0]
+                    });
+                }
+                else if (fields[0] == "record" && fields.Length == 5)
+                {
+                    station.Records[Tuple.Create(ParseNumber(fields[1], path, lineNumber), ParseNumber(fields[2], path, lineNumber),
+                        ParseNumber(fields[3], path, lineNumber))] = ParseHex(fields[4], path, lineNumber);
+                }
                 else
                 {
-                    throw new FormatException($"{path}:{lineNumber}: expected a device or slot line.");
+                    throw new FormatException($"{path}:{lineNumber}: expected a device, slot, subslot or record line.");
                 }
             }
 

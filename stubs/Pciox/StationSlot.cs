@@ -1,4 +1,6 @@
 // Part of the stand-in of the I/O controller helper process: one slot of the station file.
+using System.Collections.Generic;
+
 namespace Pciox
 {
     public class StationSlot
@@ -18,5 +20,10 @@ namespace Pciox
         /// The input bytes the station sends for this slot's submodule, in wire order.
         /// </summary>
         public byte[] Inputs { get; set; }
+
+        /// <summary>
+        /// The submodules plugged into the slot's further subslots.
+        /// </summary>
+        public List<StationSubslot> Subslots { get; } = new List<StationSubslot>();
     }
 }

@@ -40,16 +40,17 @@ namespace Dorroro.Tests.IoCheck
         {
             var digital = this.manager.GetModuleIOData(Vendor, DeviceId, 0x101, "0x00000011", null, 1, null);
             var failSafe = this.manager.GetModuleIOData(Vendor, DeviceId, 0x105, "0x00000015", null, 1, null);
-            var ioLink = this.manager.GetModuleIOData(Vendor, DeviceId, 0x106, "0x00000016", null, 1, null);
+            var port = this.manager.GetModuleIOData(Vendor, DeviceId, 0x106, "0x00000062", null, 3, null);
 
             var inputs = Assert.Single(digital.Input);
             Assert.Empty(digital.Output);
             Assert.Equal(ModuleParameterDataType.Unsigned8, inputs.DataType);
             Assert.Equal(Enumerable.Range(0, 8), inputs.BitDataItems.Select(p => p.BitOffset));
             Assert.Equal("DI3", inputs.BitDataItems[3].ShortDescription);
-            Assert.Equal(new[] { ModuleParameterDataType.Unsigned8, ModuleParameterDataType.Unsigned32 }, failSafe.Input.Select(p => p.DataType).ToArray());
+            Assert.Equal(new[] { ModuleParameterDataType.Unsigned8, ModuleParameterDataType.Unsigned8, ModuleParameterDataType.Unsigned32 }, failSafe.Input.Select(p => p.DataType).ToArray());
             Assert.Equal(ModuleParameterDataType.Unsigned32, Assert.Single(failSafe.Output).DataType);
-            Assert.Equal(4, Assert.Single(ioLink.Output).Length);
+            // A useable submodule of the IO-Link master, plugged into a port's subslot.
+            Assert.Equal(2, Assert.Single(port.Output).Length);
         }
 
         [Fact]

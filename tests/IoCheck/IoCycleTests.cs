@@ -3,9 +3,14 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using Dorroro.Domain;
+using Dorroro.EventLogging;
 using Dorroro.Gsdml;
 using Dorroro.IoCheck;
 using ModulesInterop;
+using ModulesInterop.ModuleTemplates.DigitalModule.ViewModels;
+using ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressAssignment.Domain;
+using ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressAssignment.Factories;
+using ModulesInterop.ModuleTemplates.IoLinkMasterModule.ViewModels;
 using Moq;
 using Pciox;
 using Xunit;
@@ -105,11 +110,15 @@ namespace Dorroro.Tests.IoCheck
 
             Assert.Equal((byte)0xA5, this.Items(1, false)[0].Value);
             Assert.Equal(new object[] { (short)0x1B00, (short)0x0D80 }, this.Items(3, false).Select(p => p.Value).ToArray());
-            Assert.Equal((byte)3, this.Items(5, false)[0].Value);
-            Assert.Equal(new byte[] { 1, 2, 3, 4 }, this.Items(6, false)[0].Value);
+            Assert.Equal((byte)5, this.Items(5, false)[0].Value);
+            Assert.Equal((byte)0xC3, this.Items(6, false)[0].Value);
+            // The IO-Link master's ports, in its further subslots.
+            var ports = this.dataManager.Device.Modules[6].Submodules;
+            Assert.Equal(new byte[] { 0x12, 0x34 }, ports[1].IoDataInfo.Input[0].Value);
+            Assert.Equal(new byte[] { 0xAB, 0xCD }, ports[2].IoDataInfo.Input[0].Value);
             Assert.Equal(new byte[] { 0x81 }, this.controller.GetOutputs(2, 1));
             Assert.Equal(new byte[] { 0x03, 0xE8, 0xFF, 0xFE }, this.controller.GetOutputs(4, 1));
-            Assert.Equal(new byte[4], this.controller.GetOutputs(6, 1));
+            Assert.Equal(new byte[2], this.controller.GetOutputs(6, 3));
 
             this.client.Stop();
             Assert.Equal(new byte[] { 0x00 }, this.controller.GetOutputs(2, 1));
@@ -128,7 +137,7 @@ namespace Dorroro.Tests.IoCheck
             this.Items(2, true)[0].Value = (byte)0x01;
             var changed = IoDataMapper.GetChangedOutputs(modules, sent);
 
-            Assert.Equal(new[] { 2, 4, 5, 6 }, first.Select(p => p.ModuleNr));
+            Assert.Equal(new[] { 2, 4, 5, 6, 6 }, first.Select(p => p.ModuleNr));
             Assert.Empty(unchanged);
             var write = Assert.Single(changed);
             Assert.Equal(2, write.ModuleNr);
@@ -151,6 +160,36 @@ namespace Dorroro.Tests.IoCheck
             this.client.RunCycle();
 
             viewModel.Verify(p => p.ProcessRecord(100, new byte[] { 7, 8 }));
+        }
+
+        /// <summary>
+        /// The F-DI's F-address is read until the station's record says it is consistent; the
+        /// IO-Link master's port status bits, made as its assigner makes them, take the station's
+        /// port status record.
+        /// </summary>
+        [Fact]
+        public void TheRecordsTheStationHoldsAnswerTheFAddressAndPortStatusReads()
+        {
+            var fAddress = new FAddressStateMachineFactory().Create(new FAddressCommonData { SlotNumber = 5 });
+            fAddress.SetStartState();
+            var failSafe = new Mock<IModuleViewModel>();
+            failSafe.Setup(p => p.GetRecords()).Returns(() => fAddress.GetRecords());
+            failSafe.Setup(p => p.ProcessRecord(It.IsAny<int>(), It.IsAny<byte[]>())).Callback<int, byte[]>(fAddress.ProcessRecord);
+            var master = this.dataManager.Modules[6];
+            master.Category = IoCheckerModuleCategory.IOLinkMaster;
+            master.EventLogger = new Mock<IEventLogger>().Object;
+            var masterViewModel = new IoLinkMasterViewModel(master, IoCheckerModuleCategory.IOLinkMaster);
+            foreach (var port in new[] { 0, 1 })
+                masterViewModel.Status.Add(new DigitalDataViewModel(master, new BitDataItem(), false) { BitOffset = port });
+            this.client.RegisterViewModel(5, failSafe.Object);
+            this.client.RegisterViewModel(6, masterViewModel);
+
+            this.client.Start();
+            this.client.RunCycle();
+
+            Assert.True(fAddress.IsFinished);
+            Assert.Equal(0x0101, fAddress.FAddressCommonData.CurrentBlockType);
+            Assert.Equal(new[] { true, false }, masterViewModel.Status.AllBits.Select(p => p.DataValue));
         }
 
         [Fact]

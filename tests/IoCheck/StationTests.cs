@@ -30,6 +30,9 @@ namespace Dorroro.Tests.IoCheck
             Assert.Equal(0x11, Assert.Single(digital.Submodules).SubmoduleIdentNumber);
             Assert.Equal("S-DRR0000101", digital.SerialNumber);
             Assert.True(device.Modules[5].IsFailSafe);
+            var ports = device.Modules[6].Submodules;
+            Assert.Equal(new[] { 1, 2, 3 }, ports.Select(p => p.SubslotNumber));
+            Assert.Equal(new[] { null, "IOL_I2", "IOL_I2Q2" }, ports.Select(p => p.SelectedUseableSubmodule?.Id));
             Assert.Equal(ModuleCategory.PEM, device.Modules[7].Category);
         }
     }

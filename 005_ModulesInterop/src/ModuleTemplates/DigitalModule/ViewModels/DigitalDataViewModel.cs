@@ -40,8 +40,8 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
         }
 
         /// <summary>
-        /// Channel without real data: a blank DataItem, IsEmpty set, and no subscriptions, so it
-        /// never reacts to device changes.
+        /// Channel without real data: a blank one-byte DataItem that only holds the bit set on it,
+        /// IsEmpty set, and no subscriptions, so it never reacts to device changes.
         /// </summary>
         public DigitalDataViewModel(IoCheckerModule module, BitDataItem bitDataItem, bool isOutput)
         {
@@ -49,7 +49,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
             BitOffset = 0;
             BitDataItem = bitDataItem;
             IsBit = true;
-            DataItem = new DataItem();
+            DataItem = new DataItem { DataType = ModuleParameterDataType.Unsigned8 };
             IsEmpty = true;
             IsVisible = true;
             Module = module;
