@@ -2,7 +2,7 @@ namespace Dorroro.Gsdml
 {
     /// <summary>
     /// Category of a module as its GSDML description or the station file gives it; Undefined when
-    /// neither names one.
+    /// neither names one. failSafeDigital, as 001's classifiers name it, is FDI.
     /// </summary>
     public enum ModuleCategory
     {
@@ -59,6 +59,6 @@ namespace Dorroro.Gsdml
         TimeStamp,
         VAI,
         VDI,
-        failSafeDigital
+        failSafeDigital = FDI
     }
 }

@@ -2,6 +2,8 @@ using System.IO;
 using System.Linq;
 using Dorroro.Gsdml;
 using Dorroro.IoCheck;
+using ET200ecoPNModules.ParameterAssignment.Classifiers;
+using ModulesInterop.ModuleParameterAssignment.Domain;
 using Pciox;
 using Xunit;
 
@@ -30,6 +32,7 @@ namespace Dorroro.Tests.IoCheck
             Assert.Equal(0x11, Assert.Single(digital.Submodules).SubmoduleIdentNumber);
             Assert.Equal("S-DRR0000101", digital.SerialNumber);
             Assert.True(device.Modules[5].IsFailSafe);
+            Assert.True(new FDigitalParameterClassifier().IsValid(new ParameterCommonData(device, device.Modules[5])));
             Assert.Equal(ModuleCategory.PEM, device.Modules[7].Category);
         }
     }

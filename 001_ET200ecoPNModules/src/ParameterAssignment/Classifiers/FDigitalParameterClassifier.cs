@@ -44,7 +44,7 @@ namespace ET200ecoPNModules.ParameterAssignment.Classifiers
         /// <returns>true/false</returns>
         public override bool IsValid(IParameterCommonData data)
         {
-            // Only modules with the failSafeDigital category are handled here.
+            // Only fail-safe digital modules (FDI, also named failSafeDigital) are handled here.
             return data.Module.Category == ModuleCategory.failSafeDigital;
         }
 
