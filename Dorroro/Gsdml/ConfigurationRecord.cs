@@ -118,14 +118,17 @@ namespace Dorroro.Gsdml
                 return;
             }
 
-            if (parameter.Value is string text && !IsNumber(text))
+            // A named value is coded as the number its AllowedValues give it (an F-parameter's
+            // "Item3ByteCRC" as 0); other text is written as its ASCII characters.
+            object value = parameter.Value is string name && !IsNumber(name) && parameter.AllowedValues.TryGetValue(name, out var coded) ? coded : parameter.Value;
+            if (value is string text && !IsNumber(text))
             {
                 byte[] textBytes = Encoding.ASCII.GetBytes(text);
                 Array.Copy(textBytes, 0, data, parameter.ByteOffset, Math.Min(textBytes.Length, size));
                 return;
             }
 
-            ulong raw = ToRaw(parameter);
+            ulong raw = ToRaw(parameter, value);
             if (parameter.BitLength > 0)
             {
                 // The bit field lies in the big-endian number of 'size' bytes at ByteOffset.
@@ -151,9 +154,8 @@ namespace Dorroro.Gsdml
             return double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _);
         }
 
-        private static ulong ToRaw(ModuleParameter parameter)
+        private static ulong ToRaw(ModuleParameter parameter, object value)
         {
-            object value = parameter.Value;
             switch (parameter.DataType)
             {
                 case ModuleParameterDataType.Float32:

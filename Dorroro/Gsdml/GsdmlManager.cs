@@ -29,6 +29,7 @@ namespace Dorroro.Gsdml
                 ["F_Check_iPar"] = Tuple.Create(0, 1, 1, ModuleParameterDataType.Unsigned8),
                 ["F_SIL"] = Tuple.Create(0, 2, 2, ModuleParameterDataType.Unsigned8),
                 ["F_CRC_Length"] = Tuple.Create(0, 4, 2, ModuleParameterDataType.Unsigned8),
+                ["F_CRC_Seed"] = Tuple.Create(0, 6, 1, ModuleParameterDataType.Unsigned8),
                 ["F_Block_ID"] = Tuple.Create(1, 3, 3, ModuleParameterDataType.Unsigned8),
                 ["F_Par_Version"] = Tuple.Create(1, 6, 2, ModuleParameterDataType.Unsigned8),
                 ["F_Source_Add"] = Tuple.Create(2, 0, 0, ModuleParameterDataType.Unsigned16),
@@ -39,13 +40,17 @@ namespace Dorroro.Gsdml
             };
 
         /// <summary>
-        /// The coded values that F-parameters give as text.
+        /// The values that F-parameters give as text, by parameter, in the order of their coded
+        /// numbers. Such a parameter keeps its value under the name the parameter assigners read and
+        /// write (see FValueName), and its AllowedValues give each name's number for the record.
         /// </summary>
-        private static readonly Dictionary<string, long> FParameterValues = new Dictionary<string, long>
+        private static readonly Dictionary<string, string[]> FParameterValues = new Dictionary<string, string[]>
         {
-            ["NoCheck"] = 0, ["Check"] = 1,
-            ["SIL1"] = 0, ["SIL2"] = 1, ["SIL3"] = 2, ["NoSIL"] = 3,
-            ["3-Byte-CRC"] = 0, ["2-Byte-CRC"] = 1, ["4-Byte-CRC"] = 2,
+            ["F_Check_SeqNr"] = new[] { "NoCheck", "Check" },
+            ["F_Check_iPar"] = new[] { "NoCheck", "Check" },
+            ["F_SIL"] = new[] { "SIL1", "SIL2", "SIL3", "NoSIL" },
+            ["F_CRC_Length"] = new[] { "3-Byte-CRC", "2-Byte-CRC", "4-Byte-CRC" },
+            ["F_CRC_Seed"] = new[] { "CRC-Seed16", "CRC-Seed24/32" },
         };
 
         private const int FParameterRecordLength = 14;
@@ -128,7 +133,7 @@ namespace Dorroro.Gsdml
                 {
                     var layout = FParameterLayout[element.Name.LocalName];
                     var value = (string)element.Attribute("DefaultValue") ?? "0";
-                    records.FRecord.Parameters.Add(new ModuleParameter
+                    var parameter = new ModuleParameter
                     {
                         Id = element.Name.LocalName,
                         TextId = FParameterTextIdPrefix + element.Name.LocalName,
@@ -136,9 +141,16 @@ namespace Dorroro.Gsdml
                         BitOffset = layout.Item2,
                         BitLength = layout.Item3,
                         DataType = layout.Item4,
-                        Visible = (bool?)element.Attribute("Visible") ?? true,
-                        Value = FParameterValues.TryGetValue(value, out var coded) ? coded : long.Parse(value, CultureInfo.InvariantCulture)
-                    });
+                        Visible = (bool?)element.Attribute("Visible") ?? true
+                    };
+                    if (FParameterValues.TryGetValue(element.Name.LocalName, out var names))
+                    {
+                        for (var i = 0; i < names.Length; i++)
+                            parameter.AllowedValues[FValueName(names[i])] = i.ToString(CultureInfo.InvariantCulture);
+                    }
+
+                    parameter.Value = parameter.AllowedValues.ContainsKey(FValueName(value)) ? (object)FValueName(value) : long.Parse(value, CultureInfo.InvariantCulture);
+                    records.FRecord.Parameters.Add(parameter);
                 }
             }
 
@@ -266,6 +278,17 @@ namespace Dorroro.Gsdml
         private static IEnumerable<XElement> Submodules(XElement module)
         {
             return module.Descendants(module.Name.Namespace + "VirtualSubmoduleItem");
+        }
+
+        /// <summary>
+        /// A named F value as the parameter assigners name it: the GSDML value without '-' and '/',
+        /// "Item" before a leading digit ("3-Byte-CRC" is "Item3ByteCRC", "CRC-Seed24/32" is
+        /// "CRCSeed2432").
+        /// </summary>
+        private static string FValueName(string value)
+        {
+            var name = value.Replace("-", string.Empty).Replace("/", string.Empty);
+            return char.IsDigit(name[0]) ? "Item" + name : name;
         }
 
         /// <summary>

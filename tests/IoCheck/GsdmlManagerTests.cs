@@ -77,7 +77,12 @@ namespace Dorroro.Tests.IoCheck
             Assert.Equal(1L, fRecord.FSourceAdd.Value);
             Assert.Equal(200L, fRecord.FDestAdd.Value);
             Assert.Equal("F_ParameterRecordDataTF_Dest_Add", fRecord.FDestAdd.TextId);
-            Assert.Equal(new byte[] { 0x08, 0x48, 0x00, 0x01, 0x00, 0xC8, 0x00, 0x96, 0, 0, 0, 0, 0, 0 }, fRecord.Data);
+            Assert.Equal("Item3ByteCRC", fRecord.Parameters.Single(p => p.TextId == "F_ParameterRecordDataTF_CRC_Length").Value);
+            var seed = fRecord.Parameters.Single(p => p.TextId == "F_ParameterRecordDataTF_CRC_Seed");
+            Assert.Equal("CRCSeed2432", seed.Value);
+            Assert.Equal(new byte[] { 0x48, 0x48, 0x00, 0x01, 0x00, 0xC8, 0x00, 0x96, 0, 0, 0, 0, 0, 0 }, fRecord.Data);
+            seed.Value = "CRCSeed16";
+            Assert.Equal(0x08, fRecord.Data[0]);
         }
 
         [Fact]
