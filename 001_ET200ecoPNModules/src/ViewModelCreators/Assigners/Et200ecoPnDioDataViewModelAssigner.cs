@@ -27,6 +27,9 @@ namespace ET200ecoPNModules.ViewModelCreators.Assigners
             this.bitDataItemCreator = bitDataItemCreator;
             this.inputParamValue = inputParamValue;
             this.outputParamValue = outputParamValue;
+
+            // The base constructor filtered before the values were known; filter again with them.
+            this.FilterViewModels();
         }
 
         #endregion

@@ -27,8 +27,9 @@ namespace ModulesInterop.ModuleDataViewModelCreation.Assigner
 
         public DioDataViewModelAssigner(IIoDataViewModelCommonData commonData, IBitDataItemCreator bitDataItemCreator, string dioParameter) 
         {
-            // Runs the abstract CreateViewModels and FilterViewModels from the constructor, so
-            // subclass fields set in their own constructors are not yet assigned when these run.
+            // Runs the abstract CreateViewModels and FilterViewModels before subclass fields set in
+            // their own constructors are assigned; a subclass whose filter reads such fields filters
+            // again at the end of its constructor.
             CreateDataRepresentation(commonData, bitDataItemCreator, dioParameter);
         }
 
