@@ -2,6 +2,8 @@ using System.IO;
 using System.Linq;
 using Dorroro.Gsdml;
 using Dorroro.IoCheck;
+using ET200ecoPNModules.ParameterAssignment.Classifiers;
+using ModulesInterop.ModuleParameterAssignment.Domain;
 using Pciox;
 using Xunit;
 
@@ -30,6 +32,7 @@ namespace Dorroro.Tests.IoCheck
             Assert.Equal(0x11, Assert.Single(digital.Submodules).SubmoduleIdentNumber);
             Assert.Equal("S-DRR0000101", digital.SerialNumber);
             Assert.True(device.Modules[5].IsFailSafe);
+            Assert.True(new FDigitalParameterClassifier().IsValid(new ParameterCommonData(device, device.Modules[5])));
             var ports = device.Modules[6].Submodules;
             Assert.Equal(new[] { 1, 2, 3 }, ports.Select(p => p.SubslotNumber));
             Assert.Equal(new[] { null, "IOL_I2", "IOL_I2Q2" }, ports.Select(p => p.SelectedUseableSubmodule?.Id));
