@@ -149,7 +149,8 @@ namespace Dorroro.Gsdml
                             parameter.AllowedValues[FValueName(names[i])] = i.ToString(CultureInfo.InvariantCulture);
                     }
 
-                    parameter.Value = parameter.AllowedValues.ContainsKey(FValueName(value)) ? (object)FValueName(value) : long.Parse(value, CultureInfo.InvariantCulture);
+                    var name = FValueName(value);
+                    parameter.Value = parameter.AllowedValues.ContainsKey(name) ? (object)name : long.Parse(value, CultureInfo.InvariantCulture);
                     records.FRecord.Parameters.Add(parameter);
                 }
             }
