@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
+using System.Threading;
 using Dorroro.Domain;
 using Dorroro.EventLogging;
 using Dorroro.Gsdml;
@@ -11,6 +13,7 @@ using ModulesInterop.ModuleTemplates.DigitalModule.ViewModels;
 using ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressAssignment.Domain;
 using ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressAssignment.Factories;
 using ModulesInterop.ModuleTemplates.IoLinkMasterModule.ViewModels;
+using ModulesInterop.ModuleTemplates.MotorStarterModule.ViewModels;
 using Moq;
 using Pciox;
 using Xunit;
@@ -137,7 +140,7 @@ namespace Dorroro.Tests.IoCheck
             this.Items(2, true)[0].Value = (byte)0x01;
             var changed = IoDataMapper.GetChangedOutputs(modules, sent);
 
-            Assert.Equal(new[] { 2, 4, 5, 6, 6 }, first.Select(p => p.ModuleNr));
+            Assert.Equal(new[] { 2, 4, 5, 6, 6, 8 }, first.Select(p => p.ModuleNr));
             Assert.Empty(unchanged);
             var write = Assert.Single(changed);
             Assert.Equal(2, write.ModuleNr);
@@ -190,6 +193,43 @@ namespace Dorroro.Tests.IoCheck
             Assert.True(fAddress.IsFinished);
             Assert.Equal(0x0101, fAddress.FAddressCommonData.CurrentBlockType);
             Assert.Equal(new[] { true, false }, masterViewModel.Status.AllBits.Select(p => p.DataValue));
+        }
+
+        /// <summary>
+        /// The motor starter's switch output and trip-reset pulse reach the controller. Mono lacks
+        /// the weak events that MotorStarterDataViewModel's full constructor subscribes through,
+        /// so the view model is built over the module without its I/O data, and its output bits are
+        /// then made on the module's output item.
+        /// </summary>
+        [Fact]
+        public void TheMotorStartersSwitchOutputAndTripResetReachTheController()
+        {
+            var starter = this.dataManager.Modules[8];
+            starter.Category = IoCheckerModuleCategory.MotorStarter;
+            var submodule = starter.Module.Submodules[0];
+            var ioData = submodule.IoDataInfo;
+            submodule.IoDataInfo = new ModuleIOData();
+            var viewModel = new MotorStarterViewModel(starter, IoCheckerModuleCategory.MotorStarter);
+            submodule.IoDataInfo = ioData;
+            var output = ioData.Output[0];
+            Func<int, MotorStarterDataViewModel> bit = offset => new MotorStarterDataViewModel(true)
+            {
+                Module = starter, DataItem = output, BitDataItem = output.BitDataItems.Single(p => p.BitOffset == offset), BitOffset = offset
+            };
+            viewModel.SwitchOutputs = new ObservableCollection<MotorStarterDataViewModel> { bit(0), bit(1) };
+            viewModel.TripReset = bit(3);
+            this.client.RegisterViewModel(8, viewModel);
+            this.client.Start();
+
+            viewModel.SwitchOutputs[0].DataValue = true;
+            this.client.RunCycle();
+            Assert.Equal(new byte[] { 0x01, 0x00 }, this.controller.GetOutputs(8, 1));
+            viewModel.TripResetCommand.Execute(null);
+            this.client.RunCycle();
+            Assert.Equal(new byte[] { 0x09, 0x00 }, this.controller.GetOutputs(8, 1));
+            Assert.True(SpinWait.SpinUntil(() => !viewModel.TripReset.DataValue, 5000));
+            this.client.RunCycle();
+            Assert.Equal(new byte[] { 0x01, 0x00 }, this.controller.GetOutputs(8, 1));
         }
 
         [Fact]

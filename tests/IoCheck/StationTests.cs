@@ -22,7 +22,7 @@ namespace Dorroro.Tests.IoCheck
             var device = new StationBuilder(new GsdmlManager(GsdmlManagerTests.StationFolder)).Build(StationFile.Read(StationFilePath));
 
             Assert.Equal(774, device.DeviceID);
-            Assert.Equal(Enumerable.Range(0, 8), device.Modules.Select(p => p.ModuleIndex));
+            Assert.Equal(Enumerable.Range(0, 9), device.Modules.Select(p => p.ModuleIndex));
             Assert.Equal("S-DRR0000100", device.IMRecord.SerialNumber);
             var digital = device.Modules[1];
             Assert.Equal("DI 8x24VDC", digital.ModuleName);
@@ -37,6 +37,7 @@ namespace Dorroro.Tests.IoCheck
             Assert.Equal(new[] { 1, 2, 3 }, ports.Select(p => p.SubslotNumber));
             Assert.Equal(new[] { null, "IOL_I2", "IOL_I2Q2" }, ports.Select(p => p.SelectedUseableSubmodule?.Id));
             Assert.Equal(ModuleCategory.PEM, device.Modules[7].Category);
+            Assert.Equal(ModuleCategory.MotorStarter, device.Modules[8].Category);
         }
     }
 }
