@@ -224,10 +224,12 @@ namespace Dorroro.Tests.IoCheck
             viewModel.SwitchOutputs[0].DataValue = true;
             this.client.RunCycle();
             Assert.Equal(new byte[] { 0x01, 0x00 }, this.controller.GetOutputs(8, 1));
+            var pulseEnded = new ManualResetEventSlim();
+            viewModel.TripReset.PropertyChanged += (s, e) => { if (!viewModel.TripReset.DataValue) pulseEnded.Set(); };
             viewModel.TripResetCommand.Execute(null);
             this.client.RunCycle();
             Assert.Equal(new byte[] { 0x09, 0x00 }, this.controller.GetOutputs(8, 1));
-            Assert.True(SpinWait.SpinUntil(() => !viewModel.TripReset.DataValue, 5000));
+            Assert.True(pulseEnded.Wait(5000));
             this.client.RunCycle();
             Assert.Equal(new byte[] { 0x01, 0x00 }, this.controller.GetOutputs(8, 1));
         }
