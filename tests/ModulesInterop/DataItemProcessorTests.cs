@@ -34,6 +34,14 @@ namespace Dorroro.Tests.ModulesInterop
             Assert.Equal((short)-2, dataItem.Value);
             Assert.True(processor.GetBitValue(new DataItemBitValueData(dataItem, 1, 7)));
             Assert.Throws<System.OverflowException>(() => processor.SetDataItemUnits(new DataItemUnitsData(dataItem, 40000)));
+
+            // A signed byte is kept as its two's complement byte, and the analog view's signed value
+            // is read the same way.
+            var signedByte = new DataItem { DataType = ModuleParameterDataType.Integer8 };
+            processor.SetDataItemUnits(new DataItemUnitsData(signedByte, -5));
+            Assert.Equal(new byte[] { 0xFB }, processor.GetDataItemBytes(new DataItemBytesData(signedByte)));
+            signedByte.Value = (sbyte)-128;
+            Assert.True(processor.GetBitValue(new DataItemBitValueData(signedByte, 0, 7)));
         }
 
         [Fact]

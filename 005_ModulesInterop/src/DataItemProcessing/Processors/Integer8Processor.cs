@@ -17,29 +17,30 @@ namespace ModulesInterop.DataItemProcessing.Processors
                 byteArray = (byte[])data.DataItem.Value;
             } else
             {
-                byteArray = new byte[] { Convert.ToByte(data.DataItem.Value) };
+                byteArray = new byte[] { unchecked((byte)Convert.ToInt16(data.DataItem.Value)) };
             }
             return byteArray;
         }
 
         internal override void HandleSetDataItemUnits(DataItemUnitsData data)
         {
-            // Convert.ToByte throws OverflowException for values outside 0 to 255, so negative
-            // Integer8 values are rejected here.
-            var value = Convert.ToByte(data.Units);
+            // Negative Integer8 values are stored as their two's complement byte; other values
+            // must lie within 0 to 255.
+            var units = Convert.ToInt32(data.Units);
+            var value = units < 0 ? unchecked((byte)Convert.ToSByte(units)) : Convert.ToByte(units);
             data.DataItem.Value = value;
         }
 
         internal override bool HandleGetBitValue(DataItemBitValueData data)
         {
             // Only one byte exists, so ByteOffset is ignored and BitOffset alone selects the bit.
-            var byteData = Convert.ToByte(data.DataItem.Value);
+            var byteData = unchecked((byte)Convert.ToInt16(data.DataItem.Value));
             return GetBitData(byteData, data.BitOffset);
         }
 
         internal override void HandleSetBitValue(DataItemBitValueData data)
         {
-            var byteData = Convert.ToByte(data.DataItem.Value);
+            var byteData = unchecked((byte)Convert.ToInt16(data.DataItem.Value));
             byteData = SetBitData(byteData, data.BitOffset, data.Value);
             data.DataItem.Value = byteData;
         }
