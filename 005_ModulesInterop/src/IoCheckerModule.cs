@@ -171,8 +171,8 @@ namespace ModulesInterop
         }
 
         /// <summary>
-        /// Module-only constructor. Device, state manager and logger stay null, so a variant change
-        /// here would reach null Device in UpdateModuleParameters.
+        /// Module-only constructor. Device, state manager, logger and GSDML manager stay null, so a
+        /// variant change here reloads nothing.
         /// </summary>
         public IoCheckerModule(IModule module, IEventAggregator eventAggregator, IUnityContainer container, IIoTestModuleSettings moduleSettings)
         {
@@ -673,7 +673,7 @@ namespace ModulesInterop
         private void ResolveIoDataParameters()
         {
             List<IoTestModuleInOut> ioParameters = new List<IoTestModuleInOut>();
-            if (this.RangeParser.ParameterAssignments.TryGetValue("DIO Modules", out ParameterAssignment parameterAssignment))
+            if (this.RangeParser.ParameterAssignments != null && this.RangeParser.ParameterAssignments.TryGetValue("DIO Modules", out ParameterAssignment parameterAssignment))
             {
                 foreach (ConfigurationRecord configurationRecord in this.Module.ConfigurationRecords.Records)
                 {
@@ -803,7 +803,7 @@ namespace ModulesInterop
         /// </summary>
         private void UpdateModuleParameters()
         {
-            if (this.SelectedVirtualSubmodule != null && this.Module.SelectedVirtualSubmoduleItem != this.SelectedVirtualSubmodule)
+            if (this.SelectedVirtualSubmodule != null && this.gsdmlManager != null && this.Module.SelectedVirtualSubmoduleItem != this.SelectedVirtualSubmodule)
             {
                 this.Module.SelectedVirtualSubmoduleItem = this.SelectedVirtualSubmodule;
                 this.Module.IsModuleTypeSelected = false;
@@ -833,7 +833,8 @@ namespace ModulesInterop
                             this.Module.ConfigurationRecords.Records.Add(configurationRecord);
                             submodule.ConfigurationRecords.Records.Add(configurationRecord);
                         }
-                        submodule.SubmoduleIdentNumber = (int)virtualSubmoduleItem.SubmoduleIdentNumber.ParseModuleIdentNumber();
+                        if (virtualSubmoduleItem == this.SelectedVirtualSubmodule)
+                            submodule.SubmoduleIdentNumber = (int)virtualSubmoduleItem.SubmoduleIdentNumber.ParseModuleIdentNumber();
                         this.Module.ConfigurationRecords.FRecord = moduleConfiguration.FRecord;
                         submodule.ConfigurationRecords.FRecord = moduleConfiguration.FRecord;
                         submodule.Id = submodule.Id.Contains("QI") || this.SelectedVirtualSubmodule.Id.Contains("QI") ? this.SelectedVirtualSubmodule.Id : submodule.Id;
