@@ -29,8 +29,8 @@ namespace ModulesInterop.ModuleDataViewModelCreation.Assigner
 
         public IoLinkDataViewModelAssigner(IIoDataViewModelCommonData commonData)
         {
-            // The constructor does not store commonData; CommonData stays null until
-            // CreateDataRepresentation is called.
+            // The constructor stores commonData; CreateDataRepresentation may replace it later.
+            CommonData = commonData;
             Inputs = new List<DigitalDataViewModel>();
             Outputs = new List<DigitalDataViewModel>();
         }
