@@ -155,7 +155,7 @@ namespace ModulesInterop.ModuleParameterAssignment.Domain
             ModuleParameter moduleParameter = sender as ModuleParameter;
             // A change to the mirrored address is copied back into the safety record, keeping both
             // in step in either direction.
-            if (moduleParameter != null && moduleParameter.TextId == DestAddTextId)
+            if (moduleParameter != null && moduleParameter.TextId == DestAddTextId && Data.Module.ConfigurationRecords.FRecord != null)
             {
                 Data.Module.ConfigurationRecords.FRecord.FDestAdd.Value = moduleParameter.Value;
             }
@@ -185,7 +185,8 @@ namespace ModulesInterop.ModuleParameterAssignment.Domain
                 }
                 // The same value is copied into the safety record so it matches the parameter
                 // record.
-                Data.Module.ConfigurationRecords.FRecord.FiParCrc.Value = BitConverter.ToUInt32(CrcCalculator.GetCrc32ByteReversed(dataForCrcCalculation, 1), 0);
+                if (Data.Module.ConfigurationRecords.FRecord != null)
+                    Data.Module.ConfigurationRecords.FRecord.FiParCrc.Value = BitConverter.ToUInt32(CrcCalculator.GetCrc32ByteReversed(dataForCrcCalculation, 1), 0);
             }
         }
     }
