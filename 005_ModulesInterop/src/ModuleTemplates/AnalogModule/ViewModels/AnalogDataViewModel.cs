@@ -535,9 +535,11 @@ namespace ModulesInterop.ModuleTemplates.AnalogModule.ViewModels
             switch (this.DataItem.DataType)
             {
                 case Dorroro.Gsdml.ModuleParameterDataType.Integer8:
+                    sbyte signByteValue = Convert.ToSByte(units);
+                    this.DataItem.Value = signByteValue;
+                    break;
+
                 case Dorroro.Gsdml.ModuleParameterDataType.Unsigned8:
-                    // Integer8 is written as an unsigned byte too, so a negative value throws
-                    // here.
                     byte unsgnByteValue = Convert.ToByte(units);
                     this.DataItem.Value = unsgnByteValue;
                     break;
@@ -599,8 +601,8 @@ namespace ModulesInterop.ModuleTemplates.AnalogModule.ViewModels
             {
                 units = DataValue;
 
-                newValue = Convert.ToInt32(DataValue).ToString();
-                oldValue = this.DataItem.Value == null ? "0" : Convert.ToInt32(this.DataItem.Value).ToString();
+                newValue = Math.Round(Convert.ToDecimal(DataValue)).ToString();
+                oldValue = this.DataItem.Value == null ? "0" : Math.Round(Convert.ToDecimal(this.DataItem.Value)).ToString();
             }
 
             return units;
