@@ -272,7 +272,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
                 case ModuleParameterDataType.Unsigned8:
                 case ModuleParameterDataType.Integer8:
                 case ModuleParameterDataType.ssBool:
-                    dataByte = Convert.ToByte(DataItem.Value);
+                    dataByte = unchecked((byte)Convert.ToInt16(DataItem.Value));
                     DataValue = GetBitData(dataByte, tmpBitOffset);
                     break;
                 case ModuleParameterDataType.ssU16:
@@ -420,7 +420,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
                 case ModuleParameterDataType.ssBool:
                     // For 8-bit and bool types the byte offset is ignored; only bits 0..7 are
                     // meaningful.
-                    byte data = Convert.ToByte(DataItem.Value);
+                    byte data = unchecked((byte)Convert.ToInt16(DataItem.Value));
                     data = SetBitData(data, tmpBitOffset);
                     DataItem.Value = data;
                     break;
@@ -476,6 +476,18 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
 
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     DataItem.Value = tmpData;
+                    break;
+                case ModuleParameterDataType.ssTime_Of_Day:
+                    tmpData = BitConverter.GetBytes(Convert.ToUInt32(DataItem.Value));
+                    tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
+                    uint resultUT = BitConverter.ToUInt32(tmpData, 0);
+                    DataItem.Value = resultUT;
+                    break;
+                case ModuleParameterDataType.ssTime_Difference:
+                    tmpData = BitConverter.GetBytes(Convert.ToUInt64(DataItem.Value));
+                    tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
+                    ulong resultULong = BitConverter.ToUInt64(tmpData, 0);
+                    DataItem.Value = resultULong;
                     break;
                 // Nothing is written for these types, yet SetDataValue still logs the edit.
                 case ModuleParameterDataType.ssBit_Area:
