@@ -606,7 +606,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
                         this.statusContainers.Add(container);
                     }
 
-                    this.dataSets.Clear();
+                    this.dataSets.Remove(containers);
                 }
             }
         }
@@ -655,6 +655,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
         private void AddDataSets()
         {
             this.GroupDataViewModels();
+            this.ResolveManualRelayStatus();
             bool isOrderChanged = this.ChangeOrder();
             this.ChangeOrderEt200Al();
             this.DataTwoViewModels = new ObservableCollection<DigitalDataContainer>();
