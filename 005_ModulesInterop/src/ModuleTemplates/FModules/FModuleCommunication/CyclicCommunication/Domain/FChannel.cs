@@ -24,11 +24,11 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
         public IoCheckerModule Module { get; internal set; }
 
         /// <summary>
-        /// Assumes an input trailer is present when the module is removed.
+        /// Releases the input trailer's handlers, if one is present, when the module is removed.
         /// </summary>
         private void ModuleRemoveHandlers(object sender, EventArgs eventArgs)
         {
-            InputTrailer.RemoveHandlers();
+            InputTrailer?.RemoveHandlers();
             System.Windows.WeakEventManager<IoCheckerModule, EventArgs>.RemoveHandler(Module, "RemoveHandlers", ModuleRemoveHandlers);
         }
     }
