@@ -77,7 +77,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
 
             // Source address in the upper 16 bits, destination in the lower; source 1 and
             // destination 2 give 0x00010002.
-            ulong codeName = (ulong)((fSourceValue << 16) + fDestValue);
+            ulong codeName = ((ulong)fSourceValue << 16) + fDestValue;
             return codeName;
         }
     }
