@@ -46,10 +46,10 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
                     break;
 
                 case ModuleParameterDataType.UNSIGNED40:
-                    // Takes bytes 3 to 7 of the eight host-order bytes. Example on little-endian:
-                    // 0x0102030405060708 gives 08 07 06 05 04 03 02 01, and the result is 05 04 03
-                    // 02 01.
-                    bytes = BitConverter.GetBytes(Convert.ToUInt64(dataItem.Value)).Skip(3).Take(5).ToArray();
+                    // Takes the five low-order bytes of the eight host-order bytes. Example on little-endian:
+                    // 0x0102030405060708 gives 08 07 06 05 04 03 02 01, and the result is 08 07 06
+                    // 05 04.
+                    bytes = BitConverter.GetBytes(Convert.ToUInt64(dataItem.Value)).Skip(BitConverter.IsLittleEndian ? 0 : 3).Take(5).ToArray();
                     break;
 
                 case ModuleParameterDataType.UNSIGNED64:
