@@ -216,7 +216,7 @@ namespace ModulesInterop.ModuleTemplates.MotorStarterModule.ViewModels
 				case ModuleParameterDataType.Unsigned8:
 					// Single-byte types only have byte index 0. A BitOffset of 8 or more would
 					// point past this one-element array.
-					var byteArray = new[] { Convert.ToByte(DataItem.Value) };
+					var byteArray = new[] { unchecked((byte)Convert.ToInt16(DataItem.Value)) };
 					ByteArrayExtension.SetBitData(byteArray, shorterArrayIndex, bitOffset, DataValue);
 					DataItem.Value = byteArray[0];
 					break;
