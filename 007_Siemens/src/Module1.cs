@@ -282,10 +282,9 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool chq(OMS.Blob_internal* self)
    {
-      // Reads offsets 8 and 0 rather than 8 and 4 as in chp, so the two checks do not test the
-      // same fields.
+      // Reads offsets 8 and 4 as in chp, so the two checks test the same fields.
       var temp_1 =
-         (*(int*)((byte*)self + 8) == 0 && *(int*)self != 0 && !chu(self)
+         (*(int*)((byte*)self + 8) == 0 && *(int*)((byte*)self + 4) != 0 && !chu(self)
              ? 1
              : 0);
 
