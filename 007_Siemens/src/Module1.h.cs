@@ -651,7 +651,7 @@ internal partial class Module1
 					}
 					catch (OutOfMemoryException)
 					{
-						var new_size2 = new IntPtr((int)(*__pexit_list_size * 4 + 8));
+						var new_size2 = new IntPtr((int)(*__pexit_list_size * 4 + 16));
 						var nativeMem2 = new IntPtr((void*)begin);
 						var block2 = Marshal.ReAllocHGlobal(nativeMem2, new_size2);
 						end = (delegate*<void>*)((byte*)end + ((byte*)block2.ToPointer() - (byte*)begin));
