@@ -32,7 +32,7 @@ public class OMS_ACE_INET_Addr: Siemens.Automation.OMSPlus.Managed.OMS_ACE_Addr
 		
 		set
 		{
-			if (m_addr_ptr == null)
+			if (m_addr_ptr == null || value == null)
 			{
 				return;
 			}
