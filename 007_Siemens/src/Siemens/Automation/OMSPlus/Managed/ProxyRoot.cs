@@ -41,6 +41,7 @@ namespace Siemens.Automation.OMSPlus.Managed
                 Error cleanErr = this.Cleanup();
                 OMS_Object_unref_rt((OMS.Object*)this.m_root_ptr, true);
                 cmix_omp_Object_free((OMS.Object*)this.m_root_ptr);
+                this.m_root_ptr = null;
             }
         }
 
