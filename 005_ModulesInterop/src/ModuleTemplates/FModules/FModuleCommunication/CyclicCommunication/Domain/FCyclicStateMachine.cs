@@ -74,9 +74,9 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
         /// </summary>
         private void DataItemPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
+            // Without an output trailer there is no trailer to build, so the state stays.
+            if (Channel.OutputTrailer == null) return;
             var data = GetNextState().GetTrailerData(Channel);
-            // Assumes an output trailer exists; a change on the input trailer with no output
-            // trailer would throw here.
             if (Channel.OutputTrailer.DataItem.DataType == ModuleParameterDataType.Unsigned32)
             {
                 // The state bytes arrive most significant first; reversing gives the little-endian
