@@ -7,7 +7,7 @@ using Xunit;
 namespace Dorroro.Tests.OmsPlus
 {
     /// <summary>
-    /// Type descriptions: the member flags of TypeInfo.2.cs and the listing of a type's members.
+    /// Type descriptions: the member flags of TypeInfoMembers.cs and the listing of a type's members.
     /// </summary>
     public class TypeInfoTests
     {
