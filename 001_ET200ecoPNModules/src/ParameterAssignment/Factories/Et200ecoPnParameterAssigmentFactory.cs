@@ -22,7 +22,7 @@ namespace ET200ecoPNModules.ParameterAssignment.Factories
         {
             // This is the root classifier of the chain. The two PCT classifiers and the fail-safe
             // digital classifier are registered after it.
-            var module = new DeviceParameterClassifier(774);
+            var module = new DeviceParameterClassifier(ET200ecoPNModules.Et200ecoPnDeviceId);
 
             module
                 .RegisterSubClassifier(new PctParameterClassifier(Et200ecoPnPctToolParameterTextId))

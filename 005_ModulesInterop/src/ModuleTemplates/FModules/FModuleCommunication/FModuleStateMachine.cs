@@ -112,7 +112,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication
             FAddressStateMachine.ProcessRecord(recordIndex, recordData);
             // Only a read of record 242 ending in block type 257 marks the address consistent and
             // restarts the cyclic machine.
-            if (recordIndex == 242 && FAddressStateMachine.FAddressCommonData.CurrentBlockType == 257)
+            if (recordIndex == FAddressConsts.FAddressRecord && FAddressStateMachine.FAddressCommonData.CurrentBlockType == FAddressConsts.ConsistentFAddressBlockType)
             {
                 Module.IsFAddressConsistent = true;
                 FCyclicStateMachine.SetStartState();

@@ -16,7 +16,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
         /// </summary>
         public override bool IsValid(IFAddressCommonData data)
         {
-            return data.CurrentBlockType == 0x5454 && data.PreviousBlockType == 0x5454;
+            return data.CurrentBlockType == FAddressConsts.FModuleFlashesBlockType && data.PreviousBlockType == FAddressConsts.FModuleFlashesBlockType;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
         /// </summary>
         public override bool IsValid(IFAddressCommonData data)
         {
-            return data.CurrentBlockType == 0x101;
+            return data.CurrentBlockType == FAddressConsts.ConsistentFAddressBlockType;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
         /// </summary>
         public override bool IsValid(IFAddressCommonData data)
         {
-            return data.CurrentBlockType == 0xD3D3 && data.PreviousBlockType == 0xD3D3;
+            return data.CurrentBlockType == FAddressConsts.InconsistentFAddressBlockType && data.PreviousBlockType == FAddressConsts.InconsistentFAddressBlockType;
         }
     }
 }

@@ -64,7 +64,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
         /// </summary>
         public void ProcessRecord(int recordIndex, byte[] recordData)
         {
-            if (recordIndex == 0xF2)
+            if (recordIndex == FAddressConsts.FAddressRecord)
             {
                 // Session id and version are captured once per run, from the first answer after
                 // Clear, and kept afterwards.

@@ -38,7 +38,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
                 Api = 0,
                 SlotNumber = CommonData.SlotNumber,
                 SubslotNumber = 1,
-                Index = 242,
+                Index = FAddressConsts.FAddressRecord,
                 RecordLength = 32768,
                 Type = ModuleRecordTypeEnum.Read
             };

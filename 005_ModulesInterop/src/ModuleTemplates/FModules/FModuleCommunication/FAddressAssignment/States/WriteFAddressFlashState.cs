@@ -40,7 +40,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
                 Api = 0,
                 SlotNumber = CommonData.SlotNumber,
                 SubslotNumber = 1,
-                Index = 242,
+                Index = FAddressConsts.FAddressRecord,
                 RecordData = data,
                 Type = ModuleRecordTypeEnum.Write
             };
