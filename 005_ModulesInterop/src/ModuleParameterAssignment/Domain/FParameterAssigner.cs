@@ -53,8 +53,8 @@ namespace ModulesInterop.ModuleParameterAssignment.Domain
                     {
                         // Remove before add keeps repeated calls from attaching the same handler
                         // twice; weak subscriptions do not keep this assigner alive.
-                        WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.RemoveHandler((INotifyPropertyChanged)parameter, "PropertyChanged", ParameterPropertyChanged);
-                        WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.AddHandler((INotifyPropertyChanged)parameter, "PropertyChanged", ParameterPropertyChanged);
+                        WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.RemoveHandler(parameter, "PropertyChanged", ParameterPropertyChanged);
+                        WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.AddHandler(parameter, "PropertyChanged", ParameterPropertyChanged);
                     }
                 }
             }
@@ -74,8 +74,8 @@ namespace ModulesInterop.ModuleParameterAssignment.Domain
                 // handler.
                 if (!string.IsNullOrEmpty(parameter.TextId) && parameter.TextId != ParCrcTextId)
                 {
-                    WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.RemoveHandler((INotifyPropertyChanged)parameter, "PropertyChanged", FRecordPropertyChanged);
-                    WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.AddHandler((INotifyPropertyChanged)parameter, "PropertyChanged", FRecordPropertyChanged);
+                    WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.RemoveHandler(parameter, "PropertyChanged", FRecordPropertyChanged);
+                    WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.AddHandler(parameter, "PropertyChanged", FRecordPropertyChanged);
                 }
 
                 if(!string.IsNullOrEmpty(parameter.TextId) && parameter.TextId == DestAddressTextId)

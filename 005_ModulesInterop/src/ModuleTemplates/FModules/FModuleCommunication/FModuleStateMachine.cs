@@ -122,7 +122,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication
         public void AddHandlers()
         {
             WeakEventManager<IoCheckerModule, EventArgs>.AddHandler(Module, "RemoveHandlers", ModuleRemoveHandlers);
-            WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.AddHandler((INotifyPropertyChanged)Module.StateManager, "PropertyChanged", StateManagerIsAREstablishedChanged);
+            WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.AddHandler(Module.StateManager, "PropertyChanged", StateManagerIsAREstablishedChanged);
         }
 
         private void ModuleRemoveHandlers(object sender, EventArgs e)
@@ -133,7 +133,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication
         public void RemoveHandlers()
         {
             WeakEventManager<IoCheckerModule, EventArgs>.RemoveHandler(Module, "RemoveHandlers", ModuleRemoveHandlers);
-            WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.RemoveHandler((INotifyPropertyChanged)Module.StateManager, "PropertyChanged", StateManagerIsAREstablishedChanged);
+            WeakEventManager<INotifyPropertyChanged, PropertyChangedEventArgs>.RemoveHandler(Module.StateManager, "PropertyChanged", StateManagerIsAREstablishedChanged);
         }
 
         public void SetIsArEstablished(bool isArEstablished)

@@ -63,7 +63,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
         private void InitializeGenerator()
         {
             ulong codenameValue = CreateCodeName();
-            incrementNumber1 = (ulong)(codenameConst * codenameValue);
+            incrementNumber1 = codenameConst * codenameValue;
 
             // Exchanges the upper and lower 32-bit halves before the second value is derived.
             ulong swapedIncrementNumber1 = (incrementNumber1 << 32) + (incrementNumber1 >> 32);
