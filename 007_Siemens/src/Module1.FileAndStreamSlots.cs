@@ -9,7 +9,7 @@ internal partial class Module1
 {
 	[SecuritySafeCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static fx* dot(fx* a)
+	internal unsafe static fx* OpenDirHandlerRootAlloc(fx* a)
 	{
 		// An empty handle is allocated up front, so the setters below only replace Target. This
 		// keeps the slot holding the same handle for the object's whole lifetime.
@@ -18,7 +18,7 @@ internal partial class Module1
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static RemoteFileAccess.CloseFileCBHandler dou(fy* a)
+	internal unsafe static RemoteFileAccess.CloseFileCBHandler GetCloseFileHandler(fy* a)
 	{
 		// Target is cast directly, so a slot holding a different delegate type throws
 		// InvalidCastException. An empty slot yields null.
@@ -26,7 +26,7 @@ internal partial class Module1
 	}
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static fy* dov(fy* a, RemoteFileAccess.CloseFileCBHandler t)
+	internal unsafe static fy* SetCloseFileHandler(fy* a, RemoteFileAccess.CloseFileCBHandler t)
 	{
 		// Setting Target needs a handle that is already allocated. Calling this on a freed or
 		// zeroed slot throws instead of allocating a new handle.
@@ -40,27 +40,27 @@ internal partial class Module1
 	/// </summary>
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static void dow(fy* a)
+	internal unsafe static void FreeCloseFileHandler(fy* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
 	[SecuritySafeCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static fy* dox(fy* a)
+	internal unsafe static fy* AllocCloseFileHandler(fy* a)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static RemoteFileAccess.ReadFileCBHandler doy(fz* a)
+	internal unsafe static RemoteFileAccess.ReadFileCBHandler GetReadFileHandler(fz* a)
 	{
 		return (RemoteFileAccess.ReadFileCBHandler)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static fz* doz(fz* a, RemoteFileAccess.ReadFileCBHandler t)
+	internal unsafe static fz* SetReadFileHandler(fz* a, RemoteFileAccess.ReadFileCBHandler t)
 	{
 		fz* result = a;
 		(*(GCHandle*)a).Target = t;
@@ -68,27 +68,27 @@ internal partial class Module1
 	}
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static void dpa(fz* a)
+	internal unsafe static void FreeReadFileHandler(fz* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
 	[DebuggerStepThrough()]
 	[SecuritySafeCritical()]
-	internal unsafe static fz* dpb(fz* a)
+	internal unsafe static fz* AllocReadFileHandler(fz* a)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static RemoteFileAccess.WriteFileCBHandler dpc(ga* a)
+	internal unsafe static RemoteFileAccess.WriteFileCBHandler GetWriteFileHandler(ga* a)
 	{
 		return (RemoteFileAccess.WriteFileCBHandler)(*(GCHandle*)a).Target;
 	}
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static ga* dpd(ga* a, RemoteFileAccess.WriteFileCBHandler t)
+	internal unsafe static ga* SetWriteFileHandler(ga* a, RemoteFileAccess.WriteFileCBHandler t)
 	{
 		ga* result = a;
 		(*(GCHandle*)a).Target = t;
@@ -96,27 +96,27 @@ internal partial class Module1
 	}
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static void dpe(ga* a)
+	internal unsafe static void FreeWriteFileHandler(ga* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
 	[SecuritySafeCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static ga* dpf(ga* a)
+	internal unsafe static ga* AllocWriteFileHandler(ga* a)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static RemoteFileAccess.OpenFileCBHandler dpg(gb* a)
+	internal unsafe static RemoteFileAccess.OpenFileCBHandler GetOpenFileHandler(gb* a)
 	{
 		return (RemoteFileAccess.OpenFileCBHandler)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static gb* dph(gb* a, RemoteFileAccess.OpenFileCBHandler t)
+	internal unsafe static gb* SetOpenFileHandler(gb* a, RemoteFileAccess.OpenFileCBHandler t)
 	{
 		gb* result = a;
 		(*(GCHandle*)a).Target = t;
@@ -124,27 +124,27 @@ internal partial class Module1
 	}
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static void dpi(gb* a)
+	internal unsafe static void FreeOpenFileHandler(gb* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
 	[DebuggerStepThrough()]
 	[SecuritySafeCritical()]
-	internal unsafe static gb* dpj(gb* a)
+	internal unsafe static gb* AllocOpenFileHandler(gb* a)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static RemoteFileAccess.ReleaseCBHandler dpk(gc* a)
+	internal unsafe static RemoteFileAccess.ReleaseCBHandler GetReleaseHandler(gc* a)
 	{
 		return (RemoteFileAccess.ReleaseCBHandler)(*(GCHandle*)a).Target;
 	}
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static gc* dpl(gc* a, RemoteFileAccess.ReleaseCBHandler t)
+	internal unsafe static gc* SetReleaseHandler(gc* a, RemoteFileAccess.ReleaseCBHandler t)
 	{
 		gc* result = a;
 		(*(GCHandle*)a).Target = t;
@@ -152,27 +152,27 @@ internal partial class Module1
 	}
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static void dpm(gc* a)
+	internal unsafe static void FreeReleaseHandler(gc* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
 	[SecuritySafeCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static gc* dpn(gc* a)
+	internal unsafe static gc* AllocReleaseHandler(gc* a)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static RemoteFileAccess.InitCBHandler dpo(gd* a)
+	internal unsafe static RemoteFileAccess.InitCBHandler GetInitHandler(gd* a)
 	{
 		return (RemoteFileAccess.InitCBHandler)(*(GCHandle*)a).Target;
 	}
 	[SecurityCritical()]
 	[DebuggerStepThrough()]
-	internal unsafe static gd* dpp(gd* a, RemoteFileAccess.InitCBHandler t)
+	internal unsafe static gd* SetInitHandler(gd* a, RemoteFileAccess.InitCBHandler t)
 	{
 		gd* result = a;
 		(*(GCHandle*)a).Target = t;
@@ -180,14 +180,14 @@ internal partial class Module1
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void dpq(gd* a)
+	internal unsafe static void FreeInitHandler(gd* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
 	[DebuggerStepThrough()]
 	[SecuritySafeCritical()]
-	internal unsafe static gd* dpr(gd* a)
+	internal unsafe static gd* AllocInitHandler(gd* a)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)a = (int)value.ToPointer();
@@ -205,7 +205,7 @@ internal partial class Module1
 	/// Zeroes the two instance slots, the int at offset 8 and the 64-bit result code at offset 16.
 	/// Offsets 12 to 15 are left untouched.
 	/// </summary>
-	internal unsafe static Managed.StreamSourceInvokeData* dqd(Managed.StreamSourceInvokeData* a)
+	internal unsafe static Managed.StreamSourceInvokeData* InitStreamSourceInvokeData(Managed.StreamSourceInvokeData* a)
 	{
 		*(int*)a = 0;
 		*(int*)((byte*)a + 4) = 0;
@@ -213,7 +213,7 @@ internal partial class Module1
 		*(long*)((byte*)a + 16) = 0L;
 		return a;
 	}
-	internal unsafe static Managed.StreamTargetInvokeData* dqe(Managed.StreamTargetInvokeData* a)
+	internal unsafe static Managed.StreamTargetInvokeData* InitStreamTargetInvokeData(Managed.StreamTargetInvokeData* a)
 	{
 		*(int*)a = 0;
 		*(int*)((byte*)a + 4) = 0;
@@ -221,7 +221,7 @@ internal partial class Module1
 		*(long*)((byte*)a + 16) = 0L;
 		return a;
 	}
-	internal unsafe static Managed.StreamingInterfaceInvokeData* dqf(Managed.StreamingInterfaceInvokeData* a)
+	internal unsafe static Managed.StreamingInterfaceInvokeData* InitStreamingInterfaceInvokeData(Managed.StreamingInterfaceInvokeData* a)
 	{
 		*(int*)a = 0;
 		*(int*)((byte*)a + 4) = 0;
@@ -232,9 +232,9 @@ internal partial class Module1
 	}
 	/// <summary>
 	/// Unlike the default initializer, this one stores r and a at offsets 8 and 12, the two values
-	/// that dro and drq pass to the get-source and get-target callbacks.
+	/// that InvokeGetStreamSource and InvokeGetStreamTarget pass to the get-source and get-target callbacks.
 	/// </summary>
-	internal unsafe static Managed.StreamingInterfaceInvokeData* dqf(Managed.StreamingInterfaceInvokeData* b, uint r, uint a)
+	internal unsafe static Managed.StreamingInterfaceInvokeData* InitStreamingInterfaceInvokeData(Managed.StreamingInterfaceInvokeData* b, uint r, uint a)
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
@@ -243,12 +243,12 @@ internal partial class Module1
 		*(long*)((byte*)b + 16) = 0L;
 		return b;
 	}
-	internal unsafe static void dqk(Managed.Counted* a)
+	internal unsafe static void AddCountedRef(Managed.Counted* a)
 	{
 		*(int*)((byte*)a + 4) += 1;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dql(Managed.Counted* a)
+	internal unsafe static bool ReleaseCountedRef(Managed.Counted* a)
 	{
 		*(int*)((byte*)a + 4) -= 1;
 		bool result;
@@ -272,38 +272,38 @@ internal partial class Module1
 		bool result = *((byte*)a + 8) != 0;
 		return result;
 	}
-	internal unsafe static void dqw(Managed.NativeStreamSourceImpl* a, Managed.StreamSourceInvokeData* data)
+	internal unsafe static void InvokeReadFinished(Managed.NativeStreamSourceImpl* a, Managed.StreamSourceInvokeData* data)
 	{
 		// The error wraps the code already in the data block, so the callback sees the incoming
 		// status and can change it. The result is then written back to the same slot.
 		Error error = new Error((long*)((byte*)data + 16));
-		error = Module1.dsk((jf*)((byte*)a + 28)).Invoke(error);
+		error = Module1.GetReadFinishedHandler((jf*)((byte*)a + 28)).Invoke(error);
 		*(long*)((byte*)data + 16) = error.CompleteCode;
 		GC.KeepAlive(error);
 	}
-	internal unsafe static void drc(Managed.NativeStreamTargetImpl* a, Managed.StreamTargetInvokeData* data)
+	internal unsafe static void InvokeSetLength(Managed.NativeStreamTargetImpl* a, Managed.StreamTargetInvokeData* data)
 	{
 		// The first int of the data block is passed as the new length, and only the result code is
 		// written back.
-		Error error = Module1.dsh((je*)((byte*)a + 20)).Invoke((uint)(*(int*)data));
+		Error error = Module1.GetSetLengthHandler((je*)((byte*)a + 20)).Invoke((uint)(*(int*)data));
 		*(long*)((byte*)data + 16) = error.CompleteCode;
 		GC.KeepAlive(error);
 	}
-	internal unsafe static void drg(Managed.NativeStreamTargetImpl* a, Managed.StreamTargetInvokeData* data)
+	internal unsafe static void InvokeWriteFinished(Managed.NativeStreamTargetImpl* a, Managed.StreamTargetInvokeData* data)
 	{
 		Error error = new Error((long*)((byte*)data + 16));
-		error = Module1.dsb((jc*)((byte*)a + 28)).Invoke(error);
+		error = Module1.GetWriteFinishedHandler((jc*)((byte*)a + 28)).Invoke(error);
 		*(long*)((byte*)data + 16) = error.CompleteCode;
 		GC.KeepAlive(error);
 	}
-	internal unsafe static void dro(Managed.NativeStreamingInterfaceImpl* a, Managed.StreamingInterfaceInvokeData* data)
+	internal unsafe static void InvokeGetStreamSource(Managed.NativeStreamingInterfaceImpl* a, Managed.StreamingInterfaceInvokeData* data)
 	{
 		Managed.StreamSource streamSource = null;
 		streamSource = null;
 		// The source comes back through a ref parameter, and the result code is written before it
 		// is checked, so a failed callback's own code reaches native unchanged and the source slot
 		// is left as it was.
-		Error error = Module1.drx((jb*)((byte*)a + 20)).Invoke(ref streamSource, (uint)(*(int*)((byte*)data + 8)), (uint)(*(int*)((byte*)data + 12)), null);
+		Error error = Module1.GetGetStreamSourceHandler((jb*)((byte*)a + 20)).Invoke(ref streamSource, (uint)(*(int*)((byte*)data + 8)), (uint)(*(int*)((byte*)data + 12)), null);
 		*(long*)((byte*)data + 16) = error.CompleteCode;
 		// A success from the callback is not enough: a null or disposed source, or one with no
 		// native instance, overwrites the success with a kernel error so native never receives a
@@ -340,13 +340,13 @@ internal partial class Module1
 		GC.KeepAlive(error);
 		GC.KeepAlive(streamSource);
 	}
-	internal unsafe static void drq(Managed.NativeStreamingInterfaceImpl* a, Managed.StreamingInterfaceInvokeData* data)
+	internal unsafe static void InvokeGetStreamTarget(Managed.NativeStreamingInterfaceImpl* a, Managed.StreamingInterfaceInvokeData* data)
 	{
 		Managed.StreamTarget streamTarget = null;
 		streamTarget = null;
 		// This mirrors the stream-source path, but the target instance goes in the second int of
 		// the data block, at offset 4, instead of the first.
-		Error error = Module1.drt((ja*)((byte*)a + 24)).Invoke(ref streamTarget, (uint)(*(int*)((byte*)data + 8)), (uint)(*(int*)((byte*)data + 12)), null);
+		Error error = Module1.GetGetStreamTargetHandler((ja*)((byte*)a + 24)).Invoke(ref streamTarget, (uint)(*(int*)((byte*)data + 8)), (uint)(*(int*)((byte*)data + 12)), null);
 		*(long*)((byte*)data + 16) = error.CompleteCode;
 		if (error.Succeeded)
 		{
@@ -375,23 +375,23 @@ internal partial class Module1
 		GC.KeepAlive(streamTarget);
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.GetStreamTarget drt(ja* a)
+	internal unsafe static Managed.GetStreamTarget GetGetStreamTargetHandler(ja* a)
 	{
 		return (Managed.GetStreamTarget)(*(GCHandle*)a).Target;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.GetStreamTarget dru(ja* a)
+	internal unsafe static Managed.GetStreamTarget GetGetStreamTargetHandlerConst(ja* a)
 	{
 		return (Managed.GetStreamTarget)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void drv(ja* a)
+	internal unsafe static void FreeGetStreamTargetHandler(ja* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
-	internal unsafe static ja* drw(ja* a, Managed.GetStreamTarget t)
+	internal unsafe static ja* AllocGetStreamTargetHandler(ja* a, Managed.GetStreamTarget t)
 	{
 		// Here the handle is allocated with the delegate at once. The slot must be freed by the
 		// matching free method, or the delegate stays rooted for the life of the process.
@@ -400,140 +400,140 @@ internal partial class Module1
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.GetStreamSource drx(jb* a)
+	internal unsafe static Managed.GetStreamSource GetGetStreamSourceHandler(jb* a)
 	{
 		return (Managed.GetStreamSource)(*(GCHandle*)a).Target;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.GetStreamSource dry(jb* a)
+	internal unsafe static Managed.GetStreamSource GetGetStreamSourceHandlerConst(jb* a)
 	{
 		return (Managed.GetStreamSource)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void drz(jb* a)
+	internal unsafe static void FreeGetStreamSourceHandler(jb* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
-	internal unsafe static jb* dsa(jb* a, Managed.GetStreamSource t)
+	internal unsafe static jb* AllocGetStreamSourceHandler(jb* a, Managed.GetStreamSource t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.WriteFinished dsb(jc* a)
+	internal unsafe static Managed.WriteFinished GetWriteFinishedHandler(jc* a)
 	{
 		return (Managed.WriteFinished)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void dsc(jc* a)
+	internal unsafe static void FreeWriteFinishedHandler(jc* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
-	internal unsafe static jc* dsd(jc* a, Managed.WriteFinished t)
+	internal unsafe static jc* AllocWriteFinishedHandler(jc* a, Managed.WriteFinished t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.Write dse(jd* a)
+	internal unsafe static Managed.Write GetWriteHandler(jd* a)
 	{
 		return (Managed.Write)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void dsf(jd* a)
+	internal unsafe static void FreeWriteHandler(jd* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
-	internal unsafe static jd* dsg(jd* a, Managed.Write t)
+	internal unsafe static jd* AllocWriteHandler(jd* a, Managed.Write t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.SetLength dsh(je* a)
+	internal unsafe static Managed.SetLength GetSetLengthHandler(je* a)
 	{
 		return (Managed.SetLength)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void dsi(je* a)
+	internal unsafe static void FreeSetLengthHandler(je* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
-	internal unsafe static je* dsj(je* a, Managed.SetLength t)
+	internal unsafe static je* AllocSetLengthHandler(je* a, Managed.SetLength t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.ReadFinished dsk(jf* a)
+	internal unsafe static Managed.ReadFinished GetReadFinishedHandler(jf* a)
 	{
 		return (Managed.ReadFinished)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void dsl(jf* a)
+	internal unsafe static void FreeReadFinishedHandler(jf* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
-	internal unsafe static jf* dsm(jf* a, Managed.ReadFinished t)
+	internal unsafe static jf* AllocReadFinishedHandler(jf* a, Managed.ReadFinished t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.Read dsn(jg* a)
+	internal unsafe static Managed.Read GetReadHandler(jg* a)
 	{
 		return (Managed.Read)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void dso(jg* a)
+	internal unsafe static void FreeReadHandler(jg* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
-	internal unsafe static jg* dsp(jg* a, Managed.Read t)
+	internal unsafe static jg* AllocReadHandler(jg* a, Managed.Read t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.GetLength dsq(jh* a)
+	internal unsafe static Managed.GetLength GetGetLengthHandler(jh* a)
 	{
 		return (Managed.GetLength)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void dsr(jh* a)
+	internal unsafe static void FreeGetLengthHandler(jh* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
-	internal unsafe static jh* dss(jh* a, Managed.GetLength t)
+	internal unsafe static jh* AllocGetLengthHandler(jh* a, Managed.GetLength t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
-	internal unsafe static OMS._LIDAddress* dtf(OMS._LIDAddress* a)
+	internal unsafe static OMS._LIDAddress* InitLidAddress(OMS._LIDAddress* a)
 	{
-		// The address is initialised by passing zero to chc on its leading Rid part.
-		chc((OMS.Rid*)a, 0u);
+		// The address is initialised by passing zero to Rid_init on its leading Rid part.
+		Rid_init((OMS.Rid*)a, 0u);
 		return a;
 	}
 	internal static uint oms_get_error_high(long err)
@@ -555,18 +555,18 @@ internal partial class Module1
 		return result;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.TextLibraryEntry dtt(jn* a)
+	internal unsafe static Managed.TextLibraryEntry GetTextLibraryEntry(jn* a)
 	{
 		return (Managed.TextLibraryEntry)(*(GCHandle*)a).Target;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.TextLibraryEntry dtu(jn* a)
+	internal unsafe static Managed.TextLibraryEntry GetTextLibraryEntryConst(jn* a)
 	{
 		return (Managed.TextLibraryEntry)(*(GCHandle*)a).Target;
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static jn* dtv(jn* a, Managed.TextLibraryEntry t)
+	internal unsafe static jn* SetTextLibraryEntry(jn* a, Managed.TextLibraryEntry t)
 	{
 		jn* result = a;
 		(*(GCHandle*)a).Target = t;
@@ -574,26 +574,26 @@ internal partial class Module1
 	}
 	[DebuggerStepThrough()]
 	[SecurityCritical()]
-	internal unsafe static void dtw(jn* a)
+	internal unsafe static void FreeTextLibraryEntry(jn* a)
 	{
 		(*(GCHandle*)a).Free();
 		*(int*)a = 0;
 	}
 	[DebuggerStepThrough()]
 	[SecuritySafeCritical()]
-	internal unsafe static jn* dtx(jn* a)
+	internal unsafe static jn* AllocTextLibraryEntry(jn* a)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)a = (int)value.ToPointer();
 		return a;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.TextContainer dty(jo* a)
+	internal unsafe static Managed.TextContainer GetTextContainer(jo* a)
 	{
 		return (Managed.TextContainer)(*(GCHandle*)a).Target;
 	}
 	[SecuritySafeCritical()]
-	internal unsafe static Managed.TextContainer dtz(jo* a)
+	internal unsafe static Managed.TextContainer GetTextContainerConst(jo* a)
 	{
 		return (Managed.TextContainer)(*(GCHandle*)a).Target;
 	}

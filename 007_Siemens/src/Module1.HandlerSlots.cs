@@ -668,7 +668,7 @@ internal partial class Module1
         // The parent is set only when the containment slot at offset 24 currently yields null. An
         // object that already has a parent gets a containment violation, and its existing parent
         // is left unchanged.
-        if (!(((nint)0) != ((nint)(cqj(((OMS.am*)(((nint)self + 24))))))))
+        if (!(((nint)0) != ((nint)(Parent_link_get_target(((OMS.am*)(((nint)self + 24))))))))
         {
             dgd(((OMS.am*)(((nint)self + 24))), parent_obj_ref);
             result = 0;
@@ -683,14 +683,14 @@ internal partial class Module1
     internal unsafe static bool HasFlag(OMS.Object* self, OMS.obj_flags_t flag_mask)
     {
         // The flag test runs on the bit set stored at offset 64 of the object.
-        bool result = cqh(((OMS.al*)(((nint)self + 64))), (uint)(int)flag_mask);
+        bool result = Object_flags_has_flag(((OMS.al*)(((nint)self + 64))), (uint)(int)flag_mask);
         return result;
     }
 
     internal unsafe static OMS.Bitset64* FillAllFlags(OMS.Object* self, OMS.Bitset64* flags)
     {
         // Every bit is set, whatever flags held before. The self argument is not read.
-        chn(flags, ulong.MaxValue);
+        Bitset64_init(flags, ulong.MaxValue);
         OMS.Bitset64* result =(flags);
         return result;
     }

@@ -51,7 +51,7 @@ internal partial class Module1
     {
         // The slot at offset 160 holds a GC handle, not the delegate itself; the slot must already
         // hold an allocated handle before a handler is stored into it.
-        dpp((gd*)((long)thisp + 160L), deleg);
+        SetInitHandler((gd*)((long)thisp + 160L), deleg);
     }
 
     internal unsafe static void RFACallbackOnInit(Siemens.Automation.OMSPlus.Managed.RFACallbackUnmanaged* thisp)
@@ -62,7 +62,7 @@ internal partial class Module1
         remoteFileAccessResult = new Siemens.Automation.OMSPlus.Managed.RemoteFileAccessResult((OMS.RemoteFileAccessResult*)((long)thisp + 40L));
         // If no handler was stored, the handle target is null and this Invoke throws a
         // NullReferenceException back into the native callback path.
-        dpo((gd*)((long)thisp + 160L)).Invoke(remoteFileAccessResult);
+        GetInitHandler((gd*)((long)thisp + 160L)).Invoke(remoteFileAccessResult);
         // Keeps the wrapper reachable until the handler has returned, so a finalizer on it cannot
         // run while the handler may still read the native memory it points to.
         GC.KeepAlive(remoteFileAccessResult);
@@ -77,50 +77,50 @@ internal partial class Module1
     {
         // Each operation kind has its own 4-byte handle slot, laid out in sequence from offset 160
         // up to 220, one slot per operation.
-        dpl((gc*)((long)thisp + 164L), deleg);
+        SetReleaseHandler((gc*)((long)thisp + 164L), deleg);
     }
 
     internal unsafe static void RFACallbackSetHandler(Siemens.Automation.OMSPlus.Managed.RFACallbackUnmanaged* thisp, Siemens.Automation.OMSPlus.Managed.RemoteFileAccess.OpenFileCBHandler deleg)
     {
-        dph((gb*)((long)thisp + 168L), deleg);
+        SetOpenFileHandler((gb*)((long)thisp + 168L), deleg);
     }
 
     internal unsafe static void RFACallbackOnOpenFile(Siemens.Automation.OMSPlus.Managed.RFACallbackUnmanaged* thisp)
     {
         Siemens.Automation.OMSPlus.Managed.RemoteFileAccessResult remoteFileAccessResult = null;
         remoteFileAccessResult = new Siemens.Automation.OMSPlus.Managed.RemoteFileAccessResult((OMS.RemoteFileAccessResult*)((long)thisp + 40L));
-        dpg((gb*)((long)thisp + 168L)).Invoke(remoteFileAccessResult);
+        GetOpenFileHandler((gb*)((long)thisp + 168L)).Invoke(remoteFileAccessResult);
         GC.KeepAlive(remoteFileAccessResult);
     }
 
     internal unsafe static void RFACallbackSetHandler(Siemens.Automation.OMSPlus.Managed.RFACallbackUnmanaged* thisp, Siemens.Automation.OMSPlus.Managed.RemoteFileAccess.WriteFileCBHandler deleg)
     {
-        dpd((ga*)((long)thisp + 172L), deleg);
+        SetWriteFileHandler((ga*)((long)thisp + 172L), deleg);
     }
 
     internal unsafe static void RFACallbackOnWriteFile(Siemens.Automation.OMSPlus.Managed.RFACallbackUnmanaged* thisp)
     {
         Siemens.Automation.OMSPlus.Managed.RemoteFileAccessResult remoteFileAccessResult = null;
         remoteFileAccessResult = new Siemens.Automation.OMSPlus.Managed.RemoteFileAccessResult((OMS.RemoteFileAccessResult*)((long)thisp + 40L));
-        dpc((ga*)((long)thisp + 172L)).Invoke(remoteFileAccessResult);
+        GetWriteFileHandler((ga*)((long)thisp + 172L)).Invoke(remoteFileAccessResult);
         GC.KeepAlive(remoteFileAccessResult);
     }
 
     internal unsafe static void RFACallbackSetHandler(Siemens.Automation.OMSPlus.Managed.RFACallbackUnmanaged* thisp, Siemens.Automation.OMSPlus.Managed.RemoteFileAccess.ReadFileCBHandler deleg)
     {
-        doz((fz*)((long)thisp + 176L), deleg);
+        SetReadFileHandler((fz*)((long)thisp + 176L), deleg);
     }
 
     internal unsafe static void RFACallbackSetHandler(Siemens.Automation.OMSPlus.Managed.RFACallbackUnmanaged* thisp, Siemens.Automation.OMSPlus.Managed.RemoteFileAccess.CloseFileCBHandler deleg)
     {
-        dov((fy*)((long)thisp + 180L), deleg);
+        SetCloseFileHandler((fy*)((long)thisp + 180L), deleg);
     }
 
     internal unsafe static void RFACallbackOnCloseFile(Siemens.Automation.OMSPlus.Managed.RFACallbackUnmanaged* thisp)
     {
         Siemens.Automation.OMSPlus.Managed.RemoteFileAccessResult remoteFileAccessResult = null;
         remoteFileAccessResult = new Siemens.Automation.OMSPlus.Managed.RemoteFileAccessResult((OMS.RemoteFileAccessResult*)((long)thisp + 40L));
-        dou((fy*)((long)thisp + 180L)).Invoke(remoteFileAccessResult);
+        GetCloseFileHandler((fy*)((long)thisp + 180L)).Invoke(remoteFileAccessResult);
         GC.KeepAlive(remoteFileAccessResult);
     }
 

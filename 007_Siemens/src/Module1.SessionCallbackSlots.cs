@@ -9,7 +9,7 @@ internal partial class Module1
         /// has been freed.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.EndSequenceCBHandler cwx(OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.EndSequenceCBHandler GetEndSequenceHandler(OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.EndSequenceCBHandler b;
             // The slot holds the handle value as a 32-bit integer; it is widened back to IntPtr
@@ -29,7 +29,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* cwy(OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.EndSequenceCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* SetEndSequenceHandler(OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.EndSequenceCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -49,7 +49,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe void cwz(OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* a)
+        internal static unsafe void FreeEndSequenceHandler(OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* a)
         {
             // The handle value must be read before the slot is cleared; zeroing first would lose
             // the only record of the handle and leave it allocated for the life of the process.
@@ -69,7 +69,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecuritySafeCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* cxa(OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* AllocEndSequenceHandler(OMSPlus.Managed.GCHandleBox_ManagedEndSequenceCBGCHandle* a)
         {
             // Allocating with null gives a valid handle whose target is set later through the
             // replace method; reads in between return null.
@@ -83,7 +83,7 @@ internal partial class Module1
         /// set. Throws if the slot has been freed and holds zero.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.BeginSequenceCBHandler cxb(OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.BeginSequenceCBHandler GetBeginSequenceHandler(OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.BeginSequenceCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -98,7 +98,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* cxc(OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.BeginSequenceCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* SetBeginSequenceHandler(OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.BeginSequenceCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -114,7 +114,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe void cxd(OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* a)
+        internal static unsafe void FreeBeginSequenceHandler(OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -128,7 +128,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* cxe(OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* AllocBeginSequenceHandler(OMSPlus.Managed.GCHandleBox_ManagedBeginSequenceCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -140,7 +140,7 @@ internal partial class Module1
         /// throws on a zeroed slot.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariablesRemoteCBHandler cxf(OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariablesRemoteCBHandler GetSetVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariablesRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -154,7 +154,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* cxg(OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariablesRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* SetSetVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariablesRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -169,7 +169,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cxh(OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* a)
+        internal static unsafe void FreeSetVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -183,7 +183,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* cxi(OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* AllocSetVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariablesRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -195,7 +195,7 @@ internal partial class Module1
         /// conversion throw.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariablesRemoteCBHandler cxj(OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariablesRemoteCBHandler GetGetVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariablesRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -209,7 +209,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* cxk(OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariablesRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* SetGetVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariablesRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -225,7 +225,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cxl(OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* a)
+        internal static unsafe void FreeGetVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -238,7 +238,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* cxm(OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* AllocGetVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariablesRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -249,7 +249,7 @@ internal partial class Module1
         /// Returns the multi-variable set callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.SetMultiVariablesRemoteCBHandler cxn(OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.SetMultiVariablesRemoteCBHandler GetSetMultiVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.SetMultiVariablesRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -263,7 +263,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* cxo(OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.SetMultiVariablesRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* SetSetMultiVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.SetMultiVariablesRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -278,7 +278,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cxp(OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* a)
+        internal static unsafe void FreeSetMultiVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -291,7 +291,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecuritySafeCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* cxq(OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* AllocSetMultiVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetMultiVariablesRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -302,7 +302,7 @@ internal partial class Module1
         /// Returns the multi-variable get callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetMultiVariablesRemoteCBHandler cxr(OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetMultiVariablesRemoteCBHandler GetGetMultiVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.GetMultiVariablesRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -316,7 +316,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* cxs(OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetMultiVariablesRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* SetGetMultiVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetMultiVariablesRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -331,7 +331,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cxt(OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* a)
+        internal static unsafe void FreeGetMultiVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -344,7 +344,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* cxu(OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* AllocGetMultiVariablesRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetMultiVariablesRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -355,7 +355,7 @@ internal partial class Module1
         /// Returns the delete-objects callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectsRemoteCBHandler cxv(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectsRemoteCBHandler GetDeleteObjectsRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectsRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -369,7 +369,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* cxw(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectsRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* SetDeleteObjectsRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectsRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -384,7 +384,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cxx(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* a)
+        internal static unsafe void FreeDeleteObjectsRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -397,7 +397,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* cxy(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* AllocDeleteObjectsRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectsRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -408,7 +408,7 @@ internal partial class Module1
         /// Returns the notice callback, or null if the handle has no target.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.NoticeCBHandler cxz(OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.NoticeCBHandler GetNoticeHandler(OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.NoticeCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -422,7 +422,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* cya(OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.NoticeCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* SetNoticeHandler(OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.NoticeCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -438,7 +438,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cyb(OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* a)
+        internal static unsafe void FreeNoticeHandler(OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -451,7 +451,7 @@ internal partial class Module1
         /// its target, so the slot holds a live reference from the moment it is written and no
         /// separate replace call is needed.
         /// </summary>
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* cyc(OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.NoticeCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* AllocNoticeHandler(OMSPlus.Managed.GCHandleBox_ManagedNoticeCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.NoticeCBHandler t)
         {
             // A normal handle keeps the callback reachable for as long as the handle exists, even
             // when no managed field refers to it; only the matching free call releases it.
@@ -464,7 +464,7 @@ internal partial class Module1
         /// Returns the download-progress callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadProgressCBHandler cyd(OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadProgressCBHandler GetDownloadProgressHandler(OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadProgressCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -478,7 +478,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* cye(OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadProgressCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* SetDownloadProgressHandler(OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadProgressCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -493,7 +493,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe void cyf(OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* a)
+        internal static unsafe void FreeDownloadProgressHandler(OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -506,7 +506,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* cyg(OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* AllocDownloadProgressHandler(OMSPlus.Managed.GCHandleBox_ManagedDownloadProgressCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -517,7 +517,7 @@ internal partial class Module1
         /// Returns the remove-link callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.RemoveLinkRemoteCBHandler cyh(OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.RemoveLinkRemoteCBHandler GetRemoveLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.RemoveLinkRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -531,7 +531,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* cyi(OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.RemoveLinkRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* SetRemoveLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.RemoveLinkRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -546,7 +546,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe void cyj(OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* a)
+        internal static unsafe void FreeRemoveLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -559,7 +559,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecuritySafeCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* cyk(OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* AllocRemoveLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedRemoveLinkRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -570,7 +570,7 @@ internal partial class Module1
         /// Returns the add-link callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.AddLinkRemoteCBHandler cyl(OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.AddLinkRemoteCBHandler GetAddLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.AddLinkRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -584,7 +584,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* cym(OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.AddLinkRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* SetAddLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.AddLinkRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -599,7 +599,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cyn(OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* a)
+        internal static unsafe void FreeAddLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -612,7 +612,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* cyo(OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* AllocAddLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedAddLinkRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -623,7 +623,7 @@ internal partial class Module1
         /// Returns the get-link callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetLinkRemoteCBHandler cyp(OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetLinkRemoteCBHandler GetGetLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.GetLinkRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -637,7 +637,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* cyq(OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetLinkRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* SetGetLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetLinkRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -652,7 +652,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cyr(OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* a)
+        internal static unsafe void FreeGetLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -665,7 +665,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* cys(OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* AllocGetLinkRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetLinkRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -676,7 +676,7 @@ internal partial class Module1
         /// Returns the subrange set callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableSubrangeRemoteCBHandler cyt(OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableSubrangeRemoteCBHandler GetSetVariableSubrangeRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableSubrangeRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -690,7 +690,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* cyu(OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableSubrangeRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* SetSetVariableSubrangeRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableSubrangeRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -705,7 +705,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cyv(OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* a)
+        internal static unsafe void FreeSetVariableSubrangeRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -718,7 +718,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* cyw(OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* AllocSetVariableSubrangeRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariableSubrangeRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -729,7 +729,7 @@ internal partial class Module1
         /// Returns the subrange get callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableSubrangeRemoteCBHandler cyx(OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableSubrangeRemoteCBHandler GetGetVariableSubrangeRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableSubrangeRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -743,7 +743,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* cyy(OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableSubrangeRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* SetGetVariableSubrangeRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableSubrangeRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -758,7 +758,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void cyz(OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* a)
+        internal static unsafe void FreeGetVariableSubrangeRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -771,7 +771,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecuritySafeCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* cza(OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* AllocGetVariableSubrangeRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariableSubrangeRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -782,7 +782,7 @@ internal partial class Module1
         /// Returns the single-variable set callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableRemoteCBHandler czb(OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableRemoteCBHandler GetSetVariableRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -796,7 +796,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* czc(OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* SetSetVariableRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.SetVariableRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -811,7 +811,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe void czd(OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* a)
+        internal static unsafe void FreeSetVariableRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -824,7 +824,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* cze(OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* AllocSetVariableRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedSetVariableRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -835,7 +835,7 @@ internal partial class Module1
         /// Returns the single-variable get callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableRemoteCBHandler czf(OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableRemoteCBHandler GetGetVariableRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -849,7 +849,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* czg(OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* SetGetVariableRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.GetVariableRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -864,7 +864,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe void czh(OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* a)
+        internal static unsafe void FreeGetVariableRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -877,7 +877,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* czi(OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* AllocGetVariableRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedGetVariableRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -888,7 +888,7 @@ internal partial class Module1
         /// Returns the delete-object callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectRemoteCBHandler czj(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectRemoteCBHandler GetDeleteObjectRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectRemoteCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -902,7 +902,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* czk(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectRemoteCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* SetDeleteObjectRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.DeleteObjectRemoteCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -917,7 +917,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe void czl(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* a)
+        internal static unsafe void FreeDeleteObjectRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -930,7 +930,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecuritySafeCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* czm(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* AllocDeleteObjectRemoteHandler(OMSPlus.Managed.GCHandleBox_ManagedDeleteObjectRemoteCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();
@@ -941,7 +941,7 @@ internal partial class Module1
         /// Returns the download-object callback, or null if not yet set.
         /// </summary>
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadObjectCBHandler czn(OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* a)
+        internal static unsafe Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadObjectCBHandler GetDownloadObjectHandler(OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* a)
         {
             Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadObjectCBHandler b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -955,7 +955,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecurityCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* czo(OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadObjectCBHandler t)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* SetDownloadObjectHandler(OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* a, Siemens.Automation.OMSPlus.Managed.ClientSession.DownloadObjectCBHandler t)
         {
             OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* b;
             IntPtr k = new System.IntPtr(*(int*)a);
@@ -970,7 +970,7 @@ internal partial class Module1
         /// </summary>
         [System.Security.SecurityCritical()]
         [System.Diagnostics.DebuggerStepThrough()]
-        internal static unsafe void czp(OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* a)
+        internal static unsafe void FreeDownloadObjectHandler(OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* a)
         {
             IntPtr b = new System.IntPtr(*(int*)a);
             System.Runtime.InteropServices.GCHandle k = ((System.Runtime.InteropServices.GCHandle)b);
@@ -983,7 +983,7 @@ internal partial class Module1
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
         [System.Security.SecuritySafeCritical()]
-        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* czq(OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* a)
+        internal static unsafe OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* AllocDownloadObjectHandler(OMSPlus.Managed.GCHandleBox_ManagedDownloadObjectCBGCHandle* a)
         {
             IntPtr b = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
             *(int*)a = (int)b.ToPointer();

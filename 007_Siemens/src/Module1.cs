@@ -138,9 +138,9 @@ internal partial class Module1
    internal static unsafe void* @new(uint _Size, void* _Where) => _Where;
 
 
-   internal static unsafe OMS_Event* cha(OMS_Event* self, int manual_reset, int initial_state, int type, char* name, void* arg)
+   internal static unsafe OMS_Event* OMS_Event_init(OMS_Event* self, int manual_reset, int initial_state, int type, char* name, void* arg)
    {
-      crk((bd*)self, manual_reset, initial_state, type, name, arg, 0);
+      Event_init((bd*)self, manual_reset, initial_state, type, name, arg, 0);
 
       return self;
    }
@@ -148,7 +148,7 @@ internal partial class Module1
 
    internal static unsafe int chb(OMS_Event* self)
    {
-      var return_value = dxh((ACE_Event_Base*)self);
+      var return_value = ACE_Event_Base_wait((ACE_Event_Base*)self);
 
       return return_value;
    }
@@ -157,7 +157,7 @@ internal partial class Module1
    /// <summary>
    /// An Rid is stored as one 32-bit value at offset 0. Aid uses the same layout.
    /// </summary>
-   internal static unsafe OMS.Rid* chc(OMS.Rid* self, uint rid)
+   internal static unsafe OMS.Rid* Rid_init(OMS.Rid* self, uint rid)
    {
       *(int*)self = (int)rid;
 
@@ -165,13 +165,13 @@ internal partial class Module1
    }
 
 
-   internal static unsafe uint chd(OMS.Rid* self)
+   internal static unsafe uint Rid_get_value(OMS.Rid* self)
    {
       return (uint)(*(int*)self);
    }
 
 
-   internal static unsafe OMS.Aid* che(OMS.Aid* self, uint rid)
+   internal static unsafe OMS.Aid* Aid_init(OMS.Aid* self, uint rid)
    {
       *(int*)self = (int)rid;
 
@@ -179,13 +179,13 @@ internal partial class Module1
    }
 
 
-   internal static unsafe uint chf(OMS.Aid* self)
+   internal static unsafe uint Aid_get_value(OMS.Aid* self)
    {
       return (uint)(*(int*)self);
    }
 
 
-   internal static unsafe OMS.Timestamp* chg(OMS.Timestamp* self, long time64)
+   internal static unsafe OMS.Timestamp* Timestamp_init(OMS.Timestamp* self, long time64)
    {
       *(long*)self = time64;
 
@@ -193,13 +193,13 @@ internal partial class Module1
    }
 
 
-   internal static unsafe long chh(OMS.Timestamp* self)
+   internal static unsafe long Timestamp_get_value(OMS.Timestamp* self)
    {
       return *(long*)self;
    }
 
 
-   internal static unsafe OMS.Timespan* chi(OMS.Timespan* self, long time64)
+   internal static unsafe OMS.Timespan* Timespan_init(OMS.Timespan* self, long time64)
    {
       *(long*)self = time64;
 
@@ -207,7 +207,7 @@ internal partial class Module1
    }
 
 
-   internal static unsafe long chj(OMS.Timespan* self)
+   internal static unsafe long Timespan_get_value(OMS.Timespan* self)
    {
       return *(long*)self;
    }
@@ -217,45 +217,45 @@ internal partial class Module1
    /// The Bitset constructors delegate to the shared helpers and return self so that calls can be
    /// chained.
    /// </summary>
-   internal static unsafe OMS.Bitset8* chk(OMS.Bitset8* self, byte initial_value)
+   internal static unsafe OMS.Bitset8* Bitset8_init(OMS.Bitset8* self, byte initial_value)
    {
-      cqx((OMS.av*)self, initial_value);
+      Bitset8_base_init((OMS.av*)self, initial_value);
 
       return self;
    }
 
 
-   internal static unsafe OMS.Bitset16* chl(OMS.Bitset16* self, ushort initial_value)
+   internal static unsafe OMS.Bitset16* Bitset16_init(OMS.Bitset16* self, ushort initial_value)
    {
-      cqv((OMS.au*)self, initial_value);
+      Bitset16_base_init((OMS.au*)self, initial_value);
 
       return self;
    }
 
 
-   internal static unsafe OMS.Bitset32* chm(OMS.Bitset32* self, uint initial_value)
+   internal static unsafe OMS.Bitset32* Bitset32_init(OMS.Bitset32* self, uint initial_value)
    {
-      cqt((OMS.at*)self, initial_value);
+      Bitset32_base_init((OMS.at*)self, initial_value);
 
       return self;
    }
 
 
-   internal static unsafe OMS.Bitset64* chn(OMS.Bitset64* self, ulong initial_value)
+   internal static unsafe OMS.Bitset64* Bitset64_init(OMS.Bitset64* self, ulong initial_value)
    {
-      cqo((OMS.ar*)self, initial_value);
+      Bitset64_base_init((OMS.ar*)self, initial_value);
 
       return self;
    }
 
 
-   internal static unsafe void cho(OMS.Blob_internal* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable)
+   internal static unsafe void Blob_internal_set_moveable(OMS.Blob_internal* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable)
    {
-      chp(self, is_moveable);
+      Blob_internal_set_moveable_flag(self, is_moveable);
    }
 
 
-   internal static unsafe void chp(OMS.Blob_internal* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable_p)
+   internal static unsafe void Blob_internal_set_moveable_flag(OMS.Blob_internal* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable_p)
    {
       // Bit 31 of the int at offset 8 is the moveable flag, and the lower 31 bits are kept in both
       // branches. Clearing the flag is unconditional.
@@ -280,9 +280,9 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool chq(OMS.Blob_internal* self)
+   internal static unsafe bool Blob_internal_cannot_be_moveable(OMS.Blob_internal* self)
    {
-      // Reads offsets 8 and 4 as in chp, so the two checks test the same fields.
+      // Reads offsets 8 and 4 as in Blob_internal_set_moveable_flag, so the two checks test the same fields.
       var temp_1 =
          (*(int*)((byte*)self + 8) == 0 && *(int*)((byte*)self + 4) != 0 && !chu(self)
              ? 1
@@ -295,28 +295,28 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool chr(OMS.Blob_internal* self)
+   internal static unsafe bool Blob_internal_is_classic(OMS.Blob_internal* self)
    {
-      var return_value = cqq((OMS.at*)((byte*)self + 16), 1);
+      var return_value = Bitset32_base_has_flag((OMS.at*)((byte*)self + 16), 1);
 
       return return_value;
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool chs(OMS.Blob_internal* self, uint flag_mask)
+   internal static unsafe bool Blob_internal_has_flag(OMS.Blob_internal* self, uint flag_mask)
    {
-      var return_value = cqq((OMS.at*)((byte*)self + 16), flag_mask);
+      var return_value = Bitset32_base_has_flag((OMS.at*)((byte*)self + 16), flag_mask);
 
       return return_value;
    }
 
 
-   internal static unsafe OMS.Bitset32* cht(OMS.Blob_internal* self, OMS.Bitset32* result)
+   internal static unsafe OMS.Bitset32* Blob_internal_get_flags(OMS.Blob_internal* self, OMS.Bitset32* result)
    {
       // Copies the flag word at offset 16 into the caller-supplied result, which is also returned.
       // No bitset is allocated.
-      chm(result, cqs((OMS.at*)((byte*)self + 16)));
+      Bitset32_init(result, Bitset32_base_get_value((OMS.at*)((byte*)self + 16)));
 
       var return_value = result;
 
@@ -329,7 +329,7 @@ internal partial class Module1
    {
       // Flag 256 counts only when the int at offset 4 is also nonzero.
       var temp_1 =
-         (cqq((OMS.at*)((byte*)self + 16), 256) && *(int*)((byte*)self + 4) != 0
+         (Bitset32_base_has_flag((OMS.at*)((byte*)self + 16), 256) && *(int*)((byte*)self + 4) != 0
              ? 1
              : 0);
 
@@ -340,9 +340,9 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool chv(OMS.ValueType* self)
+   internal static unsafe bool ValueType_is_valid(OMS.ValueType* self)
    {
-      // Bit 26 set means the test returns false; chw sets that same bit.
+      // Bit 26 set means the test returns false; ValueType_set_invalid sets that same bit.
       var temp_1 =
          ((*(int*)self & 0x4000000) == 0
              ? 1
@@ -354,13 +354,13 @@ internal partial class Module1
    }
 
 
-   internal static unsafe void chw(OMS.ValueType* self)
+   internal static unsafe void ValueType_set_invalid(OMS.ValueType* self)
    {
       *(int*)self = *(int*)self | 0x4000000;
    }
 
 
-   internal static unsafe OMS.complete_value_type_t chx(OMS.ValueType* self)
+   internal static unsafe OMS.complete_value_type_t ValueType_get_complete_type(OMS.ValueType* self)
    {
       // Keeps the low byte (scalar type) plus bits 27-30 (array kind), and drops flag bit 26 and
       // the other bits.
@@ -371,9 +371,9 @@ internal partial class Module1
 
 
    /// <summary>
-   /// Overwrites the whole word, so any flag set by chw is cleared. is_variant is not stored.
+   /// Overwrites the whole word, so any flag set by ValueType_set_invalid is cleared. is_variant is not stored.
    /// </summary>
-   internal static unsafe OMS.ValueType* chy(OMS.ValueType* self, OMS.scalar_value_type_t scalar_value_type, OMS.array_value_type_t array_value_type, [MarshalAs(UnmanagedType.U1)] bool is_variant)
+   internal static unsafe OMS.ValueType* ValueType_init(OMS.ValueType* self, OMS.scalar_value_type_t scalar_value_type, OMS.array_value_type_t array_value_type, [MarshalAs(UnmanagedType.U1)] bool is_variant)
    {
       *(int*)self = (int)scalar_value_type;
       switch ((int)array_value_type) {
@@ -390,7 +390,7 @@ internal partial class Module1
    }
 
 
-   internal static unsafe OMS.scalar_value_type_t chz(OMS.ValueType* self)
+   internal static unsafe OMS.scalar_value_type_t ValueType_get_scalar_type(OMS.ValueType* self)
    {
       // Reads only the low byte, so scalar types must fit in 8 bits.
       var return_value = (OMS.scalar_value_type_t)(*(byte*)self);
@@ -399,7 +399,7 @@ internal partial class Module1
    }
 
 
-   internal static unsafe OMS.ValueType* chy(OMS.ValueType* self, uint vt)
+   internal static unsafe OMS.ValueType* ValueType_init(OMS.ValueType* self, uint vt)
    {
       *(int*)self = (int)vt;
 
@@ -412,26 +412,26 @@ internal partial class Module1
    /// at offset 28.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cic(OMS.StructValue* self)
+   internal static unsafe bool StructValue_is_classic(OMS.StructValue* self)
    {
-      var return_value = chr((OMS.Blob_internal*)((byte*)self + 8));
+      var return_value = Blob_internal_is_classic((OMS.Blob_internal*)((byte*)self + 8));
 
       return return_value;
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cid(OMS.StructValue* self, uint flag_mask)
+   internal static unsafe bool StructValue_has_flag(OMS.StructValue* self, uint flag_mask)
    {
-      var return_value = chs((OMS.Blob_internal*)((byte*)self + 8), flag_mask);
+      var return_value = Blob_internal_has_flag((OMS.Blob_internal*)((byte*)self + 8), flag_mask);
 
       return return_value;
    }
 
 
-   internal static unsafe OMS.Bitset32* cie(OMS.StructValue* self, OMS.Bitset32* result)
+   internal static unsafe OMS.Bitset32* StructValue_get_flags(OMS.StructValue* self, OMS.Bitset32* result)
    {
-      cht((OMS.Blob_internal*)((byte*)self + 8), result);
+      Blob_internal_get_flags((OMS.Blob_internal*)((byte*)self + 8), result);
 
       var return_value = result;
 
@@ -439,13 +439,13 @@ internal partial class Module1
    }
 
 
-   internal static unsafe ulong cif(OMS.StructValue* self)
+   internal static unsafe ulong StructValue_get_modification_time(OMS.StructValue* self)
    {
       return *(ulong*)self;
    }
 
 
-   internal static unsafe long cig(OMS.StructValue* self, ulong struct_modification_time)
+   internal static unsafe long StructValue_set_modification_time(OMS.StructValue* self, ulong struct_modification_time)
    {
       *(long*)self = (long)struct_modification_time;
 
@@ -455,15 +455,15 @@ internal partial class Module1
    }
 
 
-   internal static unsafe long cih(OMS.StructValue* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable)
+   internal static unsafe long StructValue_set_moveable(OMS.StructValue* self, [MarshalAs(UnmanagedType.U1)] bool is_moveable)
    {
       long return_value;
 
-      // When chq holds, clearing the flag succeeds as a no-op, but a request to make the value
+      // When Blob_internal_cannot_be_moveable holds, clearing the flag succeeds as a no-op, but a request to make the value
       // moveable fails with code -84.
-      switch (chq((OMS.Blob_internal*)((byte*)self + 8))) {
+      switch (Blob_internal_cannot_be_moveable((OMS.Blob_internal*)((byte*)self + 8))) {
          case false :
-            cho((OMS.Blob_internal*)((byte*)self + 8), is_moveable);
+            Blob_internal_set_moveable((OMS.Blob_internal*)((byte*)self + 8), is_moveable);
 
             return_value = 0;
 
@@ -481,11 +481,11 @@ internal partial class Module1
    }
 
 
-   internal static unsafe OMS.Struct* cii(OMS.StructValue* self)
+   internal static unsafe OMS.Struct* StructValue_get_struct(OMS.StructValue* self)
    {
       // Returns null when flag 128 is set, instead of the stored pointer.
       var return_value =
-         chs((OMS.Blob_internal*)((byte*)self + 8), 128)
+         Blob_internal_has_flag((OMS.Blob_internal*)((byte*)self + 8), 128)
             ? (OMS.Struct*)IntPtr.Zero
             : *(OMS.Struct**)((byte*)self + 28);
 
@@ -493,13 +493,13 @@ internal partial class Module1
    }
 
 
-   internal static unsafe void cin(OMS.Guarded_obj_ptr* self)
+   internal static unsafe void Guarded_obj_ptr_release(OMS.Guarded_obj_ptr* self)
    {
-      crm((OMS.ao*)self);
+      Guarded_ptr_base_clear((OMS.ao*)self);
    }
 
 
-   internal static unsafe OMS.OffsetInfo_StructMember_s* cio(OMS.OffsetInfo_StructMember_s* self, uint offset_classic_p, uint offset_nena_p, OMS.Accessability_t accessibility_p)
+   internal static unsafe OMS.OffsetInfo_StructMember_s* OffsetInfo_StructMember_s_init(OMS.OffsetInfo_StructMember_s* self, uint offset_classic_p, uint offset_nena_p, OMS.Accessability_t accessibility_p)
    {
       *(int*)self = (int)offset_classic_p;
       *(int*)((byte*)self + 4) = (int)offset_nena_p;
@@ -510,29 +510,29 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cip(OMS.Value* self)
+   internal static unsafe bool Value_is_valid(OMS.Value* self)
    {
-      var return_value = chv((OMS.ValueType*)((byte*)self + 8));
+      var return_value = ValueType_is_valid((OMS.ValueType*)((byte*)self + 8));
 
       return return_value;
    }
 
 
-   internal static unsafe void ciq(OMS.Value* self)
+   internal static unsafe void Value_set_invalid(OMS.Value* self)
    {
-      chw((OMS.ValueType*)((byte*)self + 8));
+      ValueType_set_invalid((OMS.ValueType*)((byte*)self + 8));
    }
 
 
-   internal static unsafe uint cir(OMS.Value* self)
+   internal static unsafe uint Value_get_complete_type(OMS.Value* self)
    {
-      var return_value = (uint)chx((OMS.ValueType*)((byte*)self + 8));
+      var return_value = (uint)ValueType_get_complete_type((OMS.ValueType*)((byte*)self + 8));
 
       return return_value;
    }
 
 
-   internal static unsafe OMS.ValueType* cis(OMS.Value* self)
+   internal static unsafe OMS.ValueType* Value_get_value_type(OMS.Value* self)
    {
       var return_value = (OMS.ValueType*)((byte*)self + 8);
 
@@ -540,17 +540,17 @@ internal partial class Module1
    }
 
 
-   internal static unsafe long ciu(sbyte* input, uint input_length, byte* hash)
+   internal static unsafe long sha1_hash(sbyte* input, uint input_length, byte* hash)
    {
       // Casts the signed input to bytes and forwards it; the overload taking byte* must exist or
       // this recurses forever.
-      var return_value = ciu((byte*)input, input_length, hash);
+      var return_value = sha1_hash((byte*)input, input_length, hash);
 
       return return_value;
    }
 
 
-   internal static unsafe uint cjb(OMS.Locking_strategy* self)
+   internal static unsafe uint Locking_strategy_get_lock_reason(OMS.Locking_strategy* self)
    {
       var return_value = (uint)(*(int*)((byte*)self + 20));
 
@@ -558,7 +558,7 @@ internal partial class Module1
    }
 
 
-   internal static unsafe long cjc(OMS.Locking_strategy* self, uint lock_reason)
+   internal static unsafe long Locking_strategy_set_lock_reason(OMS.Locking_strategy* self, uint lock_reason)
    {
       long return_value;
 
@@ -582,7 +582,7 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cjd(OMS.Locking_strategy* self)
+   internal static unsafe bool Locking_strategy_is_active(OMS.Locking_strategy* self)
    {
       var return_value = (*(int*)((byte*)self + 16) & 1) != 0;
 
@@ -592,26 +592,26 @@ internal partial class Module1
 
    internal static unsafe OMS.Object* cjg(OMS.Object* self)
    {
-      // Returns null when the count at offset 52 is zero; cjh reads the same link without this
+      // Returns null when the count at offset 52 is zero; Object_get_parent reads the same link without this
       // check.
       var return_value =
          *(int*)((byte*)self + 52) == 0
             ? (OMS.Object*)IntPtr.Zero
-            : cqj((OMS.am*)((byte*)self + 24));
+            : Parent_link_get_target((OMS.am*)((byte*)self + 24));
 
       return return_value;
    }
 
 
-   internal static unsafe OMS.Object* cjh(OMS.Object* self)
+   internal static unsafe OMS.Object* Object_get_parent(OMS.Object* self)
    {
-      var return_value = cqj((OMS.am*)((byte*)self + 24));
+      var return_value = Parent_link_get_target((OMS.am*)((byte*)self + 24));
 
       return return_value;
    }
 
 
-   internal static unsafe OMS.Class* cji(OMS.Object* self)
+   internal static unsafe OMS.Class* Object_get_class(OMS.Object* self)
    {
       var return_value = *(OMS.Class**)((byte*)self + 44);
 
@@ -619,17 +619,17 @@ internal partial class Module1
    }
 
 
-   internal static unsafe uint cjj(OMS.Object* self)
+   internal static unsafe uint Object_get_rid(OMS.Object* self)
    {
-      var return_value = cqm((aq*)self);
+      var return_value = Object_head_get_rid((aq*)self);
 
       return return_value;
    }
 
 
-   internal static unsafe OMS.Bitset32* cjk(OMS.Object* self, OMS.Bitset32* result)
+   internal static unsafe OMS.Bitset32* Object_get_flags(OMS.Object* self, OMS.Bitset32* result)
    {
-      chm(result, cqi((OMS.al*)((byte*)self + 64)));
+      Bitset32_init(result, Object_flags_get_value((OMS.al*)((byte*)self + 64)));
 
       var return_value = result;
 
@@ -641,7 +641,7 @@ internal partial class Module1
    internal static unsafe bool cjl(OMS.Object* self)
    {
       var temp_1 =
-         (cqh((OMS.al*)((byte*)self + 64), 32)
+         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 32)
              ? 1
              : 0);
 
@@ -655,7 +655,7 @@ internal partial class Module1
    internal static unsafe bool cjm(OMS.Object* self)
    {
       var temp_1 =
-         (cqh((OMS.al*)((byte*)self + 64), 16)
+         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 16)
              ? 1
              : 0);
 
@@ -669,7 +669,7 @@ internal partial class Module1
    internal static unsafe bool cjn(OMS.Object* self)
    {
       var temp_1 =
-         (cqh((OMS.al*)((byte*)self + 64), 8192)
+         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 8192)
              ? 1
              : 0);
 
@@ -683,7 +683,7 @@ internal partial class Module1
    internal static unsafe bool cjo(OMS.Object* self)
    {
       var temp_1 =
-         (cqh((OMS.al*)((byte*)self + 64), 65536)
+         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 65536)
              ? 1
              : 0);
 
@@ -697,7 +697,7 @@ internal partial class Module1
    internal static unsafe bool cjp(OMS.Object* self)
    {
       var temp_1 =
-         (cqh((OMS.al*)((byte*)self + 64), 0x1000000)
+         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 0x1000000)
              ? 1
              : 0);
 
@@ -711,7 +711,7 @@ internal partial class Module1
    internal static unsafe bool cjq(OMS.Object* self)
    {
       var temp_1 =
-         (cqh((OMS.al*)((byte*)self + 64), 0x2000000)
+         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 0x2000000)
              ? 1
              : 0);
 
@@ -722,16 +722,16 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cjr(OMS.Object* self, byte category)
+   internal static unsafe bool Object_get_category_data(OMS.Object* self, byte category)
    {
       bool return_value;
 
       // Bit 22 marks an override for nonzero categories: it inverts bit 21 for them. Category 0,
       // or no override, reads bit 21 directly.
-      switch (category > 0 && cqh((OMS.al*)((byte*)self + 64), 4194304)) {
+      switch (category > 0 && Object_flags_has_flag((OMS.al*)((byte*)self + 64), 4194304)) {
          case true :
             var temp_1 =
-               (!cqh((OMS.al*)((byte*)self + 64), 2097152)
+               (!Object_flags_has_flag((OMS.al*)((byte*)self + 64), 2097152)
                    ? 1
                    : 0);
 
@@ -739,7 +739,7 @@ internal partial class Module1
 
             break;
          default :
-            return_value = cqh((OMS.al*)((byte*)self + 64), 2097152);
+            return_value = Object_flags_has_flag((OMS.al*)((byte*)self + 64), 2097152);
 
             break;
       }
@@ -748,45 +748,45 @@ internal partial class Module1
    }
 
 
-   internal static unsafe long cjs(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   internal static unsafe long Object_set_needs_type_update(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      var return_value = dxv(self, OMS.obj_flags_t.obj_needs_type_update_flag, value);
+      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_needs_type_update_flag, value);
 
       return return_value;
    }
 
 
-   internal static unsafe long cjt(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   internal static unsafe long Object_set_is_change_mechanism(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      var return_value = dxv(self, OMS.obj_flags_t.obj_is_change_mechanism_flag, value);
+      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_is_change_mechanism_flag, value);
 
       return return_value;
    }
 
 
-   internal static unsafe long cju(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   internal static unsafe long Object_set_need_not_be_final(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      var return_value = dxv(self, OMS.obj_flags_t.obj_need_not_be_final_flag, value);
+      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_need_not_be_final_flag, value);
 
       return return_value;
    }
 
 
-   internal static unsafe long cjv(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   internal static unsafe long Object_set_is_clorder_relevant(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      var return_value = dxv(self, OMS.obj_flags_t.obj_is_clorder_relevant_flag, value);
+      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_is_clorder_relevant_flag, value);
 
       return return_value;
    }
 
 
-   internal static unsafe long cjx(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool cat0Data, [MarshalAs(UnmanagedType.U1)] bool cat1Data)
+   internal static unsafe long Object_set_category_data(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool cat0Data, [MarshalAs(UnmanagedType.U1)] bool cat1Data)
    {
       // Writes bit 21 from cat0Data, then the override bit when the two categories differ. The
       // second write is skipped if the first fails, which can leave the first change applied.
-      var return_value = dxv(self, OMS.obj_flags_t.obj_Category_flag, cat0Data);
+      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_Category_flag, cat0Data);
       if (oms_error_succeeded(return_value)) {
-         return_value = dxv(self, OMS.obj_flags_t.obj_CategoryOverride_flag, cat0Data != cat1Data);
+         return_value = Object_set_flag(self, OMS.obj_flags_t.obj_CategoryOverride_flag, cat0Data != cat1Data);
       }
 
       return return_value;
@@ -798,10 +798,10 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cjz(OMS.Object* self)
+   internal static unsafe bool Object_is_local_only(OMS.Object* self)
    {
       var temp_1 =
-         (cqg((OMS.ak*)((byte*)self + 68), 256)
+         (Object_states_has_state((OMS.ak*)((byte*)self + 68), 256)
              ? 1
              : 0);
 
@@ -811,51 +811,51 @@ internal partial class Module1
    }
 
 
-   internal static unsafe void cka(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   internal static unsafe void Object_set_local_only(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      eas((OMS.ak*)((byte*)self + 68), OMS.obj_states_t.obj_local_only_state, value);
+      Object_states_set_state((OMS.ak*)((byte*)self + 68), OMS.obj_states_t.obj_local_only_state, value);
    }
 
 
-   internal static unsafe ushort ckb(OMS.Object* self)
+   internal static unsafe ushort Object_get_writelock_count(OMS.Object* self)
    {
-      // The ushorts at offset 80 are indexed 0 to 4. ckd returns the high byte of index 4.
+      // The ushorts at offset 80 are indexed 0 to 4. Object_get_tree_lock_count returns the high byte of index 4.
       return *(ushort*)((byte*)self + 80 + sizeof(ushort) * 0);
    }
 
 
-   internal static unsafe ushort ckc(OMS.Object* self)
+   internal static unsafe ushort Object_get_lock_count(OMS.Object* self)
    {
       return *(ushort*)((byte*)self + 82);
    }
 
 
-   internal static unsafe byte ckd(OMS.Object* self)
+   internal static unsafe byte Object_get_tree_lock_count(OMS.Object* self)
    {
       return (byte)(*(ushort*)((byte*)self + 80 + sizeof(ushort) * 4) >> 8);
    }
 
 
-   internal static unsafe ushort cke(OMS.Object* self)
+   internal static unsafe ushort Object_get_local_lock_count(OMS.Object* self)
    {
       return *(ushort*)((byte*)self + 80 + sizeof(ushort) * 3);
    }
 
 
-   internal static unsafe ushort ckf(OMS.Object* self)
+   internal static unsafe ushort Object_get_delete_lock_count(OMS.Object* self)
    {
       return *(ushort*)((byte*)self + 80 + sizeof(ushort) * 2);
    }
 
 
-   internal static unsafe void ckh(OMS_Event* self)
+   internal static unsafe void OMS_Event_reset(OMS_Event* self)
    {
-      crl((bd*)self);
+      Event_reset((bd*)self);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ckj(OMS.Redirection_state* self)
+   internal static unsafe bool Redirection_state_is_redirected(OMS.Redirection_state* self)
    {
       // Counts greater than 1 mean redirection; 0 and 1 do not.
       var temp_1 =
@@ -869,7 +869,7 @@ internal partial class Module1
    }
 
 
-   internal static unsafe OMS.Callback_interface* ckk(OMS.OCB* self)
+   internal static unsafe OMS.Callback_interface* OCB_get_callback_interface(OMS.OCB* self)
    {
       var return_value = *(OMS.Callback_interface**)((byte*)self + 32);
 
@@ -878,12 +878,12 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ckl(OMS.OCB* self)
+   internal static unsafe bool OCB_is_use_locking_fixed(OMS.OCB* self)
    {
       // Redirection, or a nonzero byte at offset 805, blocks writes to the byte at offset 804 in
-      // cko.
+      // OCB_set_use_locking.
       var return_value =
-         ckj((OMS.Redirection_state*)((byte*)self + 796))
+         Redirection_state_is_redirected((OMS.Redirection_state*)((byte*)self + 796))
             ? true
             : *(byte*)((byte*)self + 805) != 0;
 
@@ -891,14 +891,14 @@ internal partial class Module1
    }
 
 
-   internal static unsafe void ckm(OMS.OCB* self, OMS.Object** object_ptr_ptr)
+   internal static unsafe void OCB_set_object_slot(OMS.OCB* self, OMS.Object** object_ptr_ptr)
    {
       *(OMS.Object***)((byte*)self + 36) = object_ptr_ptr;
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ckn(OMS.OCB* self)
+   internal static unsafe bool OCB_get_use_locking(OMS.OCB* self)
    {
       var return_value = *(byte*)((byte*)self + 804) != 0;
 
@@ -906,11 +906,11 @@ internal partial class Module1
    }
 
 
-   internal static unsafe long cko(OMS.OCB* self, [MarshalAs(UnmanagedType.U1)] bool value)
+   internal static unsafe long OCB_set_use_locking(OMS.OCB* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
       long return_value;
 
-      switch (ckl(self)) {
+      switch (OCB_is_use_locking_fixed(self)) {
          case true :
             return_value = oms_set_oms_error((OMS.error_t)(-82), 302, (OMS.oms_internal_generic_error_t)1, 791, (sbyte*)IntPtr.Zero);
 
@@ -928,27 +928,27 @@ internal partial class Module1
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ckp(OMS.Type* self, uint flag_mask)
+   internal static unsafe bool Type_has_flag(OMS.Type* self, uint flag_mask)
    {
-      var return_value = cqq((OMS.at*)((byte*)self + 108), flag_mask);
+      var return_value = Bitset32_base_has_flag((OMS.at*)((byte*)self + 108), flag_mask);
 
       return return_value;
    }
 
 
-   internal static unsafe long ckq(OMS.Type* self, uint flag_mask, [MarshalAs(UnmanagedType.U1)] bool value)
+   internal static unsafe long Type_set_flag(OMS.Type* self, uint flag_mask, [MarshalAs(UnmanagedType.U1)] bool value)
    {
       long return_value;
 
-      // A type for which cjf holds rejects flag changes with -92 before touching the bitset at
+      // A type for which Object_is_final holds rejects flag changes with -92 before touching the bitset at
       // offset 108.
-      switch (cjf((OMS.Object*)self)) {
+      switch (Object_is_final((OMS.Object*)self)) {
          case true :
             return_value = oms_set_oms_error((OMS.error_t)(-92), 323, (OMS.oms_internal_generic_error_t)1, 293, (sbyte*)IntPtr.Zero);
 
             break;
          default :
-            return_value = cqp((OMS.at*)((byte*)self + 108), flag_mask, value);
+            return_value = Bitset32_base_set_flag((OMS.at*)((byte*)self + 108), flag_mask, value);
 
             break;
       }
@@ -957,10 +957,10 @@ internal partial class Module1
    }
 
 
-   internal static unsafe OMS.Store_explicit_interface* cks() => cgl;
+   internal static unsafe OMS.Store_explicit_interface* get_store_explicit_interface() => cgl;
 
 
-   internal static unsafe OMS_Recursive_Thread_Mutex* ckt(OMS.Root* self)
+   internal static unsafe OMS_Recursive_Thread_Mutex* Root_get_mutex(OMS.Root* self)
    {
       var return_value = (OMS_Recursive_Thread_Mutex*)((byte*)self + 360);
 
@@ -971,13 +971,13 @@ internal partial class Module1
    /// <summary>
    /// Stores the raw session pointer at offset 220; ownership is not transferred or checked.
    /// </summary>
-   internal static unsafe void ckw(OMS.ProxyRoot* self, OMS.ClientSession* session_ptr)
+   internal static unsafe void ProxyRoot_set_client_session(OMS.ProxyRoot* self, OMS.ClientSession* session_ptr)
    {
       *(OMS.ClientSession**)((byte*)self + 220) = session_ptr;
    }
 
 
-   internal static unsafe OMS.ClientSession* ckx(OMS.ProxyRoot* self)
+   internal static unsafe OMS.ClientSession* ProxyRoot_get_client_session(OMS.ProxyRoot* self)
    {
       var return_value = *(OMS.ClientSession**)((byte*)self + 220);
 
@@ -985,7 +985,7 @@ internal partial class Module1
    }
 
 
-   internal static unsafe uint cky(OMS.AttributeType* self)
+   internal static unsafe uint AttributeType_get_aid(OMS.AttributeType* self)
    {
       var return_value = (uint)(*(int*)((byte*)self + 116));
 
@@ -996,7 +996,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool ckz(OMS.AttributeType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 8192);
+      var return_value = Type_has_flag((OMS.Type*)self, 8192);
 
       return return_value;
    }
@@ -1008,7 +1008,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clb(OMS.AttributeType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 16384);
+      var return_value = Type_has_flag((OMS.Type*)self, 16384);
 
       return return_value;
    }
@@ -1017,13 +1017,13 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clc(OMS.AttributeType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 32768);
+      var return_value = Type_has_flag((OMS.Type*)self, 32768);
 
       return return_value;
    }
 
 
-   internal static unsafe OMS._LIDAddress* clg(OMS.AddressResolveList* self)
+   internal static unsafe OMS._LIDAddress* AddressResolveList_get_first_address(OMS.AddressResolveList* self)
    {
       var return_value = *(OMS._LIDAddress**)((byte*)self + 8);
 
@@ -1034,14 +1034,14 @@ internal partial class Module1
    /// <summary>
    /// Both overloads use one byte at offset 36; any nonzero value reads back as true.
    /// </summary>
-   internal static unsafe void cli(OMS.LoginData* self, [MarshalAs(UnmanagedType.U1)] bool ota)
+   internal static unsafe void LoginData_ota(OMS.LoginData* self, [MarshalAs(UnmanagedType.U1)] bool ota)
    {
       *(bool*)((byte*)self + 36) = ota;
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cli(OMS.LoginData* self)
+   internal static unsafe bool LoginData_ota(OMS.LoginData* self)
    {
       var return_value = (*(byte*)((byte*)self + 36) != 0);
 
@@ -1052,7 +1052,7 @@ internal partial class Module1
    /// <summary>
    /// Ignores soft_datatype and always reports success.
    /// </summary>
-   internal static unsafe long clj(OMS.VariableType* self, int soft_datatype)
+   internal static unsafe long VariableType_set_soft_datatype(OMS.VariableType* self, int soft_datatype)
    {
       var return_value = 0l;
 
@@ -1063,7 +1063,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clk(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 16);
+      var return_value = Type_has_flag((OMS.Type*)self, 16);
 
       return return_value;
    }
@@ -1072,7 +1072,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cll(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 32);
+      var return_value = Type_has_flag((OMS.Type*)self, 32);
 
       return return_value;
    }
@@ -1081,7 +1081,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clm(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 64);
+      var return_value = Type_has_flag((OMS.Type*)self, 64);
 
       return return_value;
    }
@@ -1090,7 +1090,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cln(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 512);
+      var return_value = Type_has_flag((OMS.Type*)self, 512);
 
       return return_value;
    }
@@ -1099,7 +1099,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clo(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 256);
+      var return_value = Type_has_flag((OMS.Type*)self, 256);
 
       return return_value;
    }
@@ -1108,7 +1108,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clp(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 1);
+      var return_value = Type_has_flag((OMS.Type*)self, 1);
 
       return return_value;
    }
@@ -1117,7 +1117,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clq(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 2);
+      var return_value = Type_has_flag((OMS.Type*)self, 2);
 
       return return_value;
    }
@@ -1126,7 +1126,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clr(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 1024);
+      var return_value = Type_has_flag((OMS.Type*)self, 1024);
 
       return return_value;
    }
@@ -1135,7 +1135,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clt(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 2048);
+      var return_value = Type_has_flag((OMS.Type*)self, 2048);
 
       return return_value;
    }
@@ -1144,7 +1144,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clu(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 262144);
+      var return_value = Type_has_flag((OMS.Type*)self, 262144);
 
       return return_value;
    }
@@ -1153,7 +1153,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clv(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 131072);
+      var return_value = Type_has_flag((OMS.Type*)self, 131072);
 
       return return_value;
    }
@@ -1162,7 +1162,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clw(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 65536);
+      var return_value = Type_has_flag((OMS.Type*)self, 65536);
 
       return return_value;
    }
@@ -1171,7 +1171,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clx(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 0x4000000);
+      var return_value = Type_has_flag((OMS.Type*)self, 0x4000000);
 
       return return_value;
    }
@@ -1180,7 +1180,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cly(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 0x8000000);
+      var return_value = Type_has_flag((OMS.Type*)self, 0x8000000);
 
       return return_value;
    }
@@ -1189,7 +1189,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clz(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 0x20000000);
+      var return_value = Type_has_flag((OMS.Type*)self, 0x20000000);
 
       return return_value;
    }
@@ -1198,7 +1198,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cma(OMS.VariableType* self)
    {
-      var return_value = ckp((OMS.Type*)self, 524288);
+      var return_value = Type_has_flag((OMS.Type*)self, 524288);
 
       return return_value;
    }
@@ -1207,7 +1207,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cmb(OMS.AssociationEnd* self)
    {
-      var return_value = ckp((OMS.Type*)self, 1);
+      var return_value = Type_has_flag((OMS.Type*)self, 1);
 
       return return_value;
    }
@@ -1216,7 +1216,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cmc(OMS.AssociationEnd* self)
    {
-      var return_value = ckp((OMS.Type*)self, 2);
+      var return_value = Type_has_flag((OMS.Type*)self, 2);
 
       return return_value;
    }
@@ -1225,7 +1225,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cme(OMS.AssociationEnd* self)
    {
-      var return_value = ckp((OMS.Type*)self, 32);
+      var return_value = Type_has_flag((OMS.Type*)self, 32);
 
       return return_value;
    }
@@ -1234,7 +1234,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cmf(OMS.AssociationEnd* self)
    {
-      var return_value = ckp((OMS.Type*)self, 64);
+      var return_value = Type_has_flag((OMS.Type*)self, 64);
 
       return return_value;
    }

@@ -60,7 +60,7 @@ namespace Siemens.Automation.OMSPlus.Native
         }
 
         /// <summary>The root object, created with the client session container on the first call.</summary>
-        public static Root* ckr(int flags)
+        public static Root* get_root(int flags)
         {
             lock (s_objects)
             {
@@ -149,29 +149,29 @@ namespace Siemens.Automation.OMSPlus.Native
         }
 
         // Iterators over the children of an object.
-        public static OMS.Object* cqc(Iterator* self) { return self == null ? null : Child(self->parent, self->index); }
-        public static void cqd(Iterator* self) { self->index++; }
-        public static void dci(Iterator* self) { self->index = 0; }
-        public static void dcj(Iterator* self) { self->parent = null; self->index = 0; }
+        public static OMS.Object* Iterator_get_current(Iterator* self) { return self == null ? null : Child(self->parent, self->index); }
+        public static void Iterator_next(Iterator* self) { self->index++; }
+        public static void Iterator_reset(Iterator* self) { self->index = 0; }
+        public static void Iterator_cleanup(Iterator* self) { self->parent = null; self->index = 0; }
 
         /// <summary>The object as a composition, null when it is none.</summary>
-        public static Composition* crv(OMS.Object* obj) { return obj->kind == (int)ObjectKind.Composition ? (Composition*)obj : null; }
+        public static Composition* Object_as_composition(OMS.Object* obj) { return obj->kind == (int)ObjectKind.Composition ? (Composition*)obj : null; }
 
         /// <summary>The object as a variable type, null when it is none.</summary>
-        public static OMS.VariableType* crs(OMS.Object* obj) { return obj->kind == (int)ObjectKind.VariableType ? (OMS.VariableType*)obj : null; }
+        public static OMS.VariableType* Object_as_variable_type(OMS.Object* obj) { return obj->kind == (int)ObjectKind.VariableType ? (OMS.VariableType*)obj : null; }
 
         /// <summary>The object as the text library, null when it is none.</summary>
         public static OMS.TextLibrary* GetTextLibrary(OMS.Object* obj) { return obj != null && obj->kind == (int)ObjectKind.TextLibrary ? (OMS.TextLibrary*)obj : null; }
 
         /// <summary>Whether the subscription is active.</summary>
-        public static bool edl(OMS.Subscription* subscription) { return ((OMS.Object*)subscription)->aux != 0; }
+        public static bool Subscription_is_active(OMS.Subscription* subscription) { return ((OMS.Object*)subscription)->aux != 0; }
 
         // Cursors over the element keys of an array value.
-        public static void daj(Array_value_iterator* self, int delete_self) { if (delete_self != 0) free(self); }
-        public static void edt(Array_value_iterator* self) { self->position++; }
-        public static bool edu(Array_value_iterator* self) { return self->position >= self->count; }
-        public static uint edv(Array_value_iterator* self) { return self->position; }
-        public static void edw(Array_value_iterator* self) { self->position = 0; }
+        public static void Array_value_iterator_destroy(Array_value_iterator* self, int delete_self) { if (delete_self != 0) free(self); }
+        public static void Array_value_iterator_next(Array_value_iterator* self) { self->position++; }
+        public static bool Array_value_iterator_done(Array_value_iterator* self) { return self->position >= self->count; }
+        public static uint Array_value_iterator_get_element_key(Array_value_iterator* self) { return self->position; }
+        public static void Array_value_iterator_reset(Array_value_iterator* self) { self->position = 0; }
     }
 }
 

@@ -71,7 +71,7 @@ namespace Siemens.Automation.OMSPlus.Native
             }
             var obj = CreateObject(ObjectKind.ClientSession, 0, (OMS.Object*)sessions);
             var address = (ACE_Addr*)allocate(sizeof(ACE_Addr), sHeapAllocator, 0);
-            uint length = eci(remote->host);
+            uint length = string_length(remote->host);
             ACE_INET_Addr_set((ACE_INET_Addr*)address, remote->host, length, false, (IP_Info.AddressFamilyValues)remote->family);
             address->port = remote->port;
             obj->aux_ptr = address;

@@ -9,20 +9,20 @@ namespace Siemens.Automation.OMSPlus.Native
     public unsafe partial class CALL_TRACE
     {
         // Fields of a member description.
-        public static int ehb(VT_micro_description* d) { return (int)d->accessibility; }
-        public static int ehc(VT_micro_description* d) { return (int)d->section; }
-        public static uint ehd(VT_micro_description* d) { return d->tcom_offset; }
-        public static byte ehf(VT_micro_description* d) { return d->tcom_bit_offset; }
-        public static uint ehe(VT_micro_description* d) { return d->offset; }
-        public static byte ehg(VT_micro_description* d) { return d->bit_offset; }
-        public static uint ehh(VT_micro_description* d) { return d->offset_retain; }
-        public static uint ehi(VT_micro_description* d) { return d->offset_volatile; }
-        public static uint ehj(VT_micro_description* d) { return d->offset_classic; }
-        public static uint ehk(VT_micro_description* d) { return d->offset_nena; }
-        public static byte ehl(VT_micro_description* d) { return d->bit_offset_classic; }
-        public static byte ehm(VT_micro_description* d) { return d->bit_offset_nena; }
-        public static uint egx(VT_micro_description* d) { return d->padding_classic; }
-        public static uint egy(VT_micro_description* d) { return d->padding_nena; }
+        public static int VT_micro_description_get_accessibility(VT_micro_description* d) { return (int)d->accessibility; }
+        public static int VT_micro_description_get_section(VT_micro_description* d) { return (int)d->section; }
+        public static uint VT_micro_description_get_tcom_offset(VT_micro_description* d) { return d->tcom_offset; }
+        public static byte VT_micro_description_get_tcom_bit_offset(VT_micro_description* d) { return d->tcom_bit_offset; }
+        public static uint VT_micro_description_get_offset(VT_micro_description* d) { return d->offset; }
+        public static byte VT_micro_description_get_bit_offset(VT_micro_description* d) { return d->bit_offset; }
+        public static uint VT_micro_description_get_offset_retain(VT_micro_description* d) { return d->offset_retain; }
+        public static uint VT_micro_description_get_offset_volatile(VT_micro_description* d) { return d->offset_volatile; }
+        public static uint VT_micro_description_get_offset_classic(VT_micro_description* d) { return d->offset_classic; }
+        public static uint VT_micro_description_get_offset_nena(VT_micro_description* d) { return d->offset_nena; }
+        public static byte VT_micro_description_get_bit_offset_classic(VT_micro_description* d) { return d->bit_offset_classic; }
+        public static byte VT_micro_description_get_bit_offset_nena(VT_micro_description* d) { return d->bit_offset_nena; }
+        public static uint VT_micro_description_get_padding_classic(VT_micro_description* d) { return d->padding_classic; }
+        public static uint VT_micro_description_get_padding_nena(VT_micro_description* d) { return d->padding_nena; }
 
         /// <summary>
         /// An iteration over the type's member descriptions, positioned on the first; null when

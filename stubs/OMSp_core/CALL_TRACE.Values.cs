@@ -110,19 +110,19 @@ namespace Siemens.Automation.OMSPlus.Native
         public static sbyte* GetThreadName(uint thread_id)
         {
             var thread = System.Threading.Thread.CurrentThread;
-            return dux(thread.ManagedThreadId == thread_id ? thread.Name ?? "" : "");
+            return ansi_string_copy(thread.ManagedThreadId == thread_id ? thread.Name ?? "" : "");
         }
 
         // Notifications and object control block callbacks. The stand-in core keeps no
         // notification lists, so a notification has no managed receiver to reach.
-        public static void dat(void* callback, OMS.Object* obj, uint aid, OMS.Value* value) { }
-        public static void daz(void* callback, OMS.Object* obj, uint count, uint* address_array, OMS.Value* value) { }
-        public static void dal(void* callback, OMS.Object* obj) { }
-        public static void dap(void* callback, OMS.Object* obj) { }
-        public static void dan(void* callback, OMS.Object* obj) { }
-        public static void dar(void* callback, OMS.Object* obj) { }
-        public static void dav(void* callback, OMS.Object* source, OMS.Object* destination, AssociationEnd* association) { }
-        public static void dax(void* callback, OMS.Object* source, OMS.Object* destination, AssociationEnd* association) { }
+        public static void notify_after_write_attribute(void* callback, OMS.Object* obj, uint aid, OMS.Value* value) { }
+        public static void notify_after_write_attribute_subrange(void* callback, OMS.Object* obj, uint count, uint* address_array, OMS.Value* value) { }
+        public static void notify_after_add(void* callback, OMS.Object* obj) { }
+        public static void notify_before_delete(void* callback, OMS.Object* obj) { }
+        public static void notify_after_add_child(void* callback, OMS.Object* obj) { }
+        public static void notify_before_delete_child(void* callback, OMS.Object* obj) { }
+        public static void notify_after_add_link(void* callback, OMS.Object* source, OMS.Object* destination, AssociationEnd* association) { }
+        public static void notify_before_remove_link(void* callback, OMS.Object* source, OMS.Object* destination, AssociationEnd* association) { }
         public static void handle_ocb_write_callback_fired(void* callback, long error, OMS.Object* obj, uint aid) { }
         public static void handle_ocb_read_callback_fired(void* callback, long error, OMS.Object* obj, uint aid, OMS.Value* value) { }
     }

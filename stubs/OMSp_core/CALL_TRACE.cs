@@ -48,30 +48,30 @@ namespace Siemens.Automation.OMSPlus.Native
         }
 
         /// <summary>Copy constructor of an 8-byte native string handle.</summary>
-        public static void dyn(void* destination, void* source)
+        public static void String_copy_construct(void* destination, void* source)
         {
             *(long*)destination = *(long*)source;
         }
 
         /// <summary>Destructor of an 8-byte native string handle: clears it.</summary>
-        public static void dyo(void* self)
+        public static void String_destruct(void* self)
         {
             *(long*)self = 0;
         }
 
-        public static void ecy(void* block)
+        public static void heap_free(void* block)
         {
             free(block);
         }
 
         /// <summary>ANSI copy of text on the heap, zero-terminated.</summary>
-        public static sbyte* dux(string text)
+        public static sbyte* ansi_string_copy(string text)
         {
             return (sbyte*)Marshal.StringToHGlobalAnsi(text);
         }
 
         /// <summary>Length of a zero-terminated string.</summary>
-        public static uint eci(sbyte* text)
+        public static uint string_length(sbyte* text)
         {
             uint length = 0;
             while (text[length] != 0)
@@ -82,30 +82,30 @@ namespace Siemens.Automation.OMSPlus.Native
         }
 
         // Bitsets of 8, 16, 32 and 64 bits.
-        public static void cqx(av* self, byte value) { self->value = value; }
-        public static void cqv(au* self, ushort value) { self->value = value; }
-        public static void cqt(at* self, uint value) { self->value = value; }
-        public static void cqo(ar* self, ulong value) { self->value = value; }
-        public static uint cqs(at* self) { return self->value; }
-        public static bool cqq(at* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
+        public static void Bitset8_base_init(av* self, byte value) { self->value = value; }
+        public static void Bitset16_base_init(au* self, ushort value) { self->value = value; }
+        public static void Bitset32_base_init(at* self, uint value) { self->value = value; }
+        public static void Bitset64_base_init(ar* self, ulong value) { self->value = value; }
+        public static uint Bitset32_base_get_value(at* self) { return self->value; }
+        public static bool Bitset32_base_has_flag(at* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
 
-        public static long cqp(at* self, uint flag_mask, bool value)
+        public static long Bitset32_base_set_flag(at* self, uint flag_mask, bool value)
         {
             self->value = value ? self->value | flag_mask : self->value & ~flag_mask;
             return 0;
         }
 
         // An object's flag and state words.
-        public static uint cqi(al* self) { return self->value; }
-        public static bool cqh(al* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
-        public static bool cqg(ak* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
+        public static uint Object_flags_get_value(al* self) { return self->value; }
+        public static bool Object_flags_has_flag(al* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
+        public static bool Object_states_has_state(ak* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
 
-        public static void eas(ak* self, obj_states_t state, bool value)
+        public static void Object_states_set_state(ak* self, obj_states_t state, bool value)
         {
             self->value = value ? self->value | (uint)state : self->value & ~(uint)state;
         }
 
-        public static long dxv(OMS.Object* self, obj_flags_t flag, bool value)
+        public static long Object_set_flag(OMS.Object* self, obj_flags_t flag, bool value)
         {
             if (self == null)
             {
@@ -116,26 +116,26 @@ namespace Siemens.Automation.OMSPlus.Native
         }
 
         /// <summary>Whether the object is final; a final type takes no flag changes.</summary>
-        public static bool cjf(OMS.Object* self)
+        public static bool Object_is_final(OMS.Object* self)
         {
             return (self->flags.value & (uint)obj_flags_t.obj_is_final_flag) != 0;
         }
 
-        public static OMS.Object* cqj(am* self) { return self->target; }
+        public static OMS.Object* Parent_link_get_target(am* self) { return self->target; }
 
-        public static uint cqm(aq* self) { return self->rid; }
+        public static uint Object_head_get_rid(aq* self) { return self->rid; }
 
-        public static void crm(ao* self) { self->target = null; }
+        public static void Guarded_ptr_base_clear(ao* self) { self->target = null; }
 
         // Events: created with their reset mode and state, waited on without blocking.
-        public static int crk(bd* self, int manual_reset, int initial_state, int type, char* name, void* arg, int security)
+        public static int Event_init(bd* self, int manual_reset, int initial_state, int type, char* name, void* arg, int security)
         {
             self->manual_reset = manual_reset;
             self->signaled = initial_state;
             return 0;
         }
 
-        public static int crl(bd* self)
+        public static int Event_reset(bd* self)
         {
             self->signaled = 0;
             return 0;
@@ -143,7 +143,7 @@ namespace Siemens.Automation.OMSPlus.Native
 
         /// <summary>Waits for the event: 0 when it is signalled (an auto-reset event is reset),
         /// -1 when it is not, as this single-threaded stand-in cannot block.</summary>
-        public static int dxh(ACE_Event_Base* self)
+        public static int ACE_Event_Base_wait(ACE_Event_Base* self)
         {
             if (self->signaled == 0)
             {
@@ -157,7 +157,7 @@ namespace Siemens.Automation.OMSPlus.Native
         }
 
         /// <summary>SHA-1 of input_length bytes into the 20 bytes at hash.</summary>
-        public static long ciu(byte* input, uint input_length, byte* hash)
+        public static long sha1_hash(byte* input, uint input_length, byte* hash)
         {
             var data = new byte[input_length];
             Marshal.Copy((IntPtr)input, data, 0, (int)input_length);

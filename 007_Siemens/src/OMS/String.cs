@@ -13,13 +13,13 @@ namespace OMS
         [System.Runtime.CompilerServices.SpecialName]
         public unsafe static void CopyConstruct(String* A_0, String* A_1)
         {
-            Module1.dyn(A_0, A_1);
+            Module1.String_copy_construct(A_0, A_1);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public unsafe static void Destruct(String* A_0)
         {
-            Module1.dyo(A_0);
+            Module1.String_destruct(A_0);
         }
     }
 }

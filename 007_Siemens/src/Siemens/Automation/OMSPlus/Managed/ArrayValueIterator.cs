@@ -27,7 +27,7 @@ namespace Siemens.Automation.OMSPlus.Managed
             if (m_iter_ptr != null) {
 
                 // deallocate
-                Module1.daj((OMS.Array_value_iterator*)m_iter_ptr, 1);
+                Module1.Array_value_iterator_destroy((OMS.Array_value_iterator*)m_iter_ptr, 1);
 
                 // nulling
                 m_iter_ptr = null;
@@ -38,7 +38,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         #region public method
         public unsafe void Next() {
             // move iterator to next
-            Module1.edt(m_iter_ptr);
+            Module1.Array_value_iterator_next(m_iter_ptr);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool Done() {
             // check if iterator is done
-            if (Module1.edu(m_iter_ptr) == true)
+            if (Module1.Array_value_iterator_done(m_iter_ptr) == true)
             {
                 return true;
             }
@@ -62,14 +62,14 @@ namespace Siemens.Automation.OMSPlus.Managed
          /// </summary>
          public unsafe UInt32 ElementKey {
             get {
-                UInt32 rv = Module1.edv(m_iter_ptr);
+                UInt32 rv = Module1.Array_value_iterator_get_element_key(m_iter_ptr);
                 return rv;
             }
         }
 
         public unsafe void ResetIterator() {
             // reset iterator to first position
-            Module1.edw(m_iter_ptr);
+            Module1.Array_value_iterator_reset(m_iter_ptr);
         }
         #endregion
 

@@ -12,7 +12,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             if (m_guardedObj != null)
             {
-                Module1.cin(m_guardedObj);
+                Module1.Guarded_obj_ptr_release(m_guardedObj);
             }
             m_guardedObj = null;
         }

@@ -29,9 +29,9 @@ namespace Siemens.Automation.OMSPlus.Managed
             if (m_iter_ptr != null) {
 
                 // cleanup
-                Module1.dcj((OMS.Iterator*)m_iter_ptr);
+                Module1.Iterator_cleanup((OMS.Iterator*)m_iter_ptr);
                 // delete
-                Module1.ecy((void*)m_iter_ptr);
+                Module1.heap_free((void*)m_iter_ptr);
                 // nulling
                 m_iter_ptr = null;
             }
@@ -41,7 +41,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         #region public method
         public unsafe void Next() {
             // move iterator to next
-            Module1.cqd((OMS.Iterator*)m_iter_ptr);
+            Module1.Iterator_next((OMS.Iterator*)m_iter_ptr);
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         public unsafe Object CurrentObject {
             get {
             Object rv_obj = null;
-            OMS.Object* ptr = Module1.cqc((OMS.Iterator*)m_iter_ptr);
+            OMS.Object* ptr = Module1.Iterator_get_current((OMS.Iterator*)m_iter_ptr);
             if (ptr == null)
             {
                 // Not Found
@@ -80,7 +80,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         public unsafe Composition CurrentComposition {
             get {
             Composition rv_comp = null;
-            OMS.Object* ptr = Module1.cqc((OMS.Iterator*)m_iter_ptr);
+            OMS.Object* ptr = Module1.Iterator_get_current((OMS.Iterator*)m_iter_ptr);
             if (ptr == null)
             {
                 // Nothing in the iterator
@@ -88,7 +88,7 @@ namespace Siemens.Automation.OMSPlus.Managed
             }
             else
             {
-                OMS.Composition *crv_comp = Module1.crv(ptr);
+                OMS.Composition *crv_comp = Module1.Object_as_composition(ptr);
                 if (crv_comp == null)
                 {
                     // Not a Composition
@@ -120,7 +120,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         public unsafe VariableType CurrentVariableType {
             get {
             VariableType rv_comp = null;
-            OMS.Object* ptr = Module1.cqc((OMS.Iterator*)m_iter_ptr);
+            OMS.Object* ptr = Module1.Iterator_get_current((OMS.Iterator*)m_iter_ptr);
             if (ptr == null)
             {
                 // Nothing in the iterator
@@ -128,7 +128,7 @@ namespace Siemens.Automation.OMSPlus.Managed
             }
             else
             {
-                OMS.VariableType *crv_comp = Module1.crs(ptr);
+                OMS.VariableType *crv_comp = Module1.Object_as_variable_type(ptr);
                 if (crv_comp == null)
                 {
                     // Not a VariableType
@@ -153,7 +153,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 
         public unsafe void ResetIterator() {
             // reset iterator
-            Module1.dci((OMS.Iterator*)m_iter_ptr);
+            Module1.Iterator_reset((OMS.Iterator*)m_iter_ptr);
         }
         /// <summary>
         /// This is the same native call ReleaseNative makes first. The pointer stays set, so
@@ -161,7 +161,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         /// </summary>
         public unsafe void CleanupIterator() {
             // clean up iterator
-            Module1.dcj((OMS.Iterator*)m_iter_ptr);
+            Module1.Iterator_cleanup((OMS.Iterator*)m_iter_ptr);
         }
         #endregion
 

@@ -12,7 +12,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 
         private static unsafe bool omp_c_login_data_get_ota(OMS.LoginData* loginData)
         {
-            return Module1.cli(loginData);
+            return Module1.LoginData_ota(loginData);
         }
     }
 }

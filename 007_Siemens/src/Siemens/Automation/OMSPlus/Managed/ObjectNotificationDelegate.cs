@@ -109,7 +109,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             // Each callback forwards its native arguments unchanged to the matching native
             // dispatch helper.
-            Module1.dat (callback_ptr, object_ptr, aid, value);
+            Module1.notify_after_write_attribute (callback_ptr, object_ptr, aid, value);
         }
 
         public unsafe static void after_write_attribute_subrange (ObjectNotificationInterfaceUnmanaged* callback_ptr,
@@ -120,34 +120,34 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             // address_array holds count elements, and the helper reads them through the raw
             // pointer.
-            Module1.daz (callback_ptr, object_ptr, count, address_array, value);
+            Module1.notify_after_write_attribute_subrange (callback_ptr, object_ptr, count, address_array, value);
         }
 
         public unsafe static void after_add (ObjectNotificationInterfaceUnmanaged* callback_ptr,
                                         OMS.Object* object_ptr)
         {
-            Module1.dal (callback_ptr, object_ptr);
+            Module1.notify_after_add (callback_ptr, object_ptr);
         }
 
         public unsafe static void before_delete (ObjectNotificationInterfaceUnmanaged*
                                             callback_ptr,
                                         OMS.Object* object_ptr)
         {
-            Module1.dap (callback_ptr, object_ptr);
+            Module1.notify_before_delete (callback_ptr, object_ptr);
         }
 
         public unsafe static void after_add_child (ObjectNotificationInterfaceUnmanaged*
                                             callback_ptr,
                                         OMS.Object* object_ptr)
         {
-            Module1.dan (callback_ptr, object_ptr);
+            Module1.notify_after_add_child (callback_ptr, object_ptr);
         }
 
         public unsafe static void before_delete_child (ObjectNotificationInterfaceUnmanaged*
                                             callback_ptr,
                                         OMS.Object* object_ptr)
         {
-            Module1.dar (callback_ptr, object_ptr);
+            Module1.notify_before_delete_child (callback_ptr, object_ptr);
         }
 
         public unsafe static void after_add_link (ObjectNotificationInterfaceUnmanaged*
@@ -158,7 +158,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             // The link callbacks pass the source object, the destination object and the
             // association end, in that order.
-            Module1.dav (callback_ptr, src_ptr, dst_ptr, assoc);
+            Module1.notify_after_add_link (callback_ptr, src_ptr, dst_ptr, assoc);
         }
 
         public unsafe static void before_remove_link (ObjectNotificationInterfaceUnmanaged*
@@ -167,7 +167,7 @@ namespace Siemens.Automation.OMSPlus.Managed
                                         OMS.Object* dst_ptr , 
                                         OMS.AssociationEnd* assoc)
         {
-            Module1.dax (callback_ptr, src_ptr, dst_ptr, assoc);
+            Module1.notify_before_remove_link (callback_ptr, src_ptr, dst_ptr, assoc);
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 
         private static Mutex m_StartClientMutex = new Mutex();
 
-        public unsafe Root() : base((OMS.Object*)Module1.ckr(0))
+        public unsafe Root() : base((OMS.Object*)Module1.get_root(0))
         {
         }
 

@@ -6,10 +6,10 @@ namespace Siemens.Automation.OMSPlus.Managed
 
         public unsafe Storage()
         {
-            Module1.ckr(0);
-            // The store pointer is fetched right after the Module1.ckr(0) call, and this order is
+            Module1.get_root(0);
+            // The store pointer is fetched right after the Module1.get_root(0) call, and this order is
             // kept.
-            m_storage_ptr = Module1.cks();
+            m_storage_ptr = Module1.get_store_explicit_interface();
         }
     }
 }

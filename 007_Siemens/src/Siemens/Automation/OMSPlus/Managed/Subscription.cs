@@ -35,7 +35,7 @@ namespace Siemens.Automation.OMSPlus.Managed
                 }
                 else
                 {
-                    result = Module1.edl((OMS.Subscription*)m_subscription_ptr);
+                    result = Module1.Subscription_is_active((OMS.Subscription*)m_subscription_ptr);
                 }
                 return result;
             }

@@ -34,7 +34,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             if (mData != null)
             {
-                Module1.ecy(mData);
+                Module1.heap_free(mData);
                 mData = null;
             }
         }
@@ -57,8 +57,8 @@ namespace Siemens.Automation.OMSPlus.Managed
                 // The native buffer is allocated here and owned by this object until clearData or
                 // Dispose. The length is measured up to the first zero byte and cast to ushort, so
                 // strings longer than 65535 bytes wrap around.
-                mData = (byte*)Module1.dux(text);
-                mDataLen = (ushort)Module1.eci((sbyte*)mData);
+                mData = (byte*)Module1.ansi_string_copy(text);
+                mDataLen = (ushort)Module1.string_length((sbyte*)mData);
             }
         }
 
@@ -66,7 +66,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             if (mData != null)
             {
-                Module1.ecy(mData);
+                Module1.heap_free(mData);
                 mData = null;
             }
             // The length is reset even when no buffer was held.

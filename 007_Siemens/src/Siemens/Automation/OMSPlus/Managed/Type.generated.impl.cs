@@ -133,8 +133,8 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-				global::Siemens.Automation.OMSPlus.Managed.StructOffset returnValue = new global::Siemens.Automation.OMSPlus.Managed.StructOffset(Module1.ehj(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.ehk(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), ((uint)(Module1.ehl(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))))), 
-                        ((uint)(Module1.ehm(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))))));
+				global::Siemens.Automation.OMSPlus.Managed.StructOffset returnValue = new global::Siemens.Automation.OMSPlus.Managed.StructOffset(Module1.VT_micro_description_get_offset_classic(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.VT_micro_description_get_offset_nena(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), ((uint)(Module1.VT_micro_description_get_bit_offset_classic(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))))), 
+                        ((uint)(Module1.VT_micro_description_get_bit_offset_nena(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))))));
 				return returnValue;
 				
 			}
@@ -144,7 +144,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-                PLMAccessability returnValue = ((PLMAccessability)(Module1.ehb(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)))));
+                PLMAccessability returnValue = ((PLMAccessability)(Module1.VT_micro_description_get_accessibility(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)))));
 				return returnValue;
 				
 			}
@@ -207,7 +207,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 			{
 				// A new padding object is built on every read, so repeated reads give separate
 				// instances.
-				global::Siemens.Automation.OMSPlus.Managed.IPadding returnValue = new global::Siemens.Automation.OMSPlus.Managed.SimplePaddingImpl(Module1.egx(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.egy(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))));
+				global::Siemens.Automation.OMSPlus.Managed.IPadding returnValue = new global::Siemens.Automation.OMSPlus.Managed.SimplePaddingImpl(Module1.VT_micro_description_get_padding_classic(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.VT_micro_description_get_padding_nena(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))));
 				return returnValue;
 				
 			}
@@ -281,7 +281,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-                PLMAccessability returnValue = ((PLMAccessability)(Module1.ehb(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)))));
+                PLMAccessability returnValue = ((PLMAccessability)(Module1.VT_micro_description_get_accessibility(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)))));
 				return returnValue;
 				
 			}
@@ -291,7 +291,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-                PLMSection returnValue = ((PLMSection)(Module1.ehc(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)))));
+                PLMSection returnValue = ((PLMSection)(Module1.VT_micro_description_get_section(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)))));
 				return returnValue;
 				
 			}
@@ -301,7 +301,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-				uint returnValue = Module1.ehd(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)));
+				uint returnValue = Module1.VT_micro_description_get_tcom_offset(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)));
 				return returnValue;
 				
 			}
@@ -311,7 +311,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-				byte returnValue = Module1.ehf(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)));
+				byte returnValue = Module1.VT_micro_description_get_tcom_bit_offset(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject)));
 				return returnValue;
 				
 			}
@@ -356,7 +356,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-				global::Siemens.Automation.OMSPlus.Managed.PlainOffset returnValue = new global::Siemens.Automation.OMSPlus.Managed.PlainOffset(Module1.ehe(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.ehg(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))));
+				global::Siemens.Automation.OMSPlus.Managed.PlainOffset returnValue = new global::Siemens.Automation.OMSPlus.Managed.PlainOffset(Module1.VT_micro_description_get_offset(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.VT_micro_description_get_bit_offset(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))));
 				return returnValue;
 				
 			}
@@ -415,7 +415,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-				global::Siemens.Automation.OMSPlus.Managed.IPadding returnValue = new global::Siemens.Automation.OMSPlus.Managed.SimplePaddingImpl(Module1.egx(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.egy(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))));
+				global::Siemens.Automation.OMSPlus.Managed.IPadding returnValue = new global::Siemens.Automation.OMSPlus.Managed.SimplePaddingImpl(Module1.VT_micro_description_get_padding_classic(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.VT_micro_description_get_padding_nena(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))));
 				return returnValue;
 				
 			}
@@ -491,7 +491,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 			{
 				// Builds a new offset object on every read from three native values; nothing is
 				// cached between reads.
-				global::Siemens.Automation.OMSPlus.Managed.MultiInstanceOffset returnValue = new global::Siemens.Automation.OMSPlus.Managed.MultiInstanceOffset(Module1.ehe(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.ehh(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.ehi(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))));
+				global::Siemens.Automation.OMSPlus.Managed.MultiInstanceOffset returnValue = new global::Siemens.Automation.OMSPlus.Managed.MultiInstanceOffset(Module1.VT_micro_description_get_offset(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.VT_micro_description_get_offset_retain(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))), Module1.VT_micro_description_get_offset_volatile(((OMS.VT_micro_description*)(this.m_VTS.UnmanagedObject))));
 				return returnValue;
 				
 			}
