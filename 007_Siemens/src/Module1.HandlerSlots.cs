@@ -152,7 +152,7 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static OMS.Object* GetParentObject(OMS.am* self)
+    internal unsafe static OMS.Object* GetParentObject(OMS.Parent_link* self)
     {
         // The parent object pointer is stored at offset 8.
         OMS.Object* result = (OMS.Object*) (*(int*)((nint)self + 8));
@@ -548,7 +548,7 @@ internal partial class Module1
         ((*(int *)((nint)self + 160))) = 0;
     }
 
-    internal unsafe static OMS.Object* GetIteratorObject(OMS.ao* self)
+    internal unsafe static OMS.Object* GetIteratorObject(OMS.Guarded_ptr_base* self)
     {
         OMS.Object* result = (OMS.Object*) (*(int *)((nint)self + 8));
         return result;
@@ -668,9 +668,9 @@ internal partial class Module1
         // The parent is set only when the containment slot at offset 24 currently yields null. An
         // object that already has a parent gets a containment violation, and its existing parent
         // is left unchanged.
-        if (!(((nint)0) != ((nint)(Parent_link_get_target(((OMS.am*)(((nint)self + 24))))))))
+        if (!(((nint)0) != ((nint)(Parent_link_get_target(((OMS.Parent_link*)(((nint)self + 24))))))))
         {
-            dgd(((OMS.am*)(((nint)self + 24))), parent_obj_ref);
+            dgd(((OMS.Parent_link*)(((nint)self + 24))), parent_obj_ref);
             result = 0;
         }
         else
@@ -683,7 +683,7 @@ internal partial class Module1
     internal unsafe static bool HasFlag(OMS.Object* self, OMS.obj_flags_t flag_mask)
     {
         // The flag test runs on the bit set stored at offset 64 of the object.
-        bool result = Object_flags_has_flag(((OMS.al*)(((nint)self + 64))), (uint)(int)flag_mask);
+        bool result = Object_flags_has_flag(((OMS.Object_flags*)(((nint)self + 64))), (uint)(int)flag_mask);
         return result;
     }
 

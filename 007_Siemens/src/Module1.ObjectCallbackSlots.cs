@@ -301,7 +301,7 @@ internal partial class Module1
 	/// <summary>
 	/// The parent pointer sits at offset 4 of the element.
 	/// </summary>
-	internal static unsafe void SetObjectParent(OMS.am* element, OMS.Object* parent_ptr)
+	internal static unsafe void SetObjectParent(OMS.Parent_link* element, OMS.Object* parent_ptr)
 	{
 		*(int*)((byte*)element + 4) = (int)parent_ptr;
 	}

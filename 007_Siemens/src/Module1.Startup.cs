@@ -129,7 +129,7 @@ internal partial class Module1
 	/// Keeps only the masked bits of the first 4 bytes. For example, flags 0xF3 with mask 0x0F
 	/// gives 0x03.
 	/// </summary>
-	internal static unsafe uint GetMaskedFlags(OMS.at* bitset, uint flag_mask)
+	internal static unsafe uint GetMaskedFlags(OMS.Bitset32_base* bitset, uint flag_mask)
 	{
 		uint result = (uint)(*(int*)bitset) & flag_mask;
 		return result;

@@ -140,7 +140,7 @@ internal partial class Module1
 
    internal static unsafe OMS_Event* OMS_Event_init(OMS_Event* self, int manual_reset, int initial_state, int type, char* name, void* arg)
    {
-      Event_init((bd*)self, manual_reset, initial_state, type, name, arg, 0);
+      Event_init((ACE_Event*)self, manual_reset, initial_state, type, name, arg, 0);
 
       return self;
    }
@@ -219,7 +219,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe OMS.Bitset8* Bitset8_init(OMS.Bitset8* self, byte initial_value)
    {
-      Bitset8_base_init((OMS.av*)self, initial_value);
+      Bitset8_base_init((OMS.Bitset8_base*)self, initial_value);
 
       return self;
    }
@@ -227,7 +227,7 @@ internal partial class Module1
 
    internal static unsafe OMS.Bitset16* Bitset16_init(OMS.Bitset16* self, ushort initial_value)
    {
-      Bitset16_base_init((OMS.au*)self, initial_value);
+      Bitset16_base_init((OMS.Bitset16_base*)self, initial_value);
 
       return self;
    }
@@ -235,7 +235,7 @@ internal partial class Module1
 
    internal static unsafe OMS.Bitset32* Bitset32_init(OMS.Bitset32* self, uint initial_value)
    {
-      Bitset32_base_init((OMS.at*)self, initial_value);
+      Bitset32_base_init((OMS.Bitset32_base*)self, initial_value);
 
       return self;
    }
@@ -243,7 +243,7 @@ internal partial class Module1
 
    internal static unsafe OMS.Bitset64* Bitset64_init(OMS.Bitset64* self, ulong initial_value)
    {
-      Bitset64_base_init((OMS.ar*)self, initial_value);
+      Bitset64_base_init((OMS.Bitset64_base*)self, initial_value);
 
       return self;
    }
@@ -297,7 +297,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Blob_internal_is_classic(OMS.Blob_internal* self)
    {
-      var return_value = Bitset32_base_has_flag((OMS.at*)((byte*)self + 16), 1);
+      var return_value = Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), 1);
 
       return return_value;
    }
@@ -306,7 +306,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Blob_internal_has_flag(OMS.Blob_internal* self, uint flag_mask)
    {
-      var return_value = Bitset32_base_has_flag((OMS.at*)((byte*)self + 16), flag_mask);
+      var return_value = Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), flag_mask);
 
       return return_value;
    }
@@ -316,7 +316,7 @@ internal partial class Module1
    {
       // Copies the flag word at offset 16 into the caller-supplied result, which is also returned.
       // No bitset is allocated.
-      Bitset32_init(result, Bitset32_base_get_value((OMS.at*)((byte*)self + 16)));
+      Bitset32_init(result, Bitset32_base_get_value((OMS.Bitset32_base*)((byte*)self + 16)));
 
       var return_value = result;
 
@@ -329,7 +329,7 @@ internal partial class Module1
    {
       // Flag 256 counts only when the int at offset 4 is also nonzero.
       var temp_1 =
-         (Bitset32_base_has_flag((OMS.at*)((byte*)self + 16), 256) && *(int*)((byte*)self + 4) != 0
+         (Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), 256) && *(int*)((byte*)self + 4) != 0
              ? 1
              : 0);
 
@@ -495,7 +495,7 @@ internal partial class Module1
 
    internal static unsafe void Guarded_obj_ptr_release(OMS.Guarded_obj_ptr* self)
    {
-      Guarded_ptr_base_clear((OMS.ao*)self);
+      Guarded_ptr_base_clear((OMS.Guarded_ptr_base*)self);
    }
 
 
@@ -597,7 +597,7 @@ internal partial class Module1
       var return_value =
          *(int*)((byte*)self + 52) == 0
             ? (OMS.Object*)IntPtr.Zero
-            : Parent_link_get_target((OMS.am*)((byte*)self + 24));
+            : Parent_link_get_target((OMS.Parent_link*)((byte*)self + 24));
 
       return return_value;
    }
@@ -605,7 +605,7 @@ internal partial class Module1
 
    internal static unsafe OMS.Object* Object_get_parent(OMS.Object* self)
    {
-      var return_value = Parent_link_get_target((OMS.am*)((byte*)self + 24));
+      var return_value = Parent_link_get_target((OMS.Parent_link*)((byte*)self + 24));
 
       return return_value;
    }
@@ -621,7 +621,7 @@ internal partial class Module1
 
    internal static unsafe uint Object_get_rid(OMS.Object* self)
    {
-      var return_value = Object_head_get_rid((aq*)self);
+      var return_value = Object_head_get_rid((Object_head*)self);
 
       return return_value;
    }
@@ -629,7 +629,7 @@ internal partial class Module1
 
    internal static unsafe OMS.Bitset32* Object_get_flags(OMS.Object* self, OMS.Bitset32* result)
    {
-      Bitset32_init(result, Object_flags_get_value((OMS.al*)((byte*)self + 64)));
+      Bitset32_init(result, Object_flags_get_value((OMS.Object_flags*)((byte*)self + 64)));
 
       var return_value = result;
 
@@ -641,7 +641,7 @@ internal partial class Module1
    internal static unsafe bool cjl(OMS.Object* self)
    {
       var temp_1 =
-         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 32)
+         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 32)
              ? 1
              : 0);
 
@@ -655,7 +655,7 @@ internal partial class Module1
    internal static unsafe bool cjm(OMS.Object* self)
    {
       var temp_1 =
-         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 16)
+         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 16)
              ? 1
              : 0);
 
@@ -669,7 +669,7 @@ internal partial class Module1
    internal static unsafe bool cjn(OMS.Object* self)
    {
       var temp_1 =
-         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 8192)
+         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 8192)
              ? 1
              : 0);
 
@@ -683,7 +683,7 @@ internal partial class Module1
    internal static unsafe bool cjo(OMS.Object* self)
    {
       var temp_1 =
-         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 65536)
+         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 65536)
              ? 1
              : 0);
 
@@ -697,7 +697,7 @@ internal partial class Module1
    internal static unsafe bool cjp(OMS.Object* self)
    {
       var temp_1 =
-         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 0x1000000)
+         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 0x1000000)
              ? 1
              : 0);
 
@@ -711,7 +711,7 @@ internal partial class Module1
    internal static unsafe bool cjq(OMS.Object* self)
    {
       var temp_1 =
-         (Object_flags_has_flag((OMS.al*)((byte*)self + 64), 0x2000000)
+         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 0x2000000)
              ? 1
              : 0);
 
@@ -728,10 +728,10 @@ internal partial class Module1
 
       // Bit 22 marks an override for nonzero categories: it inverts bit 21 for them. Category 0,
       // or no override, reads bit 21 directly.
-      switch (category > 0 && Object_flags_has_flag((OMS.al*)((byte*)self + 64), 4194304)) {
+      switch (category > 0 && Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 4194304)) {
          case true :
             var temp_1 =
-               (!Object_flags_has_flag((OMS.al*)((byte*)self + 64), 2097152)
+               (!Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 2097152)
                    ? 1
                    : 0);
 
@@ -739,7 +739,7 @@ internal partial class Module1
 
             break;
          default :
-            return_value = Object_flags_has_flag((OMS.al*)((byte*)self + 64), 2097152);
+            return_value = Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 2097152);
 
             break;
       }
@@ -801,7 +801,7 @@ internal partial class Module1
    internal static unsafe bool Object_is_local_only(OMS.Object* self)
    {
       var temp_1 =
-         (Object_states_has_state((OMS.ak*)((byte*)self + 68), 256)
+         (Object_states_has_state((OMS.Object_states*)((byte*)self + 68), 256)
              ? 1
              : 0);
 
@@ -813,7 +813,7 @@ internal partial class Module1
 
    internal static unsafe void Object_set_local_only(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      Object_states_set_state((OMS.ak*)((byte*)self + 68), OMS.obj_states_t.obj_local_only_state, value);
+      Object_states_set_state((OMS.Object_states*)((byte*)self + 68), OMS.obj_states_t.obj_local_only_state, value);
    }
 
 
@@ -850,7 +850,7 @@ internal partial class Module1
 
    internal static unsafe void OMS_Event_reset(OMS_Event* self)
    {
-      Event_reset((bd*)self);
+      Event_reset((ACE_Event*)self);
    }
 
 
@@ -930,7 +930,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Type_has_flag(OMS.Type* self, uint flag_mask)
    {
-      var return_value = Bitset32_base_has_flag((OMS.at*)((byte*)self + 108), flag_mask);
+      var return_value = Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 108), flag_mask);
 
       return return_value;
    }
@@ -948,7 +948,7 @@ internal partial class Module1
 
             break;
          default :
-            return_value = Bitset32_base_set_flag((OMS.at*)((byte*)self + 108), flag_mask, value);
+            return_value = Bitset32_base_set_flag((OMS.Bitset32_base*)((byte*)self + 108), flag_mask, value);
 
             break;
       }

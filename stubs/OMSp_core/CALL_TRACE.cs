@@ -82,25 +82,25 @@ namespace Siemens.Automation.OMSPlus.Native
         }
 
         // Bitsets of 8, 16, 32 and 64 bits.
-        public static void Bitset8_base_init(av* self, byte value) { self->value = value; }
-        public static void Bitset16_base_init(au* self, ushort value) { self->value = value; }
-        public static void Bitset32_base_init(at* self, uint value) { self->value = value; }
-        public static void Bitset64_base_init(ar* self, ulong value) { self->value = value; }
-        public static uint Bitset32_base_get_value(at* self) { return self->value; }
-        public static bool Bitset32_base_has_flag(at* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
+        public static void Bitset8_base_init(Bitset8_base* self, byte value) { self->value = value; }
+        public static void Bitset16_base_init(Bitset16_base* self, ushort value) { self->value = value; }
+        public static void Bitset32_base_init(Bitset32_base* self, uint value) { self->value = value; }
+        public static void Bitset64_base_init(Bitset64_base* self, ulong value) { self->value = value; }
+        public static uint Bitset32_base_get_value(Bitset32_base* self) { return self->value; }
+        public static bool Bitset32_base_has_flag(Bitset32_base* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
 
-        public static long Bitset32_base_set_flag(at* self, uint flag_mask, bool value)
+        public static long Bitset32_base_set_flag(Bitset32_base* self, uint flag_mask, bool value)
         {
             self->value = value ? self->value | flag_mask : self->value & ~flag_mask;
             return 0;
         }
 
         // An object's flag and state words.
-        public static uint Object_flags_get_value(al* self) { return self->value; }
-        public static bool Object_flags_has_flag(al* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
-        public static bool Object_states_has_state(ak* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
+        public static uint Object_flags_get_value(Object_flags* self) { return self->value; }
+        public static bool Object_flags_has_flag(Object_flags* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
+        public static bool Object_states_has_state(Object_states* self, uint flag_mask) { return (self->value & flag_mask) != 0; }
 
-        public static void Object_states_set_state(ak* self, obj_states_t state, bool value)
+        public static void Object_states_set_state(Object_states* self, obj_states_t state, bool value)
         {
             self->value = value ? self->value | (uint)state : self->value & ~(uint)state;
         }
@@ -121,21 +121,21 @@ namespace Siemens.Automation.OMSPlus.Native
             return (self->flags.value & (uint)obj_flags_t.obj_is_final_flag) != 0;
         }
 
-        public static OMS.Object* Parent_link_get_target(am* self) { return self->target; }
+        public static OMS.Object* Parent_link_get_target(Parent_link* self) { return self->target; }
 
-        public static uint Object_head_get_rid(aq* self) { return self->rid; }
+        public static uint Object_head_get_rid(Object_head* self) { return self->rid; }
 
-        public static void Guarded_ptr_base_clear(ao* self) { self->target = null; }
+        public static void Guarded_ptr_base_clear(Guarded_ptr_base* self) { self->target = null; }
 
         // Events: created with their reset mode and state, waited on without blocking.
-        public static int Event_init(bd* self, int manual_reset, int initial_state, int type, char* name, void* arg, int security)
+        public static int Event_init(ACE_Event* self, int manual_reset, int initial_state, int type, char* name, void* arg, int security)
         {
             self->manual_reset = manual_reset;
             self->signaled = initial_state;
             return 0;
         }
 
-        public static int Event_reset(bd* self)
+        public static int Event_reset(ACE_Event* self)
         {
             self->signaled = 0;
             return 0;

@@ -4,13 +4,13 @@
 using System.Runtime.InteropServices;
 
 /// <summary>Head of a native object: its rid.</summary>
-public struct aq { public uint rid; }
+public struct Object_head { public uint rid; }
 
 /// <summary>Event base: manual-reset flag and signalled state.</summary>
 public struct ACE_Event_Base { public int manual_reset; public int signaled; }
 
 /// <summary>Event as the core creates it; same memory as its base.</summary>
-public struct bd { public int manual_reset; public int signaled; }
+public struct ACE_Event { public int manual_reset; public int signaled; }
 
 /// <summary>Event of the core.</summary>
 public struct OMS_Event { public int manual_reset; public int signaled; }

@@ -24,22 +24,22 @@ namespace OMS
     public struct Bitset64 { public ulong value; }
 
     /// <summary>Bitset bases that the Bitset types share: 8, 16, 32 and 64 bits.</summary>
-    public struct av { public byte value; }
-    public struct au { public ushort value; }
-    public struct at { public uint value; }
-    public struct ar { public ulong value; }
+    public struct Bitset8_base { public byte value; }
+    public struct Bitset16_base { public ushort value; }
+    public struct Bitset32_base { public uint value; }
+    public struct Bitset64_base { public ulong value; }
 
     /// <summary>An object's flag word.</summary>
-    public struct al { public uint value; }
+    public struct Object_flags { public uint value; }
 
     /// <summary>An object's state word.</summary>
-    public struct ak { public uint value; }
+    public struct Object_states { public uint value; }
 
     /// <summary>Link to the parent object.</summary>
-    public unsafe struct am { public Object* target; }
+    public unsafe struct Parent_link { public Object* target; }
 
     /// <summary>Guarded pointer base: one object pointer.</summary>
-    public unsafe struct ao { public Object* target; }
+    public unsafe struct Guarded_ptr_base { public Object* target; }
 
     /// <summary>Guarded object pointer.</summary>
     public unsafe struct Guarded_obj_ptr { public Object* target; }
@@ -181,11 +181,11 @@ namespace OMS
     public unsafe struct Object
     {
         [FieldOffset(0)] public uint rid;
-        [FieldOffset(24)] public am parent;
+        [FieldOffset(24)] public Parent_link parent;
         [FieldOffset(44)] public Class* class_ptr;
         [FieldOffset(52)] public int child_count;
-        [FieldOffset(64)] public al flags;
-        [FieldOffset(68)] public ak states;
+        [FieldOffset(64)] public Object_flags flags;
+        [FieldOffset(68)] public Object_states states;
         [FieldOffset(80)] public ushort writelock_count;
         [FieldOffset(82)] public ushort lock_count;
         [FieldOffset(84)] public ushort delete_lock_count;
