@@ -38,21 +38,17 @@ internal partial class Module1
       // Bits 32-39 (the source byte) select the layout. When they are zero the low 16 bits are a
       // sign-extended code, so 0xFFAC yields -84. Otherwise the whole low 32 bits are returned
       // unchanged.
-      var return_value = (int)((err & 0xff00000000) == 0
+      return (int)((err & 0xff00000000) == 0
                           ? (short)(err & 0xffff)
                           : err & 0xffffffff);
-
-      return return_value;
    }
 
 
    internal static OMS.error_t oms_get_oms_error(long err)
    {
-      var return_value = (err & 0xff00000000) == 0
+      return (err & 0xff00000000) == 0
                              ? (OMS.error_t)(short)(err & 0xffff)
                              : (OMS.error_t)(-270);
-
-      return return_value;
    }
 
 
@@ -61,18 +57,14 @@ internal partial class Module1
    {
       // Success and failure rest only on the sign bit set by the packers. Zero and all positive
       // values succeed; this must stay the exact complement of oms_error_failed.
-      var return_value = err > -1;
-
-      return return_value;
+      return err > -1;
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static bool oms_error_failed(long err)
    {
-      var return_value = err < 0;
-
-      return return_value;
+      return err < 0;
    }
 
 
@@ -116,9 +108,7 @@ internal partial class Module1
    internal static bool oms_is_error_extension(long err)
    {
       // Bit 62 lies outside the 14-bit file field, so the packers here never set it.
-      var return_value = (err & 0x4000000000000000) != 0;
-
-      return return_value;
+      return (err & 0x4000000000000000) != 0;
    }
 
 
@@ -126,9 +116,7 @@ internal partial class Module1
    internal static bool oms_is_error_from_server(long err)
    {
       // Bit 47 sits just above the generic field and is never set by the packers.
-      var return_value = (err & 0x800000000000) != 0;
-
-      return return_value;
+      return (err & 0x800000000000) != 0;
    }
 
 
@@ -148,9 +136,7 @@ internal partial class Module1
 
    internal static unsafe int chb(OMS_Event* self)
    {
-      var return_value = ACE_Event_Base_wait((ACE_Event_Base*)self);
-
-      return return_value;
+      return ACE_Event_Base_wait((ACE_Event_Base*)self);
    }
 
 
@@ -283,32 +269,21 @@ internal partial class Module1
    internal static unsafe bool Blob_internal_cannot_be_moveable(OMS.Blob_internal* self)
    {
       // Reads offsets 8 and 4 as in Blob_internal_set_moveable_flag, so the two checks test the same fields.
-      var temp_1 =
-         (*(int*)((byte*)self + 8) == 0 && *(int*)((byte*)self + 4) != 0 && !chu(self)
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return *(int*)((byte*)self + 8) == 0 && *(int*)((byte*)self + 4) != 0 && !chu(self);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Blob_internal_is_classic(OMS.Blob_internal* self)
    {
-      var return_value = Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), 1);
-
-      return return_value;
+      return Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), 1);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Blob_internal_has_flag(OMS.Blob_internal* self, uint flag_mask)
    {
-      var return_value = Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), flag_mask);
-
-      return return_value;
+      return Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), flag_mask);
    }
 
 
@@ -318,9 +293,7 @@ internal partial class Module1
       // No bitset is allocated.
       Bitset32_init(result, Bitset32_base_get_value((OMS.Bitset32_base*)((byte*)self + 16)));
 
-      var return_value = result;
-
-      return return_value;
+      return result;
    }
 
 
@@ -328,14 +301,7 @@ internal partial class Module1
    internal static unsafe bool chu(OMS.Blob_internal* self)
    {
       // Flag 256 counts only when the int at offset 4 is also nonzero.
-      var temp_1 =
-         (Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), 256) && *(int*)((byte*)self + 4) != 0
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 16), 256) && *(int*)((byte*)self + 4) != 0;
    }
 
 
@@ -343,14 +309,7 @@ internal partial class Module1
    internal static unsafe bool ValueType_is_valid(OMS.ValueType* self)
    {
       // Bit 26 set means the test returns false; ValueType_set_invalid sets that same bit.
-      var temp_1 =
-         ((*(int*)self & 0x4000000) == 0
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return (*(int*)self & 0x4000000) == 0;
    }
 
 
@@ -364,9 +323,7 @@ internal partial class Module1
    {
       // Keeps the low byte (scalar type) plus bits 27-30 (array kind), and drops flag bit 26 and
       // the other bits.
-      var return_value = (OMS.complete_value_type_t)(*(int*)self & 0x780000ff);
-
-      return return_value;
+      return (OMS.complete_value_type_t)(*(int*)self & 0x780000ff);
    }
 
 
@@ -393,9 +350,7 @@ internal partial class Module1
    internal static unsafe OMS.scalar_value_type_t ValueType_get_scalar_type(OMS.ValueType* self)
    {
       // Reads only the low byte, so scalar types must fit in 8 bits.
-      var return_value = (OMS.scalar_value_type_t)(*(byte*)self);
-
-      return return_value;
+      return (OMS.scalar_value_type_t)(*(byte*)self);
    }
 
 
@@ -414,18 +369,14 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool StructValue_is_classic(OMS.StructValue* self)
    {
-      var return_value = Blob_internal_is_classic((OMS.Blob_internal*)((byte*)self + 8));
-
-      return return_value;
+      return Blob_internal_is_classic((OMS.Blob_internal*)((byte*)self + 8));
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool StructValue_has_flag(OMS.StructValue* self, uint flag_mask)
    {
-      var return_value = Blob_internal_has_flag((OMS.Blob_internal*)((byte*)self + 8), flag_mask);
-
-      return return_value;
+      return Blob_internal_has_flag((OMS.Blob_internal*)((byte*)self + 8), flag_mask);
    }
 
 
@@ -433,9 +384,7 @@ internal partial class Module1
    {
       Blob_internal_get_flags((OMS.Blob_internal*)((byte*)self + 8), result);
 
-      var return_value = result;
-
-      return return_value;
+      return result;
    }
 
 
@@ -449,9 +398,7 @@ internal partial class Module1
    {
       *(long*)self = (long)struct_modification_time;
 
-      var return_value = 0l;
-
-      return return_value;
+      return 0l;
    }
 
 
@@ -512,9 +459,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Value_is_valid(OMS.Value* self)
    {
-      var return_value = ValueType_is_valid((OMS.ValueType*)((byte*)self + 8));
-
-      return return_value;
+      return ValueType_is_valid((OMS.ValueType*)((byte*)self + 8));
    }
 
 
@@ -526,17 +471,13 @@ internal partial class Module1
 
    internal static unsafe uint Value_get_complete_type(OMS.Value* self)
    {
-      var return_value = (uint)ValueType_get_complete_type((OMS.ValueType*)((byte*)self + 8));
-
-      return return_value;
+      return (uint)ValueType_get_complete_type((OMS.ValueType*)((byte*)self + 8));
    }
 
 
    internal static unsafe OMS.ValueType* Value_get_value_type(OMS.Value* self)
    {
-      var return_value = (OMS.ValueType*)((byte*)self + 8);
-
-      return return_value;
+      return (OMS.ValueType*)((byte*)self + 8);
    }
 
 
@@ -544,17 +485,13 @@ internal partial class Module1
    {
       // Casts the signed input to bytes and forwards it; the overload taking byte* must exist or
       // this recurses forever.
-      var return_value = sha1_hash((byte*)input, input_length, hash);
-
-      return return_value;
+      return sha1_hash((byte*)input, input_length, hash);
    }
 
 
    internal static unsafe uint Locking_strategy_get_lock_reason(OMS.Locking_strategy* self)
    {
-      var return_value = (uint)(*(int*)((byte*)self + 20));
-
-      return return_value;
+      return (uint)(*(int*)((byte*)self + 20));
    }
 
 
@@ -584,9 +521,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Locking_strategy_is_active(OMS.Locking_strategy* self)
    {
-      var return_value = (*(int*)((byte*)self + 16) & 1) != 0;
-
-      return return_value;
+      return (*(int*)((byte*)self + 16) & 1) != 0;
    }
 
 
@@ -605,25 +540,19 @@ internal partial class Module1
 
    internal static unsafe OMS.Object* Object_get_parent(OMS.Object* self)
    {
-      var return_value = Parent_link_get_target((OMS.Parent_link*)((byte*)self + 24));
-
-      return return_value;
+      return Parent_link_get_target((OMS.Parent_link*)((byte*)self + 24));
    }
 
 
    internal static unsafe OMS.Class* Object_get_class(OMS.Object* self)
    {
-      var return_value = *(OMS.Class**)((byte*)self + 44);
-
-      return return_value;
+      return *(OMS.Class**)((byte*)self + 44);
    }
 
 
    internal static unsafe uint Object_get_rid(OMS.Object* self)
    {
-      var return_value = Object_head_get_rid((Object_head*)self);
-
-      return return_value;
+      return Object_head_get_rid((Object_head*)self);
    }
 
 
@@ -631,93 +560,49 @@ internal partial class Module1
    {
       Bitset32_init(result, Object_flags_get_value((OMS.Object_flags*)((byte*)self + 64)));
 
-      var return_value = result;
-
-      return return_value;
+      return result;
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cjl(OMS.Object* self)
    {
-      var temp_1 =
-         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 32)
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 32);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cjm(OMS.Object* self)
    {
-      var temp_1 =
-         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 16)
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 16);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cjn(OMS.Object* self)
    {
-      var temp_1 =
-         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 8192)
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 8192);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cjo(OMS.Object* self)
    {
-      var temp_1 =
-         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 65536)
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 65536);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cjp(OMS.Object* self)
    {
-      var temp_1 =
-         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 0x1000000)
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 0x1000000);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cjq(OMS.Object* self)
    {
-      var temp_1 =
-         (Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 0x2000000)
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 0x2000000);
    }
 
 
@@ -730,12 +615,7 @@ internal partial class Module1
       // or no override, reads bit 21 directly.
       switch (category > 0 && Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 4194304)) {
          case true :
-            var temp_1 =
-               (!Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 2097152)
-                   ? 1
-                   : 0);
-
-            return_value = temp_1 != 0;
+            return_value = !Object_flags_has_flag((OMS.Object_flags*)((byte*)self + 64), 2097152);
 
             break;
          default :
@@ -750,33 +630,25 @@ internal partial class Module1
 
    internal static unsafe long Object_set_needs_type_update(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_needs_type_update_flag, value);
-
-      return return_value;
+      return Object_set_flag(self, OMS.obj_flags_t.obj_needs_type_update_flag, value);
    }
 
 
    internal static unsafe long Object_set_is_change_mechanism(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_is_change_mechanism_flag, value);
-
-      return return_value;
+      return Object_set_flag(self, OMS.obj_flags_t.obj_is_change_mechanism_flag, value);
    }
 
 
    internal static unsafe long Object_set_need_not_be_final(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_need_not_be_final_flag, value);
-
-      return return_value;
+      return Object_set_flag(self, OMS.obj_flags_t.obj_need_not_be_final_flag, value);
    }
 
 
    internal static unsafe long Object_set_is_clorder_relevant(OMS.Object* self, [MarshalAs(UnmanagedType.U1)] bool value)
    {
-      var return_value = Object_set_flag(self, OMS.obj_flags_t.obj_is_clorder_relevant_flag, value);
-
-      return return_value;
+      return Object_set_flag(self, OMS.obj_flags_t.obj_is_clorder_relevant_flag, value);
    }
 
 
@@ -800,14 +672,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Object_is_local_only(OMS.Object* self)
    {
-      var temp_1 =
-         (Object_states_has_state((OMS.Object_states*)((byte*)self + 68), 256)
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return Object_states_has_state((OMS.Object_states*)((byte*)self + 68), 256);
    }
 
 
@@ -858,22 +723,13 @@ internal partial class Module1
    internal static unsafe bool Redirection_state_is_redirected(OMS.Redirection_state* self)
    {
       // Counts greater than 1 mean redirection; 0 and 1 do not.
-      var temp_1 =
-         (*(int*)((byte*)self + 4) > 1
-             ? 1
-             : 0);
-
-      var return_value = temp_1 != 0;
-
-      return return_value;
+      return *(int*)((byte*)self + 4) > 1;
    }
 
 
    internal static unsafe OMS.Callback_interface* OCB_get_callback_interface(OMS.OCB* self)
    {
-      var return_value = *(OMS.Callback_interface**)((byte*)self + 32);
-
-      return return_value;
+      return *(OMS.Callback_interface**)((byte*)self + 32);
    }
 
 
@@ -900,9 +756,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool OCB_get_use_locking(OMS.OCB* self)
    {
-      var return_value = *(byte*)((byte*)self + 804) != 0;
-
-      return return_value;
+      return *(byte*)((byte*)self + 804) != 0;
    }
 
 
@@ -930,9 +784,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool Type_has_flag(OMS.Type* self, uint flag_mask)
    {
-      var return_value = Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 108), flag_mask);
-
-      return return_value;
+      return Bitset32_base_has_flag((OMS.Bitset32_base*)((byte*)self + 108), flag_mask);
    }
 
 
@@ -962,9 +814,7 @@ internal partial class Module1
 
    internal static unsafe OMS_Recursive_Thread_Mutex* Root_get_mutex(OMS.Root* self)
    {
-      var return_value = (OMS_Recursive_Thread_Mutex*)((byte*)self + 360);
-
-      return return_value;
+      return (OMS_Recursive_Thread_Mutex*)((byte*)self + 360);
    }
 
 
@@ -979,26 +829,20 @@ internal partial class Module1
 
    internal static unsafe OMS.ClientSession* ProxyRoot_get_client_session(OMS.ProxyRoot* self)
    {
-      var return_value = *(OMS.ClientSession**)((byte*)self + 220);
-
-      return return_value;
+      return *(OMS.ClientSession**)((byte*)self + 220);
    }
 
 
    internal static unsafe uint AttributeType_get_aid(OMS.AttributeType* self)
    {
-      var return_value = (uint)(*(int*)((byte*)self + 116));
-
-      return return_value;
+      return (uint)(*(int*)((byte*)self + 116));
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool ckz(OMS.AttributeType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 8192);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 8192);
    }
 
 
@@ -1008,26 +852,20 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clb(OMS.AttributeType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 16384);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 16384);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clc(OMS.AttributeType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 32768);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 32768);
    }
 
 
    internal static unsafe OMS._LIDAddress* AddressResolveList_get_first_address(OMS.AddressResolveList* self)
    {
-      var return_value = *(OMS._LIDAddress**)((byte*)self + 8);
-
-      return return_value;
+      return *(OMS._LIDAddress**)((byte*)self + 8);
    }
 
 
@@ -1043,9 +881,7 @@ internal partial class Module1
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool LoginData_ota(OMS.LoginData* self)
    {
-      var return_value = (*(byte*)((byte*)self + 36) != 0);
-
-      return return_value;
+      return (*(byte*)((byte*)self + 36) != 0);
    }
 
 
@@ -1054,188 +890,146 @@ internal partial class Module1
    /// </summary>
    internal static unsafe long VariableType_set_soft_datatype(OMS.VariableType* self, int soft_datatype)
    {
-      var return_value = 0l;
-
-      return return_value;
+      return 0l;
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clk(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 16);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 16);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cll(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 32);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 32);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clm(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 64);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 64);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cln(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 512);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 512);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clo(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 256);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 256);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clp(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 1);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 1);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clq(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 2);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 2);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clr(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 1024);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 1024);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clt(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 2048);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 2048);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clu(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 262144);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 262144);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clv(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 131072);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 131072);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clw(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 65536);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 65536);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clx(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 0x4000000);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 0x4000000);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cly(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 0x8000000);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 0x8000000);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool clz(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 0x20000000);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 0x20000000);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cma(OMS.VariableType* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 524288);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 524288);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cmb(OMS.AssociationEnd* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 1);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 1);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cmc(OMS.AssociationEnd* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 2);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 2);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cme(OMS.AssociationEnd* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 32);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 32);
    }
 
 
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cmf(OMS.AssociationEnd* self)
    {
-      var return_value = Type_has_flag((OMS.Type*)self, 64);
-
-      return return_value;
+      return Type_has_flag((OMS.Type*)self, 64);
    }
 }
