@@ -84,8 +84,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe OMS.TypeInfoMember_sort_mode GetSortMode(OMS.TypeInfoContainer* container)
 	{
-		var result = (OMS.TypeInfoMember_sort_mode)(*(int*)((byte*)container + 108));
-		return result;
+		return (OMS.TypeInfoMember_sort_mode)(*(int*)((byte*)container + 108));
 	}
 
 	internal static unsafe uint GetVolatileHeaderSize(OMS.TypeInfo* typeInfo)
@@ -165,13 +164,12 @@ internal partial class Module1
 	internal static unsafe Guid GuidFromNative(_GUID* guid)
 	{
 		byte* basePtr = (byte*)guid;
-		Guid result = new Guid((uint)(*(int*)basePtr), *(ushort*)(basePtr + 4),
+		return new Guid((uint)(*(int*)basePtr), *(ushort*)(basePtr + 4),
 			*(ushort*)(basePtr + 6), *(basePtr + 8),
 			*(basePtr + 9), *(basePtr + 10),
 			*(basePtr + 11), *(basePtr + 12),
 			*(basePtr + 13), *(basePtr + 14),
 			*(basePtr + 15));
-		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

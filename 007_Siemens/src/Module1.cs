@@ -431,12 +431,9 @@ internal partial class Module1
    internal static unsafe OMS.Struct* StructValue_get_struct(OMS.StructValue* self)
    {
       // Returns null when flag 128 is set, instead of the stored pointer.
-      var return_value =
-         Blob_internal_has_flag((OMS.Blob_internal*)((byte*)self + 8), 128)
+      return Blob_internal_has_flag((OMS.Blob_internal*)((byte*)self + 8), 128)
             ? (OMS.Struct*)IntPtr.Zero
             : *(OMS.Struct**)((byte*)self + 28);
-
-      return return_value;
    }
 
 
@@ -529,12 +526,9 @@ internal partial class Module1
    {
       // Returns null when the count at offset 52 is zero; Object_get_parent reads the same link without this
       // check.
-      var return_value =
-         *(int*)((byte*)self + 52) == 0
+      return *(int*)((byte*)self + 52) == 0
             ? (OMS.Object*)IntPtr.Zero
             : Parent_link_get_target((OMS.Parent_link*)((byte*)self + 24));
-
-      return return_value;
    }
 
 
@@ -738,12 +732,9 @@ internal partial class Module1
    {
       // Redirection, or a nonzero byte at offset 805, blocks writes to the byte at offset 804 in
       // OCB_set_use_locking.
-      var return_value =
-         Redirection_state_is_redirected((OMS.Redirection_state*)((byte*)self + 796))
+      return Redirection_state_is_redirected((OMS.Redirection_state*)((byte*)self + 796))
             ? true
             : *(byte*)((byte*)self + 805) != 0;
-
-      return return_value;
    }
 
 

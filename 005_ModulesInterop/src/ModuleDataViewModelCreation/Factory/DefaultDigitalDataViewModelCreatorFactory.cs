@@ -11,9 +11,7 @@ namespace ModulesInterop.ModuleDataViewModelCreation.Factory
     {
         public IIoDataViewModelCreator Create()
         {
-            IIoDataViewModelCreator lastCreator = new EndDigitalDataViewModelCreator(new SimpleBitDataItemCreator());
-
-            return lastCreator;
+            return new EndDigitalDataViewModelCreator(new SimpleBitDataItemCreator());
         }
     }
 }

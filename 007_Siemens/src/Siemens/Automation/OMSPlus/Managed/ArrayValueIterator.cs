@@ -62,8 +62,7 @@ namespace Siemens.Automation.OMSPlus.Managed
          /// </summary>
          public unsafe UInt32 ElementKey {
             get {
-                UInt32 rv = Module1.Array_value_iterator_get_element_key(m_iter_ptr);
-                return rv;
+                return Module1.Array_value_iterator_get_element_key(m_iter_ptr);
             }
         }
 

@@ -118,22 +118,19 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 			opts = opts | OMS.ExploreOptions.ExclusiveTrimmers;
 		}			
 
-		Error result = ExploreCB(rid.RID, exploreDelegate, opts, aidLink.AID, filterList, trimmerList);
-		return result;
+		return ExploreCB(rid.RID, exploreDelegate, opts, aidLink.AID, filterList, trimmerList);
 		
 	}
 
 	public virtual Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, recursiveFilter, withParent, withLockAgainstDeletion, hasResponseExtension, /*exclTrimmers=*/false);
-		return result;
+		return ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, recursiveFilter, withParent, withLockAgainstDeletion, hasResponseExtension, /*exclTrimmers=*/false);
 	}
 
 
 	public virtual Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, recursiveFilter, /*withParent=*/false, /*withLockAgainstDeletion=*/false, hasResponseExtension, /*exclTrimmers=*/false);
-		return result;
+		return ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, recursiveFilter, /*withParent=*/false, /*withLockAgainstDeletion=*/false, hasResponseExtension, /*exclTrimmers=*/false);
 	}
 
 
@@ -143,14 +140,12 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	/// </summary>
 	public virtual Error ExploreCB(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ExploreCBHandler exploreDelegate)
 	{
-		Error result = ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, /*recursiveFilter=*/true, /*withParent=*/false, /*withLockAgainstDeletion=*/false, /*hasResponseExtension=*/false);
-		return result;
+		return ExploreCB(rid, aidLink, deep, filterList, trimmerList, exploreDelegate, /*recursiveFilter=*/true, /*withParent=*/false, /*withLockAgainstDeletion=*/false, /*hasResponseExtension=*/false);
 	}
 
 	public virtual Error Explore(Rid rid, [MarshalAs(UnmanagedType.U1)] bool deep, [MarshalAs(UnmanagedType.U1)] bool withParent, ref Siemens.Automation.OMSPlus.Managed.Object @object, ref int requestID)
 	{
-		Error result = Explore(rid, deep, withParent, /*withLockAgainstDeletion=*/false, ref @object, ref requestID);
-		return result;
+		return Explore(rid, deep, withParent, /*withLockAgainstDeletion=*/false, ref @object, ref requestID);
 	}
 
 
@@ -190,14 +185,12 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 			opts = opts | OMS.ExploreOptions.ExclusiveTrimmers;
 		}			
 
-		Error result = Explore(rid.RID, out objects, out responseExtension, ref requestID, opts, aidLink.AID, filterList, trimmerList);
-		return result;
+		return Explore(rid.RID, out objects, out responseExtension, ref requestID, opts, aidLink.AID, filterList, trimmerList);
 	}
 
 	public virtual Error Explore(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ref Siemens.Automation.OMSPlus.Managed.Object[] objects, ref int requestID, [MarshalAs(UnmanagedType.U1)] bool recursiveFilter, [MarshalAs(UnmanagedType.U1)] bool withParent, [MarshalAs(UnmanagedType.U1)] bool withLockAgainstDeletion, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		Error result = Explore(rid, aidLink, deep, filterList, trimmerList, ref objects, ref requestID, recursiveFilter, withParent, withLockAgainstDeletion, ref responseExtension, /*exclTrimmers=*/false);
-		return result;
+		return Explore(rid, aidLink, deep, filterList, trimmerList, ref objects, ref requestID, recursiveFilter, withParent, withLockAgainstDeletion, ref responseExtension, /*exclTrimmers=*/false);
 	}
 
 
@@ -207,9 +200,7 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	/// </summary>
 	public virtual Error Explore(Rid rid, Aid aidLink, [MarshalAs(UnmanagedType.U1)] bool deep, Siemens.Automation.OMSPlus.Managed.Filter[] filterList, uint[] trimmerList, ref Siemens.Automation.OMSPlus.Managed.Object[] objects, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		Error result = Explore(rid, aidLink, deep, filterList, trimmerList, ref objects, ref requestID, /*recursiveFilter=*/true, /*withParent=*/false, /*withLockAgainstDeletion=*/false, ref responseExtension, /*exclTrimmers=*/false);
-		
-		return result;
+		return Explore(rid, aidLink, deep, filterList, trimmerList, ref objects, ref requestID, /*recursiveFilter=*/true, /*withParent=*/false, /*withLockAgainstDeletion=*/false, ref responseExtension, /*exclTrimmers=*/false);
 	}
 
 
@@ -219,8 +210,7 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 		// An Aid of 0 is passed as the link when the caller gives none.
 		Aid aidLink = new Aid(0);
 		
-		Error result = DownloadObject(objectPtr, deep, sequence, updateOnly, ridParent, aidLink, placementHint, relativeRID, responseList, ref requestID, ref responseExtension);
-		return result;
+		return DownloadObject(objectPtr, deep, sequence, updateOnly, ridParent, aidLink, placementHint, relativeRID, responseList, ref requestID, ref responseExtension);
 	}
 
 	public delegate void GetVariableRemoteCBHandler(ServiceCBData callbackData, Rid rid, Aid aid, Siemens.Automation.OMSPlus.Managed.Value value);
@@ -248,41 +238,31 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	public virtual Error DeleteObjectRemoteCB(Rid rid, byte sequence, DeleteObjectRemoteCBHandler deleteObjectDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
 		// The trailing 0 is passed for the extra argument of the full overload.
-		Error result = DeleteObjectRemoteCB(rid, sequence, deleteObjectDelegate, hasResponseExtension, 0);
-		
-		return result;
+		return DeleteObjectRemoteCB(rid, sequence, deleteObjectDelegate, hasResponseExtension, 0);
 	}
 
 	public virtual Error DeleteObjectRemoteCB(Rid rid, byte sequence, DeleteObjectRemoteCBHandler deleteObjectDelegate)
 	{
-		Error result = DeleteObjectRemoteCB(rid, sequence, deleteObjectDelegate, false, 0);
-		
-		return result;
+		return DeleteObjectRemoteCB(rid, sequence, deleteObjectDelegate, false, 0);
 	}
 	
 	
 	public virtual Error DeleteObjectRemote(Rid rid, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		Error result = DeleteObjectRemote(rid, sequence, ref requestID, ref responseExtension, 0);
-		
-		return result;
+		return DeleteObjectRemote(rid, sequence, ref requestID, ref responseExtension, 0);
 	}
 
 
 	public virtual Error GetVariableRemoteCB(Rid rid, Aid aid, GetVariableRemoteCBHandler getVariableRemoteDelegate)
 	{
-		Error result = GetVariableRemoteCB(rid, aid, getVariableRemoteDelegate, false);
-		
-		return result;
+		return GetVariableRemoteCB(rid, aid, getVariableRemoteDelegate, false);
 	}
 
 
 	public virtual Error SetVariableRemoteCB(Rid rid, Aid aid, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableRemoteCBHandler setVariableRemoteDelegate)
 	{
 		
-		Error result = SetVariableRemoteCB(rid, aid, value, sequence, setVariableRemoteDelegate, false);
-		
-		return result;
+		return SetVariableRemoteCB(rid, aid, value, sequence, setVariableRemoteDelegate, false);
 	}
 
 
@@ -292,25 +272,19 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	{
 		// The trailing true is forwarded to the full overload. The crc is passed through
 		// unchanged.
-		Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, hasResponseExtension, crc, true);
-		
-		return result;
+		return GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, hasResponseExtension, crc, true);
 	}
 
 	public virtual Error GetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, GetVariableSubrangeRemoteCBHandler getVariableSubrangeRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
 		// With no crc given, 0 is sent.
-		Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, hasResponseExtension, crc: 0);
-		
-		return result;
+		return GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, hasResponseExtension, crc: 0);
 	}
 	
 
 	public virtual Error GetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, GetVariableSubrangeRemoteCBHandler getVariableSubrangeRemoteDelegate)
 	{
-		Error result = GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, false, 0);
-		
-		return result;
+		return GetVariableSubrangeRemoteCB(rid, addressList, getVariableSubrangeRemoteDelegate, false, 0);
 	}
 
 	
@@ -318,41 +292,30 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	public virtual Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension, uint crc)
 	{
 		// Same forwarding as the callback variant: crc is passed through and true is appended.
-		Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, ref responseExtension, crc, true);
-		
-		return result;
+		return GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, ref responseExtension, crc, true);
 	}
 
 	public virtual Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, ref responseExtension, crc: 0);
-		
-		return result;
+		return GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, ref responseExtension, crc: 0);
 	}
 	
 	public virtual Error GetVariableSubrangeRemote(Rid rid, uint[] addressList, ref Siemens.Automation.OMSPlus.Managed.Value value, ref int requestID)
 	{
-		Error result = GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, crc: 0);
-		
-		return result;
+		return GetVariableSubrangeRemote(rid, addressList, ref value, ref requestID, crc: 0);
 	}
 
 	public delegate void SetVariableSubrangeRemoteCBHandler(ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.SubrangeAddressList addressList);
 
 	public virtual Error SetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableSubrangeRemoteCBHandler setVariableSubrangeRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		Error result = SetVariableSubrangeRemoteCB(rid, addressList, value, sequence, setVariableSubrangeRemoteDelegate, hasResponseExtension, 0);
-		
-		
-		return result;
+		return SetVariableSubrangeRemoteCB(rid, addressList, value, sequence, setVariableSubrangeRemoteDelegate, hasResponseExtension, 0);
 	}
 
 
 	public virtual Error SetVariableSubrangeRemoteCB(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, SetVariableSubrangeRemoteCBHandler setVariableSubrangeRemoteDelegate)
 	{
-		Error result = SetVariableSubrangeRemoteCB(rid, addressList, value, sequence, setVariableSubrangeRemoteDelegate, false, 0);
-		
-		return result;
+		return SetVariableSubrangeRemoteCB(rid, addressList, value, sequence, setVariableSubrangeRemoteDelegate, false, 0);
 	}
 
 
@@ -361,15 +324,13 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	
 	public virtual Error SetVariableSubrangeRemote(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		Error result = SetVariableSubrangeRemote(rid, addressList, value, sequence, ref requestID, ref responseExtension, 0);
-		return result;
+		return SetVariableSubrangeRemote(rid, addressList, value, sequence, ref requestID, ref responseExtension, 0);
 	}
 
 	
 	public virtual Error SetVariableSubrangeRemote(Rid rid, uint[] addressList, Siemens.Automation.OMSPlus.Managed.Value value, byte sequence, ref int requestID)
 	{
-		Error result = SetVariableSubrangeRemote(rid, addressList, value, sequence, ref requestID, 0);
-		return result;
+		return SetVariableSubrangeRemote(rid, addressList, value, sequence, ref requestID, 0);
 	}
 
 
@@ -379,24 +340,18 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	public virtual Error GetLinkRemoteCB(Rid rid, Aid aid, GetLinkRemoteCBHandler getLinkRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
 		// Callers of this overload get 0 and false for the two trailing arguments.
-		Error result = GetLinkRemoteCB(rid, aid, getLinkRemoteDelegate, hasResponseExtension, 0, false);
-		
-		return result;
+		return GetLinkRemoteCB(rid, aid, getLinkRemoteDelegate, hasResponseExtension, 0, false);
 	}
 
 	public virtual Error GetLinkRemoteCB(Rid rid, Aid aid, GetLinkRemoteCBHandler getLinkRemoteDelegate)
 	{
-		Error result = GetLinkRemoteCB(rid, aid, getLinkRemoteDelegate, false, 0, false);
-		
-		return result;
+		return GetLinkRemoteCB(rid, aid, getLinkRemoteDelegate, false, 0, false);
 	}
 	
 	
 	public virtual Error GetLinkRemote(Rid rid, Aid aid, ref Siemens.Automation.OMSPlus.Managed.Value links, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		Error result = GetLinkRemote(rid, aid, ref links, ref requestID, ref responseExtension, 0, false);
-		
-		return result;
+		return GetLinkRemote(rid, aid, ref links, ref requestID, ref responseExtension, 0, false);
 	}
 
 	
@@ -404,10 +359,8 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	
 	public virtual Error AddLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint1, Rid relativeRID1, PlacementHint placementHint2, Rid relativeRID2, AddLinkRemoteCBHandler addLinkRemoteDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		Error result = AddLinkRemoteCB(rid1, aidLink, rid2, sequence, placementHint1, relativeRID1, placementHint2, relativeRID2, addLinkRemoteDelegate, hasResponseExtension,
+		return AddLinkRemoteCB(rid1, aidLink, rid2, sequence, placementHint1, relativeRID1, placementHint2, relativeRID2, addLinkRemoteDelegate, hasResponseExtension,
 			0, 0);
-		
-		return result;
 	}
 
 	public virtual Error AddLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint, Rid relativeRID, AddLinkRemoteCBHandler addLinkRemoteDelegate)
@@ -416,17 +369,12 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 		// with a relative RID of 0.
 		PlacementHint placementHint2 = PlacementHint.PlacementAddDontCare;
 		Rid relativeRID2 = new Rid(0);
-		Error result = AddLinkRemoteCB(rid1, aidLink, rid2, sequence, placementHint, relativeRID, placementHint2, relativeRID2, addLinkRemoteDelegate, false, 0, 0);
-
-		
-		return result;
+		return AddLinkRemoteCB(rid1, aidLink, rid2, sequence, placementHint, relativeRID, placementHint2, relativeRID2, addLinkRemoteDelegate, false, 0, 0);
 	}
 	
 	public virtual Error AddLinkRemote(Rid rid1, Aid aidLink, Rid rid2, byte sequence, PlacementHint placementHint1, Rid relativeRID1, PlacementHint placementHint2, Rid relativeRID2, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		Error result = AddLinkRemote(rid1, aidLink, rid2, sequence, placementHint1, relativeRID1, placementHint2, relativeRID2, ref requestID, ref responseExtension, 0, 0);
-		
-		return result;
+		return AddLinkRemote(rid1, aidLink, rid2, sequence, placementHint1, relativeRID1, placementHint2, relativeRID2, ref requestID, ref responseExtension, 0, 0);
 	}
 
 
@@ -435,10 +383,7 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 		// Same defaults for the second placement as in the callback variant.
 		PlacementHint placementHint2 = PlacementHint.PlacementAddDontCare;
 		Rid relativeRID2 = new Rid(0);
-		Error result = AddLinkRemote(rid1, aidLink, rid2, sequence, placementHint, relativeRID, placementHint2, relativeRID2, ref requestID, ref responseExtension, 0, 0);
-
-		
-		return result;
+		return AddLinkRemote(rid1, aidLink, rid2, sequence, placementHint, relativeRID, placementHint2, relativeRID2, ref requestID, ref responseExtension, 0, 0);
 	}
 
 
@@ -448,24 +393,18 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	
 	public virtual Error RemoveLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, RemoveLinkRemoteCBHandler removeLinkDelegate, [MarshalAs(UnmanagedType.U1)] bool hasResponseExtension)
 	{
-		Error result = RemoveLinkRemoteCB(rid1, aidLink, rid2, sequence, removeLinkDelegate, hasResponseExtension, 0, 0);
-		
-		return result;
+		return RemoveLinkRemoteCB(rid1, aidLink, rid2, sequence, removeLinkDelegate, hasResponseExtension, 0, 0);
 	}
 
 	public virtual Error RemoveLinkRemoteCB(Rid rid1, Aid aidLink, Rid rid2, byte sequence, RemoveLinkRemoteCBHandler removeLinkDelegate)
 	{
-		Error result = RemoveLinkRemoteCB(rid1, aidLink, rid2, sequence, removeLinkDelegate, false, 0, 0);
-		
-		return result;
+		return RemoveLinkRemoteCB(rid1, aidLink, rid2, sequence, removeLinkDelegate, false, 0, 0);
 	}
 	
 
 	public virtual Error RemoveLinkRemote(Rid rid1, Aid aidLink, Rid rid2, byte sequence, ref int requestID, ref Siemens.Automation.OMSPlus.Managed.Object responseExtension)
 	{
-		Error result = RemoveLinkRemote(rid1, aidLink, rid2, sequence, ref requestID, ref responseExtension, 0, 0);
-		
-		return result;
+		return RemoveLinkRemote(rid1, aidLink, rid2, sequence, ref requestID, ref responseExtension, 0, 0);
 	}
 
 
@@ -479,9 +418,7 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	public virtual Error DeleteSubscriptionCB(Rid subscriptionRID, DeleteObjectRemoteCBHandler deleteObjectDelegate)
 	{
 		// The delete request does not wait for the subscription to stop running.
-		Error result = DeleteSubscriptionCB(subscriptionRID, deleteObjectDelegate, /*waitUntilSubscriptionStopped=*/false);
-		
-		return result;
+		return DeleteSubscriptionCB(subscriptionRID, deleteObjectDelegate, /*waitUntilSubscriptionStopped=*/false);
 	}
 
 
@@ -492,8 +429,7 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	{
 		// A parent RID of 0 is passed when no parent is given.
 		Rid ridParent = new Rid(0);
-		Error result = CreateSubscription(ref subscription, routeMode, FunctionClassId, noticeDelegate, ridParent);
-		return result;
+		return CreateSubscription(ref subscription, routeMode, FunctionClassId, noticeDelegate, ridParent);
 
 	}
 	
@@ -503,9 +439,7 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	{
 		// No new notice handler is set. The null is cast so the call resolves to the delegate
 		// overload.
-		Error result = ModifySubscription(ridSubscription, ref subscription, stopRunningSubscription, /*noticeDelegate=*/(NoticeCBHandler)null);
-		
-		return result;
+		return ModifySubscription(ridSubscription, ref subscription, stopRunningSubscription, /*noticeDelegate=*/(NoticeCBHandler)null);
 	}
 	
 	
@@ -520,9 +454,7 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 
 	public virtual Error SetMultiVariablesRemoteCB(Rid rid, Aid[] aidList, Siemens.Automation.OMSPlus.Managed.Value[] valueList, byte sequence, SetMultiVariablesRemoteCBHandler setMultiVariablesRemoteDelegate)
 	{
-		Error result = SetMultiVariablesRemoteCB(rid, aidList, valueList, sequence, setMultiVariablesRemoteDelegate, false);
-		
-		return result;	
+		return SetMultiVariablesRemoteCB(rid, aidList, valueList, sequence, setMultiVariablesRemoteDelegate, false);	
 	}
 
 	public delegate void GetMultiVariablesRemoteCBHandler(ServiceCBData callbackData, Rid rid, Siemens.Automation.OMSPlus.Managed.AIDList aidList, Siemens.Automation.OMSPlus.Managed.ValueList valueList);
@@ -530,9 +462,7 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 
 	public virtual Error GetMultiVariablesRemoteCB(Rid rid, Aid[] aidList, GetMultiVariablesRemoteCBHandler getMultiVariablesRemoteDelegate)
 	{
-		Error result = GetMultiVariablesRemoteCB(rid, aidList, getMultiVariablesRemoteDelegate, false);
-		
-		return result;	
+		return GetMultiVariablesRemoteCB(rid, aidList, getMultiVariablesRemoteDelegate, false);	
 	}
 
 
@@ -553,14 +483,12 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	public virtual Error SetVariablesRemoteCB(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, byte sequence, SetVariablesRemoteCBHandler setVariablesRemoteDelegate)
 	{
 		// The true is forwarded to the full overload, placed before the delegate.
-		Error result = SetVariablesRemoteCB(anyValueList, sequence, true, setVariablesRemoteDelegate);
-		return result;
+		return SetVariablesRemoteCB(anyValueList, sequence, true, setVariablesRemoteDelegate);
 	}
 	
 	public virtual Error SetVariablesRemote(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, byte sequence, ref int requestID)
 	{
-		Error result = SetVariablesRemote(anyValueList, sequence, true, ref requestID);
-		return result;
+		return SetVariablesRemote(anyValueList, sequence, true, ref requestID);
 	}
 	
 
@@ -568,14 +496,12 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 
 	public virtual Error GetVariablesRemoteCB(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, GetVariablesRemoteCBHandler getVariablesRemoteDelegate)
 	{
-		Error result = GetVariablesRemoteCB(anyValueList, true, getVariablesRemoteDelegate);
-		return result;
+		return GetVariablesRemoteCB(anyValueList, true, getVariablesRemoteDelegate);
 	}
 	
 	public virtual Error GetVariablesRemote(Siemens.Automation.OMSPlus.Managed.AnyVariableValue[] anyValueList, ref int requestID)
 	{
-		Error result = GetVariablesRemote(anyValueList, true, ref requestID);
-		return result;
+		return GetVariablesRemote(anyValueList, true, ref requestID);
 	}
 
 
@@ -586,15 +512,13 @@ public partial class ClientSession: Siemens.Automation.OMSPlus.Managed.Object
 	{
 		// No value accompanies the sequence. The null is cast to Value so the call picks the right
 		// overload.
-		Error result = BeginSequence(type, (Siemens.Automation.OMSPlus.Managed.Value)null, ref sequence, ref requestID);
-		return result;
+		return BeginSequence(type, (Siemens.Automation.OMSPlus.Managed.Value)null, ref sequence, ref requestID);
 	}
 
 
 	public virtual Error BeginSequenceCB(ServiceTransactionType type, BeginSequenceCBHandler beginSequenceDelegate)
 	{
-		Error result = BeginSequenceCB(type, (Siemens.Automation.OMSPlus.Managed.Value)null, beginSequenceDelegate);
-		return result;
+		return BeginSequenceCB(type, (Siemens.Automation.OMSPlus.Managed.Value)null, beginSequenceDelegate);
 	}
 
 

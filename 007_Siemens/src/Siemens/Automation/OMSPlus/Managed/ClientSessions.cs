@@ -31,18 +31,14 @@ public partial class ClientSessions: Siemens.Automation.OMSPlus.Managed.Object
 	public Error CreateSession(OMS_ACE_Addr remote, ref Siemens.Automation.OMSPlus.Managed.ClientSession session)
 	{
 		// Sessions created without an explicit policy use UpdateProxy.
-		Error result = CreateSession(remote, ProxyUpdatePolicyOptions.UpdateProxy, ref session);
-	
-		return result;
+		return CreateSession(remote, ProxyUpdatePolicyOptions.UpdateProxy, ref session);
 	}
 
 	
 	public Error CreateSession(OMS_ACE_Addr remote, OMS_ACE_Addr local, ref Siemens.Automation.OMSPlus.Managed.ClientSession session)
 	{
 		// The same default policy applies when a local address is given.
-		Error result = CreateSession(remote, local, ProxyUpdatePolicyOptions.UpdateProxy, ref session);
-	
-		return result;
+		return CreateSession(remote, local, ProxyUpdatePolicyOptions.UpdateProxy, ref session);
 	}	
 
 	/// <summary>

@@ -21,9 +21,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             managed_object = new Composition();
 
-            Error retErr = managed_object.SetObject(object_ptr);
-
-            return retErr;
+            return managed_object.SetObject(object_ptr);
         }
 
     } //end class

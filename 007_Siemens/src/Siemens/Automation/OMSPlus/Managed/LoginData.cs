@@ -73,8 +73,7 @@ namespace Siemens.Automation.OMSPlus.Managed
             this.OptimizedTypesafeAccess = omp_c_login_data_get_ota(loginData);
 
             // Always returns a new Error; no read failure is reported.
-            Error retErr = new Error();
-            return retErr;
+            return new Error();
         }
 
         public Boolean OptimizedTypesafeAccess

@@ -27,8 +27,7 @@ namespace Siemens.Automation.OMSPlus.Managed
       {
          get
          {
-            InternalVariableTypeSmall vS = m_VTS;
-            return vS;
+            return m_VTS;
          }
          set
          {

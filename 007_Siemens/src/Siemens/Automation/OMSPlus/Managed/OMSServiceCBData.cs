@@ -120,8 +120,7 @@ namespace Siemens.Automation.OMSPlus.Managed
             get
             {
                 // This always returns a new empty Value; no stored information is returned.
-                Value val = new Value();
-                return val; 
+                return new Value(); 
             }
         }
     }

@@ -46,8 +46,7 @@ namespace Siemens.Automation.OMSPlus.Managed
             this.m_strPAOMSystem = cmix_omp_string((OMS.String*)((Byte*)version + 4 * sizeof(UInt32)));
             this.m_strPAOMProject = cmix_omp_string((OMS.String*)((Byte*)version + 6 * sizeof(UInt32)));
 
-            Error retErr = new Error();
-            return retErr;
+            return new Error();
         }
 
         /// <summary>

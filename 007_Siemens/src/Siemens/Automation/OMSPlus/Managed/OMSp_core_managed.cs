@@ -294,8 +294,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 				mBackingfieldValue = (byte)(mBackingfieldValue | (int)flagMask);
 			}
 
-			var defaultProjectError = default(Error);
-			return defaultProjectError;
+			return default(Error);
 		}
 	}
 
@@ -341,8 +340,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 				mBackingfieldValue = (ushort)(mBackingfieldValue | (int)flagMask);
 			}
 
-			var defaultProjectError = default(Error);
-			return defaultProjectError;
+			return default(Error);
 		}
 	}
 
@@ -388,8 +386,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 				mBackingfieldValue = mBackingfieldValue | flagMask;
 			}
 
-			var defaultProjectError = default(Error);
-			return defaultProjectError;
+			return default(Error);
 		}
 	}
 
@@ -435,8 +432,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 				mBackingfieldValue = mBackingfieldValue | flagMask;
 			}
 
-			var defaultProjectError = default(Error);
-			return defaultProjectError;
+			return default(Error);
 		}
 	}
 

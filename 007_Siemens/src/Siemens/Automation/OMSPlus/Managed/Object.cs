@@ -180,8 +180,7 @@ namespace Siemens.Automation.OMSPlus.Managed {
         public Error SaveToBlob(Blob blob)
         {
             // A null version selects the default storage format.
-            Error errorCode = this.SaveToBlob(blob, (OMSVersion)null);
-            return errorCode;
+            return this.SaveToBlob(blob, (OMSVersion)null);
         }
 
         /// <summary>
@@ -296,15 +295,13 @@ namespace Siemens.Automation.OMSPlus.Managed {
             WriteDelegate dele_write = null;
             // Binds the stream's Write method; a null stream throws here before anything is saved.
             dele_write = new WriteDelegate(writeStream.Write);
-            Error Result = this.SaveToStream(dele_write, format, flags, version, maxChunkLen);
-            return Result;
+            return this.SaveToStream(dele_write, format, flags, version, maxChunkLen);
         }
 
         public Error GetVariableSubrangeStream(UInt32[] addressList, WriteDelegate writeDeleg)
         {
             // A chunk length of 0 is passed as the default.
-            Error errorcode = GetVariableSubrangeStream(addressList, writeDeleg, 0u);
-            return errorcode;
+            return GetVariableSubrangeStream(addressList, writeDeleg, 0u);
         }
 
         unsafe public Error LoadFromStream(System.IO.Stream readStream, out Object @object,
@@ -313,15 +310,13 @@ namespace Siemens.Automation.OMSPlus.Managed {
             ReadDelegate dele_write = null;
             // Binds the stream's Read method; a null stream throws here before anything is read.
             dele_write = new ReadDelegate(readStream.Read);
-            Error Result = this.LoadFromStream(dele_write, out @object, flags, maxChunkLen);
-            return Result;
+            return this.LoadFromStream(dele_write, out @object, flags, maxChunkLen);
         }
 
         public Error SetVariableSubrangeStream(uint[] addressList, ReadDelegate readDeleg)
         {
             // A chunk length of 0 is passed as the default.
-            Error errorcode = SetVariableSubrangeStream(addressList, readDeleg, 0u);
-            return errorcode;
+            return SetVariableSubrangeStream(addressList, readDeleg, 0u);
         }
 
 
@@ -338,8 +333,7 @@ namespace Siemens.Automation.OMSPlus.Managed {
         public Error Duplicate(ref Object duplicatedObject, [MarshalAs(UnmanagedType.U1)] bool deep)
         {
             // Runs with no attribute filter (null list) and the extra option false.
-            Error errorcode = Duplicate(ref duplicatedObject, deep, (uint[])null, false);
-            return errorcode;
+            return Duplicate(ref duplicatedObject, deep, (uint[])null, false);
         }
 
         unsafe internal UInt64 ObjectCacheKey

@@ -15,8 +15,7 @@ namespace Siemens.Automation.OMSPlus.Managed
             // The instance is assigned before SetObject runs, so the caller gets an object even
             // when the returned error has failed.
             managed_object = new ResponseExtension();
-            Error error = managed_object.SetObject(object_ptr);
-            return error;
+            return managed_object.SetObject(object_ptr);
         }
     }
 }

@@ -228,8 +228,7 @@ namespace Siemens.Automation.OMSPlus.Managed {
         /// </summary>
         public unsafe UInt32 GetTypeinfoRID()
         {
-            UInt32 rid = m_value_ptr->getStructDesignator();
-            return rid;
+            return m_value_ptr->getStructDesignator();
         }
 
 

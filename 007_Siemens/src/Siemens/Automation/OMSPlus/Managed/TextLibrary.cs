@@ -26,8 +26,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         public static unsafe Error InstantiateObject(OMS.Object *object_ptr,ref TextLibrary managed_object)
         {
             managed_object = new TextLibrary();
-            Error ret = managed_object.SetObject(object_ptr);
-            return ret;
+            return managed_object.SetObject(object_ptr);
         }
         /// <summary>
         /// Reads a fresh native pointer on each access from the current m_obj_ptr.

@@ -411,8 +411,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		public static unsafe Error InstantiateObject(OMS.Object* nativeObj, ref SharedDataBlock result)
 		{
 			result = new SharedDataBlock();
-			Error ret = result.SetObject(((global::System.IntPtr)(nativeObj)));
-			return ret;
+			return result.SetObject(((global::System.IntPtr)(nativeObj)));
 		}
 	}
 }
@@ -440,8 +439,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		public static unsafe Error InstantiateObject(OMS.Object* nativeObj, ref FunctionBlockInterface result)
 		{
 			result = new FunctionBlockInterface();
-			Error ret = result.SetObject(((global::System.IntPtr)(nativeObj)));
-			return ret;
+			return result.SetObject(((global::System.IntPtr)(nativeObj)));
 		}
 	}
 }

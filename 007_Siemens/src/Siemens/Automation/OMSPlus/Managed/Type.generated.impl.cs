@@ -87,8 +87,7 @@ namespace Siemens.Automation.OMSPlus.Managed
 		{
 			get
 			{
-				VariableTypeSmallType returnValue = this.m_VTS.VtSmallType;
-				return returnValue;
+				return this.m_VTS.VtSmallType;
 				
 			}
 		}

@@ -190,8 +190,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             result = new PlainStructure();
             // Sets result even when SetObject fails. The caller must check the returned Error.
-            Error ret = result.SetObject(nativeObj);
-            return ret;
+            return result.SetObject(nativeObj);
         }
 
 		public class Member : pdd.Member

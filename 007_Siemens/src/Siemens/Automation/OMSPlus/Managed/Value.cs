@@ -98,8 +98,7 @@ namespace Siemens.Automation.OMSPlus.Managed
         {
             get
             {
-                ValueType result = new ValueType(Module1._ZN8LibValue2VTEv(ValuePtr));
-                return result;
+                return new ValueType(Module1._ZN8LibValue2VTEv(ValuePtr));
             }
         }
 
@@ -108,8 +107,7 @@ namespace Siemens.Automation.OMSPlus.Managed
             get
             {
                 // The native call returns a pointer, which is read here to get the enum value.
-                ValueType result = new ValueType(*Module1._ZNK11OMSTypeBase15GetVarTypeAsEnumEv(ValuePtr));
-                return result;
+                return new ValueType(*Module1._ZNK11OMSTypeBase15GetVarTypeAsEnumEv(ValuePtr));
             }
         }
 

@@ -17,9 +17,8 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.CyclicCom
             var outputTrailer = trailers.Item2;
             // FChannel takes the output trailer before the input trailer, the reverse of the tuple
             // order.
-            var trailerStateMachine = new FCyclicStateMachine(
+            return new FCyclicStateMachine(
                 new FChannel(module, outputTrailer, inputTrailer));
-            return trailerStateMachine;
         }
 
         private Tuple<FInputTrailer, FOutputTrailer> CreateTrailers(IoCheckerModule module)

@@ -33,7 +33,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
 
         private IModuleRecord CreateRecord()
         {
-            var record = new ModuleRecord
+            return new ModuleRecord
             {
                 Api = 0,
                 SlotNumber = CommonData.SlotNumber,
@@ -42,7 +42,6 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
                 RecordLength = 32768,
                 Type = ModuleRecordTypeEnum.Read
             };
-            return record;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
         {
             var data = PrepareDataForRecord();
 
-            var record = new ModuleRecord
+            return new ModuleRecord
             {
                 Api = 0,
                 SlotNumber = CommonData.SlotNumber,
@@ -44,7 +44,6 @@ namespace ModulesInterop.ModuleTemplates.FModules.FModuleCommunication.FAddressA
                 RecordData = data,
                 Type = ModuleRecordTypeEnum.Write
             };
-            return record;
         }
 
         private byte[] PrepareDataForRecord()
