@@ -440,6 +440,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
                     break;
                 case ModuleParameterDataType.ssU32:
                 case ModuleParameterDataType.Unsigned32:
+                case ModuleParameterDataType.ssTime_Of_Day:
                     tmpData = BitConverter.GetBytes(Convert.ToUInt32(DataItem.Value));
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     uint resultU32 = BitConverter.ToUInt32(tmpData, 0);
@@ -454,6 +455,7 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
                     break;
                 case ModuleParameterDataType.ssU64:
                 case ModuleParameterDataType.Unsigned64:
+                case ModuleParameterDataType.ssTime_Difference:
                     tmpData = BitConverter.GetBytes(Convert.ToUInt64(DataItem.Value));
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     ulong resultU64 = BitConverter.ToUInt64(tmpData, 0);
@@ -476,18 +478,6 @@ namespace ModulesInterop.ModuleTemplates.DigitalModule.ViewModels
 
                     tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
                     DataItem.Value = tmpData;
-                    break;
-                case ModuleParameterDataType.ssTime_Of_Day:
-                    tmpData = BitConverter.GetBytes(Convert.ToUInt32(DataItem.Value));
-                    tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
-                    uint resultUT = BitConverter.ToUInt32(tmpData, 0);
-                    DataItem.Value = resultUT;
-                    break;
-                case ModuleParameterDataType.ssTime_Difference:
-                    tmpData = BitConverter.GetBytes(Convert.ToUInt64(DataItem.Value));
-                    tmpData[byteOffset] = SetBitData(tmpData[byteOffset], tmpBitOffset);
-                    ulong resultULong = BitConverter.ToUInt64(tmpData, 0);
-                    DataItem.Value = resultULong;
                     break;
                 // Nothing is written for these types, yet SetDataValue still logs the edit.
                 case ModuleParameterDataType.ssBit_Area:
