@@ -625,11 +625,10 @@ internal partial class Module1
 		}
 		else
 		{
-			// Replace splices newNode into the old node's place, taking over its parent, children
-			// and isolated flag. The old node's color byte at offset 16 is not copied. The old
-			// node's links are nulled so it is no longer attached to the tree, and it is handed
-			// back through *node for the caller to dispose of. If the node is already in the tree
-			// (parent == newNode), nothing is changed.
+			// Replace splices newNode into the old node's place, taking over its parent, children,
+			// color byte at offset 16 and isolated flag. The old node's links are nulled so it is no
+			// longer attached to the tree, and it is handed back through *node for the caller to
+			// dispose of. If the node is already in the tree (parent == newNode), nothing is changed.
 			if (replaceExisting && parent != newNode)
 			{
 				// Both parent-side checks run because the old node is either the left or the right
@@ -654,6 +653,7 @@ internal partial class Module1
 				SetParent(newNode, GetParent(parent));
 				SetLeft(newNode, GetLeft(parent));
 				SetRight(newNode, GetRight(parent));
+				*((byte*)newNode + 16) = *((byte*)parent + 16);
 				SetIsolated(newNode, IsIsolated(parent));
 				SetParent(parent, null);
 				SetLeft(parent, null);
